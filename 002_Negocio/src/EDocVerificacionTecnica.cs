@@ -1,0 +1,50 @@
+using Aldatix.Negocio;
+using Aldatix.Dal;
+
+namespace Negocio
+{
+    /// <summary>
+    /// Stored in the shared Documentos table. Only the entity name sets this document type apart
+    /// here.
+    /// </summary>
+    [Tabla("Documentos")]
+    public class EDocVerificacionTecnica : EDocumento
+    {
+        #region constructores
+        public EDocVerificacionTecnica() : base() { }
+
+        public EDocVerificacionTecnica(int vId) : base(vId) { }
+
+        protected override void InicializarObjetoNuevo()
+        {
+            base.InicializarObjetoNuevo();
+        }
+        #endregion constructores
+
+        public override bool EsMasculino
+        {
+            get { return true; }
+        }
+
+        public override string NombreDeLaEntidad
+        {
+            get { return "DocVerificacionTecnica"; }
+        }
+
+        public override bool Modificable(string nombreProp)
+        {
+            if (!EstaCargado) return true;
+            else
+                return true;
+        }
+
+        /// <summary>
+        /// Returns an empty string, so this document has no text for display in lists.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public override string NPToString
+        {
+            get { return ""; }
+        }
+    }
+}

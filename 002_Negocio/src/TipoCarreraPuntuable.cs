@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+
+namespace Negocio
+{
+	public enum TipoCarreraPuntuable
+	{
+		[Description("Montaña")]
+		Montanha = 1,
+		Rally = 2,
+		Todos = 3
+	}
+}
