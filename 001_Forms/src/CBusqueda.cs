@@ -128,7 +128,7 @@ namespace Forms
                     else
                     {
                         string valor = txtBusqueda.Text;
-                        mColeccion.Filtros.Add(pd, FiltroSimple.TipoOperador.Contiene, valor);
+                        mColeccion.Filtros.Add(pd, FiltroSimple.TipoOperador.Como, valor);
                     }
                 }
                 else if (dtpFechaBuscar.Visible)
@@ -141,7 +141,7 @@ namespace Forms
                 else
                 {
                     object valor = cbEnum.SelectedValue;
-                    mColeccion.Filtros.Add(pd, FiltroSimple.TipoOperador.Contiene, valor);
+                    mColeccion.Filtros.Add(pd, FiltroSimple.TipoOperador.Igual, valor);
                 }
                 mColeccion.Cargar();
                 // The filter lives only for this Cargar call; it is removed so the next keystroke

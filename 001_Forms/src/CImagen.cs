@@ -23,7 +23,7 @@ namespace Forms
         {
             // Plain users cannot delete, so the checkbox is hidden and the button is moved left to
             // fill its place.
-            if (EUsuario.Actual.GetMayorPermiso().Tipo == TipoPermiso.Usuario)
+            if (EUsuario.Actual.GetMayorPermiso().Tipo == TipoPermiso.Publico)
             {
                 btAmpliar.Location = new Point(lblNombreImagen.Location.X, btAmpliar.Location.Y);
                 chbEliminar.Visible = false;

@@ -696,7 +696,7 @@ namespace Forms
             // constructor.
             TipoCalculoPuntos c = (TipoCalculoPuntos)this.cbTipoCalculoPuntos.SelectedValue;
 
-            if (c == TipoCalculoPuntos.TablaFija)
+            if (c == TipoCalculoPuntos.TFija)
             {
                 this.lbTabla.Visible = this.btAgregar.Visible = this.btQuitar.Visible = this.lblPuesto1.Visible = this.lblPuntos1.Visible = this.nudPuesto.Visible = this.nudPuntos.Visible = true;
             }

@@ -83,7 +83,7 @@ namespace Forms
                 cbGrupo_SelectionChangeCommitted(null, null);
             }
 
-            if (EUsuario.Actual.GetMayorPermiso().Tipo == TipoPermiso.Usuario)
+            if (EUsuario.Actual.GetMayorPermiso().Tipo == TipoPermiso.Publico)
             {
                 lblImprimir.Visible = btImprimir.Visible = false;
             }
@@ -214,7 +214,7 @@ namespace Forms
                             {
                                 EManga em = new EManga(cronometrable.Id);
                                 // Heat points are only awarded in the official heat.
-                                if (em.TipoManga != TipoManga.Oficial)
+                                if (em.TipoManga != TipoManga.MOfcial)
                                     throw new Exception("Para ver los puntos tiene que ser de la manga oficial.");
                                 col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(elegido, em);
                             }
@@ -512,7 +512,7 @@ namespace Forms
             if (carrera.Tipo == TipoCarrera.Rally)
                 lbCronometrables.Items.Add("General");
             foreach (ECronometrable ecro in carrera.Cronometrables)
-                if(ecro.Tipo != TipoCronometrable.Carrera)
+                if(ecro.Tipo != TipoCronometrable.Sector)
                     lbCronometrables.Items.Add(ecro);
             foreach (ECampeonatoPuntuable ecp in carrera.CampeonatosPuntuables)
                 lbCampeonato.Items.Add(ecp);
@@ -553,9 +553,9 @@ namespace Forms
                 }
                 else
                 {
-                    // A cronometrable of type Carrera is rejected. Only heats and stages are
+                    // A cronometrable of type Sector is rejected. Only heats and stages are
                     // accepted.
-                    if (mCronometrable.Tipo == TipoCronometrable.Carrera)
+                    if (mCronometrable.Tipo == TipoCronometrable.Sector)
                         throw new InvalidCastException("La entidad debe ser de tipo ECronometrable y de tipo Manga o Tramo.");
                     this.carrera = mCronometrable.Carrera;
                 }

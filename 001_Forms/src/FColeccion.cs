@@ -331,7 +331,7 @@ namespace Forms
                         EDocumento doc = null;
                         switch (td)
                         {
-                            case TipoDocumento.Briefing:
+                            case TipoDocumento.AsistenciaBriefing:
                                 doc = new EDocListaBriefing(objPadre as ECarrera);
                                 break;
                             case TipoDocumento.InformeFinal:

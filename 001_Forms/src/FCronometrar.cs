@@ -315,7 +315,7 @@ namespace Forms
 
                 ESinClaveBase tiempo = null;
 
-                // Sector timing edits a sector time. Tramo and EnlaceTramo edit a classification.
+                // Sector timing edits a sector time. Tramo and Manga edit a classification.
                 // For any other type, tiempo stays null and the existing embedded form is kept.
                 if (obj.Tipo == TipoCronometrable.Sector)
                 {
@@ -329,7 +329,7 @@ namespace Forms
                     }
 
                 }
-                else if (obj.Tipo == TipoCronometrable.Tramo || obj.Tipo == TipoCronometrable.EnlaceTramo)
+                else if (obj.Tipo == TipoCronometrable.Tramo || obj.Tipo == TipoCronometrable.Manga)
                 {
                     tiempo = obj.GetClasificacion(pilotoCarrera);
                     if (f as FCronoClasificacion == null)

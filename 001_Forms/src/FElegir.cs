@@ -83,10 +83,10 @@ namespace Forms {
                     }
                 }
                 switch(carrera.Tipo) {
-                    case TipoCarrera.Puntos:
+                    case TipoCarrera.Subida:
                         lblElegir.Text = "ELIJA UNA MANGA DE UNA FASE";
                         break;
-                    case TipoCarrera.Tiempos:
+                    case TipoCarrera.Rally:
                         if(String.IsNullOrEmpty(cadenaRally)) {
                             lblElegir.Text = "ELIJA UN TRAMO O UN SECTOR";
                         }

@@ -147,7 +147,7 @@ namespace Forms {
             #region Eventos
                 /// <summary>
                 /// Reads the title and collection from objCarrera again, so Cargar is expected to
-                /// run before the form is shown. Only the Plano permission type changes the layout:
+                /// run before the form is shown. Only the Publico permission type changes the layout:
                 /// the panel fills the form and every editing control is hidden. Any other type
                 /// keeps the designer layout.
                 /// </summary>
@@ -157,7 +157,7 @@ namespace Forms {
                         mColeccionImagenes = objCarrera.Imagenes;
                     }
                     switch(EUsuario.Actual.GetMayorPermiso().Tipo) {
-                        case TipoPermiso.Plano:
+                        case TipoPermiso.Publico:
                             pFlowCImagen.Dock = DockStyle.Fill;
                             btEliminarImagenes.Visible = false;
                             btCrearImagen.Visible = false;

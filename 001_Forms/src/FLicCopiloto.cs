@@ -207,9 +207,9 @@ namespace Forms
             {
                 Collection<Collection<KeyValuePair<ELicencia, string>>> colecciones = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
                 
-                Collection<KeyValuePair<ELicencia, string>> copiloto = ELicencia.GetCollectionCombo(TipoDirigido.Copiloto);
-                Collection<KeyValuePair<ELicencia, string>> oficial = ELicencia.GetCollectionCombo(TipoDirigido.OfcMenor);
-                Collection<KeyValuePair<ELicencia, string>> vehiculo = ELicencia.GetCollectionCombo(TipoDirigido.Vehiculo);
+                Collection<KeyValuePair<ELicencia, string>> copiloto = ELicencia.GetCollectionCombo(TipoDirigido.Copilotos);
+                Collection<KeyValuePair<ELicencia, string>> oficial = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> vehiculo = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
                 colecciones.Add(copiloto);
                 colecciones.Add(oficial);
                 colecciones.Add(vehiculo);

@@ -233,8 +233,8 @@ namespace Forms
 
 				//combo
 				cole = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-				auto = ELicencia.GetCollectionCombo(TipoDirigido.Automovil);
-				mot = ELicencia.GetCollectionCombo(TipoDirigido.Motocicleta);
+				auto = ELicencia.GetCollectionCombo(TipoDirigido.EMC);
+				mot = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
 				cole.Add(auto);
 				cole.Add(mot);
 

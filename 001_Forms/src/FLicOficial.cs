@@ -138,15 +138,15 @@ namespace Forms
 					DialogResult res = MessageBox.Show("¿Desea guardar los datos modificados?", "Guardar Licencia Oficial", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					if (res == DialogResult.Yes)
 					{
-						// A Dirigentes licence requires the role NINGUNO, and NINGUNO is allowed
-						// only with a Dirigentes licence; either mismatch asks for confirmation.
-						if (obj.Licencia.TipoDirigido == TipoDirigido.Dirigentes && obj.Cargo != TipoCargoOficial.NINGUNO
-							|| obj.Licencia.TipoDirigido != TipoDirigido.Dirigentes && obj.Cargo == TipoCargoOficial.NINGUNO)
+						// An Otros licence requires the role Ninguno, and Ninguno is allowed
+						// only with an Otros licence; either mismatch asks for confirmation.
+						if (obj.Licencia.TipoDirigido == TipoDirigido.Otros && obj.Cargo != TipoCargoOficial.Ninguno
+							|| obj.Licencia.TipoDirigido != TipoDirigido.Otros && obj.Cargo == TipoCargoOficial.Ninguno)
 						{
 							string mensaje = null;
-							// With NINGUNO the licence is the wrong kind, otherwise the role is;
+							// With Ninguno the licence is the wrong kind, otherwise the role is;
 							// the message points at whichever side must change.
-							if (obj.Cargo == TipoCargoOficial.NINGUNO)
+							if (obj.Cargo == TipoCargoOficial.Ninguno)
 							{
 								mensaje = "La licencia debe pertenecer a la región de OTRAS LICENCIAS.";
 							}
@@ -156,8 +156,8 @@ namespace Forms
 							}
 							res = MessageBox.Show(mensaje + "\nAun así, ¿desea guardar los cambios?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 						}
-						else if (obj.Licencia.TipoDirigido == TipoDirigido.Oficiales && (obj.Cargo != TipoCargoOficial.OFICIAL_PRACTICA_DEP_AGR && obj.Cargo != TipoCargoOficial.OFICIAL_PRACTICA_TODOS)
-							|| obj.Licencia.TipoDirigido != TipoDirigido.Oficiales && (obj.Cargo == TipoCargoOficial.OFICIAL_PRACTICA_DEP_AGR || obj.Cargo == TipoCargoOficial.OFICIAL_PRACTICA_TODOS))
+						else if (obj.Licencia.TipoDirigido == TipoDirigido.OPracticas && (obj.Cargo != TipoCargoOficial.CronoPracticas && obj.Cargo != TipoCargoOficial.CRutaPracticas)
+							|| obj.Licencia.TipoDirigido != TipoDirigido.OPracticas && (obj.Cargo == TipoCargoOficial.CronoPracticas || obj.Cargo == TipoCargoOficial.CRutaPracticas))
 						{
 							res = MessageBox.Show("Si la LICENCIA es para oficiales en prácticas, el CARGO debe pertenecer a oficial en prácticas.\nAun así, ¿desea guardar los cambios?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 						}
@@ -280,9 +280,9 @@ namespace Forms
             if (obj.Licencia != null && obj.Licencia.Activo || obj.Licencia == null)
             {
                 cols = new System.Collections.ObjectModel.Collection<System.Collections.ObjectModel.Collection<System.Collections.Generic.KeyValuePair<ELicencia, String>>>();
-                var col1 = ELicencia.GetCollectionCombo(TipoDirigido.DesempeñoAdministrativo);
-                var col2 = ELicencia.GetCollectionCombo(TipoDirigido.Oficiales);
-                var col3 = ELicencia.GetCollectionCombo(TipoDirigido.Dirigentes);
+                var col1 = ELicencia.GetCollectionCombo(TipoDirigido.Oficial);
+                var col2 = ELicencia.GetCollectionCombo(TipoDirigido.OPracticas);
+                var col3 = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
                 cols.Add(col1);
                 cols.Add(col2);
                 cols.Add(col3);

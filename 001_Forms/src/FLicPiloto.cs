@@ -491,12 +491,12 @@ namespace Forms
             // active. Otherwise the combo is left empty and cannot change.
             if ((obj.Licencia!=null && obj.Licencia.Activo)||obj.Licencia==null)
             {
-                // Items are joined in the order Ambos, Oficial, Participante into one flat list
+                // Items are joined in the order Participante, Pilotos, Otros into one flat list
                 // for the combo.
                 Collection<Collection<KeyValuePair<ELicencia, string>>> l1 = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-                Collection<KeyValuePair<ELicencia, string>> cc3 = ELicencia.GetCollectionCombo(TipoDirigido.Ambos);
-                Collection<KeyValuePair<ELicencia, string>> cc1 = ELicencia.GetCollectionCombo(TipoDirigido.Oficial);
-                Collection<KeyValuePair<ELicencia, string>> cc2 = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> cc3 = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> cc1 = ELicencia.GetCollectionCombo(TipoDirigido.Pilotos);
+                Collection<KeyValuePair<ELicencia, string>> cc2 = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
                 l1.Add(cc3);
                 l1.Add(cc1);
                 l1.Add(cc2);

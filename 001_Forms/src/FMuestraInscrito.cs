@@ -92,9 +92,9 @@ namespace Forms
                 arbolClasificacion.Nodes.Clear();
                 arbolSanciones.Nodes.Clear();
 
-                // Trees are filled only for entrants whose state is NoFinalizado. In any other
+                // Trees are filled only for entrants whose state is Autorizado. In any other
                 // state they stay empty, since both were cleared just above.
-                if (obj.Estado == TipoEstado.NoFinalizado)
+                if (obj.Estado == TipoEstado.Autorizado)
                 {
                     ColocarClasificaciones();
                     ColocarSanciones();
@@ -129,7 +129,7 @@ namespace Forms
                     case TipoSancion.Descalificacion:
                         nodeSan.Text = nodeSan.Text + "Descalificado.";
                         break;
-                    case TipoSancion.PenalizacionTiempo:
+                    case TipoSancion.Temporal:
                         // Tiempo must have a value for time penalties; Nullable.Value throws
                         // otherwise.
                         nodeSan.Text = nodeSan.Text + " Tiempo: " + CToString.ToString(san.Tiempo.Value);
@@ -145,9 +145,9 @@ namespace Forms
             EColeccion<ECampeonatoInscrito> colCampInscrito = obj.CampeonatosInscrito;
             ECarrera carrera = obj.Carrera;
             EColeccion<EClasificacionCarrera> colClasif = obj.Clasificaciones; 
-            // Simple races get one root per classification. Championship positions are added as
+            // Hill climbs get one root per classification. Championship positions are added as
             // children only when the entrant did not retire.
-            if (carrera.Tipo == TipoCarrera.Simple)
+            if (carrera.Tipo == TipoCarrera.Subida)
             {
                 foreach (EClasificacionCarrera clasif in colClasif)
                 {
@@ -169,7 +169,7 @@ namespace Forms
                     arbolClasificacion.Nodes.Add(node);
                 }
             }
-            else if (carrera.Tipo == TipoCarrera.Enlace)
+            else if (carrera.Tipo == TipoCarrera.Rally)
             {
                 // Link races take only the first classification as the overall line. Its
                 // championship positions are listed even on retirement.

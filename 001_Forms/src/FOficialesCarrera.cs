@@ -98,12 +98,12 @@ namespace Forms
                 throw new ArgumentNullException("Oficiales Carrera");
             }
             lblTitulo.Text = c.Titulo;
-            cargoDC = ECargo.GetCargo(TipoCargoOficial.DIRECTO_CARRERA,c, false);
-            cargoSC = ECargo.GetCargo(TipoCargoOficial.SECRETARIO_CARRERA, c, false);
+            cargoDC = ECargo.GetCargo(TipoCargoOficial.DCarrera,c, false);
+            cargoSC = ECargo.GetCargo(TipoCargoOficial.SCarrera, c, false);
             // The president is looked up with the flag set to true, unlike the director and
             // secretary.
-            cargoPresCD = ECargo.GetCargo(TipoCargoOficial.PRESIDENTE_CD, c, true);
-            cargoColCD = ECargo.GetCollectionCargo(TipoCargoOficial.COMISARIO, c);
+            cargoPresCD = ECargo.GetCargo(TipoCargoOficial.CDeportivo, c, true);
+            cargoColCD = ECargo.GetCollectionCargo(TipoCargoOficial.CDeportivo, c);
             if (cargoDC != null)
             {
                 lblDirCarreraTxt.Text = cargoDC.Oficial.Nombre + " " + cargoDC.Oficial.Apellidos;
@@ -194,7 +194,7 @@ namespace Forms
 
         private void btCambDC_Click(object sender, EventArgs e)
         {
-            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.DIRECTO_CARRERA);
+            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.DCarrera);
             EOficial oficialDC = ExtraerOficial(colOf);
             //Retorna null si se canceló
             if (oficialDC != null)
@@ -206,7 +206,7 @@ namespace Forms
                     if (cargoDC == null)
                     { 
                         cargoDC = mColeccion.AddNew();
-                        cargoDC.Cargo = TipoCargoOficial.DIRECTO_CARRERA;
+                        cargoDC.Cargo = TipoCargoOficial.DCarrera;
                     }
                     cargoDC.Oficial = oficialDC;
                     // The licence is looked up for this post type. The line below reads from it,
@@ -253,7 +253,7 @@ namespace Forms
 
         private void btCambioSC_Click(object sender, EventArgs e)
         {
-            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.SECRETARIO_CARRERA);
+            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.SCarrera);
             EOficial oficialSC = ExtraerOficial(colOf);
             //Retorna null si se canceló
             if (oficialSC != null)
@@ -265,7 +265,7 @@ namespace Forms
                     if (cargoSC == null)
                     {
                         cargoSC = mColeccion.AddNew();
-                        cargoSC.Cargo = TipoCargoOficial.SECRETARIO_CARRERA;
+                        cargoSC.Cargo = TipoCargoOficial.SCarrera;
                     }
                     cargoSC.Oficial = oficialSC;
                     cargoSC.Licencia = oficialSC.Licencia(cargoSC.Cargo);
@@ -309,7 +309,7 @@ namespace Forms
         {
             // Candidates for president come from steward eligibility, because the president is
             // stored as a steward post with a flag.
-            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.COMISARIO);
+            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.CDeportivo);
             EOficial oficialPresCD = ExtraerOficial(colOf);
             //Retorna null si se canceló
             if (oficialPresCD != null)
@@ -319,7 +319,7 @@ namespace Forms
                     if (cargoPresCD == null)
                     {
                         cargoPresCD = mColeccion.AddNew();
-                        cargoPresCD.Cargo = TipoCargoOficial.COMISARIO;
+                        cargoPresCD.Cargo = TipoCargoOficial.CDeportivo;
                         // The flag is set only when the post is created. An existing president
                         // keeps its flag when the official is changed.
                         cargoPresCD.EsPresidenteCD = true; 
@@ -370,15 +370,15 @@ namespace Forms
         /// </summary>
         private void btAgregarCD_Click(object sender, EventArgs e)
         {
-            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.COMISARIO);
+            EColeccion<EOficial> colOf = FiltrarColeccion(TipoCargoOficial.CDeportivo);
             EOficial oficialCD = ExtraerOficial(colOf);
             //Retorna null si se canceló
             if (oficialCD != null)
             {
                 ECargo cargoCDActual = mColeccion.AddNew();
-                cargoCDActual.Cargo = TipoCargoOficial.COMISARIO;
+                cargoCDActual.Cargo = TipoCargoOficial.CDeportivo;
                 cargoCDActual.Oficial = oficialCD;
-                cargoCDActual.Licencia = oficialCD.Licencia(TipoCargoOficial.COMISARIO);
+                cargoCDActual.Licencia = oficialCD.Licencia(TipoCargoOficial.CDeportivo);
                 try
                 {
                     // cargoColCD and lbCD get the new entry together so their indexes stay

@@ -47,7 +47,7 @@ namespace Forms
 			lblTemporada.Text = "TEMPORADA:\n" + ETemporada.Actual.Anho.ToString();
 
 			// Si no es admin.
-			if( EUsuario.Actual.GetMayorPermiso( ).Tipo != TipoPermiso.ADMINISTRADOR )
+			if( EUsuario.Actual.GetMayorPermiso( ).Tipo != TipoPermiso.Administrador )
 			{
 				// Marcamos las fechas en el calendario:
 				EColeccion<ECarrera> colCarreras = ECarrera.GetCollection( true );
@@ -61,11 +61,11 @@ namespace Forms
 			}
 
 			// Actualizamos los permisos del usuario:
-			this.btMantenimiento.Visible = this.lblDatosBasicos.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.SUPERVISOR );
-			this.btUtilidades.Visible = this.lblUtilidades.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.USUARIO );
-			// Race management is shown to users with at least CRONOMETRADOR permission, and also
-			// to users with at least SUPERVISOR permission.
-			this.btCompeticion.Visible = this.lblGestionCarreras.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.CRONOMETRADOR ) || this.permisoActual.PermisoIgualOSuperior( TipoPermiso.SUPERVISOR );
+			this.btMantenimiento.Visible = this.lblDatosBasicos.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.Secretario );
+			this.btUtilidades.Visible = this.lblUtilidades.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.Publico );
+			// Race management is shown to users with at least Cronometrador permission, and also
+			// to users with at least Secretario permission.
+			this.btCompeticion.Visible = this.lblGestionCarreras.Visible = this.permisoActual.PermisoIgualOSuperior( TipoPermiso.Cronometrador ) || this.permisoActual.PermisoIgualOSuperior( TipoPermiso.Secretario );
 
 		}// FPrincipal_Load
 
@@ -228,7 +228,7 @@ namespace Forms
 		{
 			// Administrators cannot open races from the calendar; the Load handler also skips
 			// bolding race dates for them.
-			if( EUsuario.Actual.GetMayorPermiso( ).Tipo != TipoPermiso.ADMINISTRADOR )
+			if( EUsuario.Actual.GetMayorPermiso( ).Tipo != TipoPermiso.Administrador )
 			{
 				// Buscamos la carrera del día seleccionado
 				EColeccion<ECarrera> coleccionCarreras = ECarrera.GetCarreras( e.Start, e.End );

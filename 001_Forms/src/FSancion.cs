@@ -151,9 +151,9 @@ namespace Forms
             cbCronometrable.Items.Clear();
             if (obj.PilotoCarrera != null)
             {
-                if (obj.PilotoCarrera.Carrera.Tipo == TipoCarrera.Contrarreloj)
+                if (obj.PilotoCarrera.Carrera.Tipo == TipoCarrera.Rally)
                 {
-                    // In a time-trial race an empty first entry lets the user pick no zone at all.
+                    // In a rally an empty first entry lets the user pick no zone at all.
                     cbCronometrable.Items.Add("");
                 }
                 var cros = obj.PilotoCarrera.Carrera.Cronometrables;
@@ -171,7 +171,7 @@ namespace Forms
                 cbCronometrable.SelectedIndex = cbCronometrable.Items.Count - 1;
             }
 
-            txtMilesimas.Enabled = txtSegundos.Enabled = txtMinutos.Enabled = txtHora.Enabled = obj.TipoSancion == TipoSancion.Tiempo;
+            txtMilesimas.Enabled = txtSegundos.Enabled = txtMinutos.Enabled = txtHora.Enabled = obj.TipoSancion == TipoSancion.Temporal;
             bind.Add(obj);
             // Each call to Cargar subscribes again, so a penalty loaded twice raises this handler
             // twice per change.
@@ -340,7 +340,7 @@ namespace Forms
         private void cbTipoSancion_SelectionChangeCommitted(object sender, EventArgs e)
         {
             txtMilesimas.Enabled = txtSegundos.Enabled = txtMinutos.Enabled = txtHora.Enabled
-                = (TipoSancion)cbTipoSancion.SelectedValue == TipoSancion.Tiempo;
+                = (TipoSancion)cbTipoSancion.SelectedValue == TipoSancion.Temporal;
             // For penalties that are not time-based the time fields are reset to zero through
             // their text boxes, which pushes the zeros into the bound properties.
             if (!txtHora.Enabled)

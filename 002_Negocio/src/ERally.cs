@@ -242,7 +242,7 @@ namespace Negocio
         public static EColeccion<ERally> GetCollection(bool vacio, bool asincronamente, bool todasLasTemporadas)
         {
             EColeccion<ERally> coleccion = new EColeccion<ERally>("RALLYES");
-            coleccion.Filtros.Add(ERally.NPTipo, FiltroSimple.TipoOperador.IgualA, TipoCarrera.Rally);
+            coleccion.Filtros.Add(ERally.NPTipo, FiltroSimple.TipoOperador.Igual, TipoCarrera.Rally);
             coleccion.Filtros.Add(ERally.NPActivo, true);
             if (!todasLasTemporadas)
             {
@@ -261,7 +261,7 @@ namespace Negocio
         public static EColeccion<ERally> GetCollection(bool activo, bool todasLasTemporadas)
         {
             EColeccion<ERally> coleccion = new EColeccion<ERally>("RALLYES");
-            coleccion.Filtros.Add(ERally.NPTipo, FiltroSimple.TipoOperador.IgualA, TipoCarrera.Rally);
+            coleccion.Filtros.Add(ERally.NPTipo, FiltroSimple.TipoOperador.Igual, TipoCarrera.Rally);
             coleccion.Filtros.Add(ERally.NPActivo, activo);
             if (!todasLasTemporadas)
             {

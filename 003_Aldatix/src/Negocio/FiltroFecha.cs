@@ -47,9 +47,9 @@ namespace Aldatix.Negocio
 		public FiltroFecha( string vProp, TipoOperador vOper, System.DateTime vFecha )
 			: base( vProp, vOper )
 		{
-			// A single date accepts only operators up to MenorOIgual; both ends of the range are
+			// A single date accepts only operators up to MenorIgual; both ends of the range are
 			// set to that date.
-			if ( vOper > TipoOperador.MenorOIgual )
+			if ( vOper > TipoOperador.MenorIgual )
 			{
 				throw new System.ArgumentOutOfRangeException( "vOper", Aldatix.Negocio.Properties.Cadenas.ErrFiltroFechaOpNoValido );
 			}
