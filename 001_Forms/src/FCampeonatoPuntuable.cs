@@ -455,7 +455,7 @@ namespace Forms
                 }
                 else
                 {
-                    FListados f = ParentForm as FListados;
+                    FColeccion f = ParentForm as FColeccion;
                     if (f != null)
                     {
                         f.dgv_SelectionChanged(null, null);

@@ -136,7 +136,7 @@ namespace Forms
 					Close();
 				else
 				{
-					FListados f = ParentForm as FListados;
+					FColeccion f = ParentForm as FColeccion;
 					if (f != null) f.dgv_SelectionChanged(null, null);
 				}
 			}

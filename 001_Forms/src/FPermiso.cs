@@ -95,7 +95,7 @@ namespace Forms
 
             if (this.ParentForm != null)
             {
-                FListados form = this.ParentForm as FListados;
+                FColeccion form = this.ParentForm as FColeccion;
                 if (form != null)
                 {
                     // The parent listing is told its selection changed, with a null sender and

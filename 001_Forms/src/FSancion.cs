@@ -110,7 +110,7 @@ namespace Forms
                     Close();
                     return;
                 }
-                var f = ParentForm as FListados;
+                var f = ParentForm as FColeccion;
                 if (f != null) f.dgv_SelectionChanged(null, null);
             }
             else Close();

@@ -140,7 +140,7 @@ namespace Forms
 		        }
 		        else
 		        {
-		            FListados frm = ParentForm as FListados;
+		            FColeccion frm = ParentForm as FColeccion;
 		            if (frm != null)
 		            {
 		                frm.dgv_SelectionChanged(null, null);
