@@ -1,5 +1,4 @@
 using System;
-using Aldatix.Logica;
 using System.ComponentModel;
 using Aldatix.Dal;
 

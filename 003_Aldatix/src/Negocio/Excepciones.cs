@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Transactions;
-using Aldatix.Base;
-using Aldatix.Persistencia;
-using Aldatix.Persistencia.DataSets;
 using Aldatix.Negocio.Properties;
 
 namespace Aldatix.Negocio

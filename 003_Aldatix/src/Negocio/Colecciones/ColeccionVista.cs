@@ -11,7 +11,7 @@ namespace Aldatix.Negocio.Colecciones
 	/// <summary>
 	/// Colección que se comporta como vista (para guardar varios datos de un agregado)
 	/// </summary>
-	public class ColeccionVista<T> : List<T>, ITypedList, IColeccionVista
+	public class ColeccionVista<T> : SortableBindingList<T>, ITypedList, IColeccionVista
 	{
 		private ColeccionImpl<T> mImpl;
 		
@@ -480,7 +480,7 @@ namespace Aldatix.Negocio.Colecciones
 		/// Agregar las columnas como visibles.
 		/// </summary>
 		/// <param name="columns">Lista de nombres (string) o PropertyDescriptor.</param>
-		public void ColumnaMostrarRango(object[] columns)
+		public void ColumnaMostrarRango(params object[] columns)
 		{
 			mImpl.ColumnaMostrarRango(columns);
 		}
@@ -547,7 +547,7 @@ namespace Aldatix.Negocio.Colecciones
 		/// <param name="propDestino">Propiedad objetivo de la entidad a la que se accede desde T y es
 		/// directamente agregada.</param>
 		/// <returns></returns>
-		public Aldatix.Negocio.Colecciones.PropertyDescriptorInterior Profundizar(string propLocal, string propDestino)
+		public PropertyDescriptorInterior Profundizar(string propLocal, string propDestino)
 		{
 			return Profundizar(propLocal, propDestino, null);
 		}
@@ -561,7 +561,7 @@ namespace Aldatix.Negocio.Colecciones
 		/// directamente agregada.</param>
 		/// <param name="tituloColumna">Titulo que debe mostrarse en la columna en vez de la propDestino.</param>
 		/// <returns></returns>
-		public Aldatix.Negocio.Colecciones.PropertyDescriptorInterior Profundizar(string propLocal, string propDestino, string tituloColumna)
+		public PropertyDescriptorInterior Profundizar(string propLocal, string propDestino, string tituloColumna)
 		{
 			// Throws or returns according to ObtenerPropertyDescriptor when propLocal is not a
 			// property of T.

@@ -239,7 +239,7 @@ namespace Aldatix.Negocio.Colecciones
 		/// Muestra un rango de columnas
 		/// </summary>
 		/// <param name="columns">stringArray con los nombres de las columnas a mostrar</param>
-		void ColumnaMostrarRango(object[] columns);
+		void ColumnaMostrarRango(params object[] columns);
 
 		/// <summary>
 		/// Oculta una determinada columna
