@@ -31,8 +31,8 @@ namespace Aldatix.Dal {
         }
 
         protected static string GetCarpetaPorDefecto() {
-            string carpeta = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData)
-                + @"\sota\imagenes";
+            string carpeta = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+                "sota", "imagenes");
             if (!Directory.Exists(carpeta))
                 Directory.CreateDirectory(carpeta);
             return carpeta;
@@ -62,7 +62,7 @@ namespace Aldatix.Dal {
         /// </summary>
         private string ComponerRutaImagen(string tipo, object clave, string extension) {
             StringBuilder ruta = new StringBuilder();
-            ruta.Append(RutaCarpeta).Append(@"\").Append(tipo);
+            ruta.Append(RutaCarpeta).Append(Path.DirectorySeparatorChar).Append(tipo);
             if (clave != null) {
                 ruta.Append(".").Append(clave.ToString());
             }
