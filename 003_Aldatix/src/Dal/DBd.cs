@@ -499,10 +499,11 @@ namespace Aldatix.Dal
         #region Eliminar
         protected internal override void Eliminar(ESinClaveBase obj)
         {
-            // Unlike Guardar, the scope created here is not kept, so this method never commits it.
+            // As in Guardar, the scope created here is committed once the parent rows are gone.
+            AmbitoTransa trPrg = null;
             if (mInspector.PrimerPadreConOtraTabla != null && AmbitoTransa.Actual == null)
             {
-                FabricaD.CrearAmbitoTransa("Guardar " + obj.NombreDeLaEntidad);
+                trPrg = FabricaD.CrearAmbitoTransa("Guardar " + obj.NombreDeLaEntidad);
             }
 
             bool cerrarConnect = true;
@@ -566,7 +567,8 @@ namespace Aldatix.Dal
                     dbase.Eliminar(obj);
                 }
             }
-
+            if (trPrg != null)
+                trPrg.Commit();
         }
         #endregion Eliminar
     }

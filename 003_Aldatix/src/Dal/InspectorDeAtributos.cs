@@ -571,7 +571,7 @@ namespace Aldatix.Dal
 					// property it overrides, so it may not also declare its own CampoAttribute.
 					if (attrCampo != null)
 					{
-						throw new DalException(Negocio.Properties.Cadenas.ErrDalCampoSobreescribeNoPermitido);
+						throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalCampoSobreescribeNoPermitido, attrCampo.GetType().Name, mClaseNegocio.Name));
 					}
 				}
 				else if (attrCampo != null)
@@ -624,7 +624,7 @@ namespace Aldatix.Dal
 				string campo = this.NombreCampoDeProp(pi);
 				if (this.CamposEstaTabla.ContainsKey(campo))
 				{
-					throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoConcuReusado, campo));
+					throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoConcuReusado, mClaseNegocio.Name));
 				}
 			}
 
@@ -656,7 +656,7 @@ namespace Aldatix.Dal
 
 					if (numNulidades > 1)
 					{
-						throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoEnMultiplesAttrNulidad, campo));
+						throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoEnMultiplesAttrNulidad, mClaseNegocio.Name, campo));
 					}
 
 					if (numMapsPers > 1)
@@ -665,7 +665,7 @@ namespace Aldatix.Dal
 						// porque no hay manera de saber o especificar de qué propiedad queremos inferir los otros attributes
 						if (numNormales > 0 || numNulidades > 0)
 						{
-							throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoEnPersYOtros, campo));
+							throw new DalException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoEnPersYOtros, mClaseNegocio.Name, campo));
 						}
 					}
 				}
@@ -790,7 +790,7 @@ namespace Aldatix.Dal
 
 			if (attrCampo == null)
 			{
-				throw new ArgumentException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoNoExistente, campo), "campo");
+				throw new ArgumentException(String.Format(Negocio.Properties.Cadenas.ErrDalInspectorCampoNoExistente, typeof(CampoAttribute).Name, mClaseNegocio.Name, campo), "campo");
 			}
 
 			CampoMapeoPersonalizadoAttribute mapAttr = attrCampo as CampoMapeoPersonalizadoAttribute;

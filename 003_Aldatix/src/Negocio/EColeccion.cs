@@ -194,9 +194,10 @@ namespace Aldatix.Negocio
 				if (!this.CancelarCargaAsincrona()) // Le damos margen para bien terminar, o que se cancele.
 					bgw = null;
 
-			// Clear also empties the deletion queue, so deletions pending from the previous
+			// The deletion queue is emptied after Clear, so deletions pending from the previous
 			// contents are lost on reload.
 			this.Clear();
+			this.colaBorrados = null;
 			if (asincronamente)
 			{
 				// Items buffered by a previous worker are discarded before the new one starts.
@@ -397,11 +398,12 @@ namespace Aldatix.Negocio
 		#region Variabilidad en el mismo list, por tipos distintos
 		protected override void ClearItems()
 		{
+			// Clear queues the stored items for deletion on the next Guardar. Cargar empties the
+			// queue after clearing, so a reload drops pending deletions.
+			foreach (T e in this)
+				if (e.Existe)
+					this.ColaBorrados.Enqueue(e);
 			base.ClearItems();
-			// Clear discards the pending deletion queue. Items removed by Clear never pass through
-			// RemoveItem, so they are never queued. Cargar relies on this when it clears before
-			// reloading.
-			this.colaBorrados = null;
 		}
 		/// <summary>
 		/// Los tipos especiales que sólo se usan en caso de que el tipo del que se desee cargar esta colección

@@ -18,7 +18,7 @@ namespace Aldatix.Negocio
         #region Constructores
         protected EIdBase() { }
         /// <summary>
-        /// Este constructor siempre produce instancias cargadas y no nuevas.
+        /// Este constructor siempre produce instancias no nuevas, que se leen de la BD en el primer acceso.
         /// </summary>
         protected EIdBase(int vId) : this() { Cargar(vId); }
         protected EIdBase(string nombreProp, object valor) : base(nombreProp, valor) { }

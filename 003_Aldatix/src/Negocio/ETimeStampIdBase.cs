@@ -25,8 +25,8 @@ namespace Aldatix.Negocio {
         /// </summary>
         /// <param name="vId">Identificador a utilizar para cargar el objeto.</param>
         protected ETimeStampIdBase(int vId):this(){
-            // The object is loaded from the database immediately, so the id must exist in storage
-            // when this constructor runs.
+            // The object is read from the database on first access; if the id is not stored,
+            // Existe is false.
             Cargar(vId);
         }
 

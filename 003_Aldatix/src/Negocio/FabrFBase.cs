@@ -89,11 +89,11 @@ namespace Aldatix.Negocio
 				throw new ArgumentException(Cadenas.ErrArgumentoNoType, "tf");
 			// Checked on tf only, so te may be any class.
 			if (!typeof(IFichaEntidad).IsAssignableFrom(tf))
-				throw new ArgumentException(Cadenas.ErrArgumentoNoSubtipoDeIFichaEntidad, "tf");
+				throw new ArgumentException(string.Format(Cadenas.ErrArgumentoNoSubtipoDeIFichaEntidad, tf.Name), "tf");
 			// One ficha type may serve several entity types only if it implements
 			// IFichaMultiEntidad, because it then needs the entity type to create new objects.
 			if (mapeo.ContainsValue(tf) && !typeof(IFichaMultiEntidad).IsAssignableFrom(tf))
-				throw new ArgumentException(Cadenas.ErrArgumentoNoSubtipoDeIFichaMultiEntidad, "tf");
+				throw new ArgumentException(string.Format(Cadenas.ErrArgumentoNoSubtipoDeIFichaMultiEntidad, tf.Name), "tf");
 			if (mapeo.ContainsKey(te))
 			{
 				// Removed first because Dictionary.Add would throw on an existing key.
@@ -101,7 +101,7 @@ namespace Aldatix.Negocio
 					mapeo.Remove(te);
 				else
 					throw new InvalidOperationException(
-						string.Format(Cadenas.ErrFabrFEntidadDuplicada, te.Name));
+						string.Format(Cadenas.ErrFabrFEntidadDuplicada, te.Name, tf.Name));
 			}
 			mapeo.Add(te, tf);
 		}
