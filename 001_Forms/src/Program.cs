@@ -49,9 +49,10 @@ namespace Forms
                         lr = xyz;
                     }
                     FabrDBase.Actual = FabrDBase.CrearFabrD(lr);
-                    // The images setting is appended directly to StartupPath, so the default value
-                    // is expected to start with a separator.
-                    CentroImagenesE.Actual = new CentroImagenesE(Application.StartupPath + Properties.Settings.Default.RutaImagenes);
+                    // The default images setting "\imgs" is appended to StartupPath; a folder picked
+                    // below is stored as an absolute path and used unchanged.
+                    string rutaImagenes = Properties.Settings.Default.RutaImagenes;
+                    CentroImagenesE.Actual = new CentroImagenesE(rutaImagenes.Equals(@"\imgs") ? Application.StartupPath + rutaImagenes : rutaImagenes);
                     FabrFBase.Actual = new FabrFAutomovilismo();
                     EColeccion<EUsuario> t = EUsuario.GetCollection(true);
                     #endregion
