@@ -62,7 +62,9 @@ namespace Aldatix.Dal {
         /// </summary>
         private string ComponerRutaImagen(string tipo, object clave, string extension) {
             StringBuilder ruta = new StringBuilder();
-            ruta.Append(RutaCarpeta).Append(Path.DirectorySeparatorChar).Append(tipo);
+            // The folder may come joined with backslashes (the default "\imgs" setting), which GDI+
+            // under Mono cannot open, so they are turned into the platform separator.
+            ruta.Append(RutaCarpeta.Replace('\\', Path.DirectorySeparatorChar)).Append(Path.DirectorySeparatorChar).Append(tipo);
             if (clave != null) {
                 ruta.Append(".").Append(clave.ToString());
             }
