@@ -15,7 +15,7 @@ namespace Aldatix.Negocio
 	/// <typeparam name="T">Tipo de los items que formarán la colección.
 	/// Ha de ser del mismo tipo que el usado en el stock que acompañe a esta colección a la hora
 	/// de visualizarla, y además debe derivar de ESinClaveBase.</typeparam>
-	public class EColeccion<T> : SortableBindingList<T>, IEColeccion, IColeccionVista, IEnumerable<PropertyException>
+	public class EColeccion<T> : SortableBindingList<T>, ITypedList, IEColeccion, IColeccionVista, IEnumerable<PropertyException>
 		where T : ESinClaveBase
 	{
 		/// <summary>
