@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Aldatix.Dal;
 using Mono.Data.Sqlite;
@@ -22,7 +23,7 @@ namespace Tests
 			{
 				cn.Open();
 				SqliteCommand cmd = cn.CreateCommand();
-				cmd.CommandText = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(BaseDatos).Assembly.Location), "AutomovilismoB.sql"));
+				cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutomovilismoB.sql"));
 				cmd.ExecuteNonQuery();
 			}
 			FabrDBase.Actual = FabrDBase.CrearFabrD("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta);
