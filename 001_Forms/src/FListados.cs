@@ -222,7 +222,10 @@ namespace Forms
         private void QuitarPestanhas()
         {
             TabPage[] paginas = new TabPage[tabControlFicha.TabPages.Count];
-            tabControlFicha.TabPages.CopyTo(paginas, 0);
+            for (int i = 0; i < paginas.Length; i++)
+            {
+                paginas[i] = tabControlFicha.TabPages[i];
+            }
             tabControlFicha.TabPages.Clear();
             colPestanhasCargadas.Clear();
             foreach (TabPage tp in paginas)
