@@ -41,9 +41,9 @@ namespace System.Data.OleDb
             // Jet fails on a missing file instead of creating an empty database.
             if (!File.Exists(ruta))
                 throw new OleDbException("Could not find file '" + ruta + "'.");
-            if (cn != null)
-                cn.Dispose();
-            cn = new SqliteConnection("Data Source=" + ruta + ";FailIfMissing=True");
+            if (cn == null)
+                cn = new SqliteConnection("Data Source=" + ruta + ";FailIfMissing=True");
+            // Opening an open connection throws InvalidOperationException, as in OleDb.
             cn.Open();
         }
 
