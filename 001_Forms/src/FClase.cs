@@ -30,12 +30,12 @@ namespace Forms
 			errProv.BlinkStyle = ErrorBlinkStyle.AlwaysBlink;
 		}
 		/// <summary>
-		/// Constructora para cargar la información del Clase en NUEVO a partir de una de LicenciaOficial.
+		/// Constructora para cargar la información de una Clase en EDICIÓN.
 		/// </summary>
-		public FClase(ELicenciaOficial lof)
+		public FClase(ECampeonato clase)
 			: this()
 		{
-			Cargar(lof);
+			Cargar(clase);
 		}
 		/// <summary>
 		/// Constructora para cargar la información en NUEVO.

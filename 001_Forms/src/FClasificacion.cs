@@ -560,6 +560,7 @@ namespace Forms
                     this.carrera = mCronometrable.Carrera;
                 }
                 this.Cargar();
+                mEstaCargado = true;
             }
         }
 

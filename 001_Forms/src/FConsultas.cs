@@ -116,7 +116,8 @@ namespace Forms {
                     }
                     tp.Controls.Add(pestanha.Control);
                     //Si es la primera pesataña, la selcciono
-                    if (tabControlFicha.TabPages.Count == 1) {
+                    if (tabControlFicha.TabPages.Count == 2) {
+                        tabControlFicha.SelectedTab = tp;
                         tp_Enter(tp, null);
                     }
                 }

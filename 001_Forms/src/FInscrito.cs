@@ -23,14 +23,13 @@ namespace Forms
         public FInscrito(EPilotoCarrera pilotoCarrera)
             : this()
         {
-            obj = pilotoCarrera;
-
+            this.Cargar(pilotoCarrera);
         }
 
         public FInscrito(EColeccion<EPilotoCarrera> col)
             : this()
         {
-            mColeccion = col;
+            this.CrearNuevo(col);
         }
 
         public FInscrito(IEColeccion col, int pos)

@@ -18,9 +18,9 @@ namespace Forms
 			InitializeComponent();
 		}
 
-		public FLicEscuderia(ELicenciaOficial lof) : this()
+		public FLicEscuderia(ELicenciaEscuderia les) : this()
 		{
-			Cargar(lof);
+			Cargar(les);
 		}
 
 		public FLicEscuderia(IEColeccion col) : this()

@@ -599,7 +599,7 @@ namespace Forms
 
         public void CrearNuevo()
         {
-            this.Cargar(new ELicenciaOficial());
+            this.Cargar(new ELicenciaPiloto());
         }
 
         public void Cargar(Cls.IColeccionVista col, int pos)

@@ -192,9 +192,8 @@ namespace Forms
 			        {
 			            FTramo ft = new FTramo(t);
 			            DialogResult dr = ft.ShowDialog();
-			            // Cancel on the stage form drops the association, for an existing stage
-			            // too, not only a newly created one.
-			            if (dr == DialogResult.Cancel) // es un tramo nuevo
+			            // Cancel on the stage form drops the association of a newly created stage.
+			            if (dr == DialogResult.Cancel && t.EsNuevo) // es un tramo nuevo
 			            {
 			                obj.Tramo = null; // anulamos la asociación
 			            }
