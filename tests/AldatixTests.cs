@@ -74,6 +74,7 @@ namespace Tests
 				v.Guardar();
 			Assert.Null(AmbitoTransa.Actual);
 			Assert.False(new EVehiculo(v.Id).Existe);
+			Assert.True(v.EsNuevo && v.EstaSucio);
 		}
 
 		[Fact]

@@ -261,11 +261,16 @@ namespace Aldatix.Negocio
         {
             if (!EsValido)
                 throw new EntidadNoValidaException(this, AlgunError);
+            AmbitoTransa exterior = AmbitoTransa.Actual;
             using (AmbitoTransa t = CrearAmbitoTransa("Guardar " + NombreDeLaEntidad))
             {
                 GuardarCore();
                 t.Commit();
             }
+            // If an enclosing transaction is rolled back, nothing was stored after all.
+            bool eraNuevo = mEsNuevo, estabaCargado = mEstaCargado;
+            if (exterior != null)
+                exterior.TransaAbortada += delegate { mEsNuevo = eraNuevo; mEstaCargado = estabaCargado; mSucio = true; };
             mEsNuevo = false;
             mEstaCargado = true;
             mSucio = false;
@@ -282,6 +287,8 @@ namespace Aldatix.Negocio
         {
             if (mEsNuevo)
                 throw new InvalidOperationException(string.Format(Cadenas.ErrEBaseEliminarNuevo, GetType().Name));
+            if (AmbitoTransa.Actual != null)
+                AmbitoTransa.Actual.TransaAbortada += delegate { mEliminado = false; };
             FabricaD.Eliminar(this);
             mEliminado = true;
             if (InspectorDeAtributos.EsCacheableEntidad(GetType()) != TipoCache.None)
@@ -406,12 +413,12 @@ namespace Aldatix.Negocio
 
         protected internal virtual void LeerPropiedadConMapeoPersonalizado(string nombreProp, ref object valorBD, IDataRecord row)
         {
-            throw new NotImplementedException(string.Format(Cadenas.ErrDalMapeoPersLecturaNoDefinida, nombreProp, GetType().Name));
+            throw new DalException(string.Format(Cadenas.ErrDalMapeoPersLecturaNoDefinida, typeof(CampoMapeoPersonalizadoAttribute).Name, GetType().Name));
         }
 
         protected internal virtual void EscribirCampoConMapeoPersonalizado(string campo, out object valor)
         {
-            throw new NotImplementedException(string.Format(Cadenas.ErrDalMapeoPersEscrituraNoDefinida, campo, GetType().Name));
+            throw new DalException(string.Format(Cadenas.ErrDalMapeoPersEscrituraNoDefinida, typeof(CampoMapeoPersonalizadoAttribute).Name, GetType().Name));
         }
         #endregion
 
