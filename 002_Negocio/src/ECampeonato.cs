@@ -559,7 +559,7 @@ namespace Negocio
 			EColeccion<ECampeonato> col = new EColeccion<ECampeonato>();
 			col.Filtros.Add(NPNivel, nivel);
 			col.Filtros.Add(NPActivo, activo);
-			if (nivel == 0 && todasLasTemporadas)
+			if (nivel == 0 && !todasLasTemporadas)
 			{
 				col.Filtros.Add(NPTemporada, ETemporada.Actual);
 			}

@@ -163,14 +163,14 @@ namespace Negocio
 
         #endregion
         /// <summary>
-        /// Returns the first match in collection order. With pres true, any CD president matches
-        /// regardless of tco.
+        /// Returns the first match in collection order. With pres true, only the CD president
+        /// matches, regardless of tco.
         /// </summary>
         public static ECargo GetCargo(TipoCargoOficial tco, EColeccion<ECargo> col, bool pres)
         {
             foreach (ECargo car in col)
             {
-                if ((pres && car.EsPresidenteCD) || car.Cargo.Equals(tco)) { return car; }
+                if (pres ? car.EsPresidenteCD : car.Cargo.Equals(tco)) { return car; }
             }
             return null;
         }

@@ -7,7 +7,6 @@ using System.Security.Permissions;
 using System.Runtime.Serialization.Formatters.Binary;
 using Aldatix.Dal;
 using Aldatix.Negocio;
-using Aldatix.GestorElementos;
 using System.Drawing;
 
 namespace Negocio
@@ -707,6 +706,7 @@ namespace Negocio
 					// then final reports.
 					EColeccion<EDocListaBriefing> coleDocAsistenciaBriefing = new EColeccion<EDocListaBriefing>();
 					coleDocAsistenciaBriefing.Filtros.Add("TipoDocumento", TipoDocumento.AsistenciaBriefing);
+					coleDocAsistenciaBriefing.Filtros.Add("Carrera", this);
 					coleDocAsistenciaBriefing.Cargar();
 					foreach (EDocListaBriefing documento in coleDocAsistenciaBriefing)
 					{
@@ -715,6 +715,7 @@ namespace Negocio
 
 					EColeccion<EDocInformeFinal> coleDocInformeCarreta = new EColeccion<EDocInformeFinal>();
 					coleDocInformeCarreta.Filtros.Add("TipoDocumento", TipoDocumento.InformeFinal);
+					coleDocInformeCarreta.Filtros.Add("Carrera", this);
 					coleDocInformeCarreta.Cargar();
 					foreach (EDocInformeFinal documento in coleDocInformeCarreta)
 					{
@@ -913,26 +914,21 @@ namespace Negocio
 		/// Indica si el piloto o el copiloto están inscritos en la carrera.
 		/// </summary>
 		/// <param name="o">Piloto o Copiloto</param>
+		/// <param name="inscrito">Inscripción que se está editando, que no cuenta.</param>
 		/// <returns>True si lo está</returns>
-		public bool EstaInscrito(ESinClaveBase o)
+		public bool EstaInscrito(ESinClaveBase o, EPilotoCarrera inscrito = null)
 		{
 			EColeccion<EPilotoCarrera> coleccion = PilotosCarrera;
 
-			int numEncuentros = 0;
 			foreach (EPilotoCarrera pilotoCarrera in coleccion)
 			{
 				EPiloto piloto = o as EPiloto;
 				ECopiloto copiloto = o as ECopiloto;
 
-				if ((piloto != null && piloto.Equals(pilotoCarrera.Piloto))
-					|| (copiloto != null && copiloto.Equals(pilotoCarrera.Copiloto)))
+				if (!pilotoCarrera.Equals(inscrito) && ((piloto != null && piloto.Equals(pilotoCarrera.Piloto))
+					|| (copiloto != null && copiloto.Equals(pilotoCarrera.Copiloto))))
 				{
-					if (numEncuentros == 1)
-					{
-						return true;
-					}
-
-					numEncuentros++;
+					return true;
 				}
 			}
 

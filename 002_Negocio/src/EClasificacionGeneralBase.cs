@@ -234,14 +234,14 @@ namespace Negocio
         }
 
         /// <summary>
-        /// Returns null for places below 1, with no championship, or when the standings hold no
-        /// more rows than the place asked for.
+        /// Returns null for places below 1, with no championship, or when the standings hold
+        /// fewer rows than the place asked for.
         /// </summary>
         private int? GetPuntos(int puesto)
         {
             if (puesto > 0 &&
                 Campeonato != null &&
-                Campeonato.ClasificacionesGenerales.Count > puesto )
+                Campeonato.ClasificacionesGenerales.Count >= puesto )
                 return Campeonato.GetPuntos(puesto);
 
             return null;

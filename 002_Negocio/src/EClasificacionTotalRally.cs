@@ -197,8 +197,7 @@ namespace Negocio
             else
             {
                 RemoveError(NPClasificacionTramos);
-                // The real time is the sum of all stage times. Only minutes, seconds and
-                // milliseconds are copied, so any hours in the total are not stored.
+                // The real time is the sum of all stage times, copied into the arrival parts.
                 TimeSpan tiempo = new TimeSpan();
                 foreach (EClasificacionTramo c in mClasificacionTramos)
                 {
@@ -208,6 +207,7 @@ namespace Negocio
                 // avoids rewriting every rally standing on every list event.
                 if (!tiempo.Equals(this.TiempoReal))
                 {
+                    this.HoraLLegada = tiempo.Hours.ToString();
                     this.MinutosLLegada = tiempo.Minutes.ToString();
                     this.SegundosLLegada = tiempo.Seconds.ToString();
                     this.MilesimasLLegada = tiempo.Milliseconds.ToString();

@@ -438,6 +438,8 @@ namespace Negocio
                     if (!this.EsNuevo)
                     {
                         this.mPersonas.Filtros.Add("Direccion", this);
+                        // EPersona is abstract: every row is built as an EPiloto, since only the count is read.
+                        this.mPersonas.UsarTipoEntidad(typeof(EPiloto), new FiltrosColeccion(typeof(EPersona)));
                         this.mPersonas.Cargar();
                     }
                 }

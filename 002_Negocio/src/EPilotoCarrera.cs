@@ -277,7 +277,7 @@ namespace Negocio
                     RemoveError(NPPiloto);
 
                     // El piloto no puede estar inscrito más de una vez en la carrera.
-                    if(mPiloto != null && mCarrera != null && mCarrera.EstaInscrito(mPiloto))
+                    if(mPiloto != null && mCarrera != null && mCarrera.EstaInscrito(mPiloto, this))
                     {
                         AddError(new PropertyException(NPPiloto, this, "El piloto ya está inscrito en esta carrera."));
                     } // if
@@ -383,7 +383,7 @@ namespace Negocio
                     RemoveError(NPCopiloto);
 
                     // El copiloto no puede estar inscrito más de una vez en la carrera.
-                    if (mCopiloto != null && mCarrera != null && mCarrera.EstaInscrito(mCopiloto))
+                    if (mCopiloto != null && mCarrera != null && mCarrera.EstaInscrito(mCopiloto, this))
                     {
                         AddError(new PropertyException(NPCopiloto, this, "El copiloto ya está inscrito en esta carrera."));
                     } // if

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Aldatix.Negocio;
-using Aldatix.Negocio.Gestores;
 using Aldatix.Negocio.Colecciones;
 using System.Xml.Serialization;
 using Aldatix.Dal;

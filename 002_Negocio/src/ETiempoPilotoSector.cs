@@ -568,12 +568,13 @@ namespace Negocio
                 this.PrePropertyChanged(NPCronometrable);
 
                 mCronometrable = value;
-                // Only sector-type timed items are accepted. A valid value adds no error here, but
-                // any earlier error is not removed either.
+                // Only sector-type timed items are accepted. A valid value removes the error.
                 if (mCronometrable == null || mCronometrable.Tipo!=TipoCronometrable.Sector)
                 {
                     AddError(new PropertyException(NPCronometrable, this, "Hay que asignarle un sector."));
                 }
+                else
+                    RemoveError(NPCronometrable);
                 this.OnPropertyChanged(NPCronometrable);
             }
         }

@@ -30,6 +30,8 @@ namespace Negocio
 
         private string mNick;
         private string mContrasenha;
+        // True when the password was set by hand (not loaded), so it is still plain text.
+        private bool mContrasenhaCambiada;
         private bool mEsUsuario;
         [NonSerialized]
         private EColeccion<EPermiso> mPermisos = null;
@@ -69,7 +71,9 @@ namespace Negocio
                 {
                     throw new Exception("El nick de usuario no puede estar vacío.");
                 }
-                mContrasenha = ObtenerPass(mContrasenha);
+                if (mContrasenhaCambiada)
+                    mContrasenha = ObtenerPass(mContrasenha);
+                mContrasenhaCambiada = false;
 
                 base.GuardarCore();
 
@@ -221,6 +225,7 @@ namespace Negocio
             {
                 PrePropertyChanged(NPContrasenha);
                 mContrasenha = value;
+                mContrasenhaCambiada = EsNuevo || EstaCargado;
                 string[] vValores = null;
                 if (!String.IsNullOrEmpty(mContrasenha))
                 {

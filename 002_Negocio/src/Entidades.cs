@@ -548,13 +548,12 @@ namespace Negocio
 
         /// <summary>
         /// Returns the rider's sector time and creates an unsaved entry when none exists, so
-        /// calling it can make the sector dirty. It returns null for any segment that is not a
-        /// sector.
+        /// calling it can make the sector dirty. It throws for any segment that is not a sector.
         /// </summary>
         public ETiempoPilotoSector GetTiempoSector(EPilotoCarrera mPilotoCarrera)
         {
             if(Tipo != TipoCronometrable.Sector)
-                new Exception("Error al capturar los datos, este cronometrable no es un sector.");
+                throw new Exception("Error al capturar los datos, este cronometrable no es un sector.");
 
             EColeccion<ETiempoPilotoSector> col = TiemposPilotoSector;
 
