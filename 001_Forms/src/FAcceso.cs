@@ -77,6 +77,7 @@ namespace Forms
             FUsuario fUsuario = new FUsuario();
             fUsuario.CrearNuevo(this.mUsuarios);
             fUsuario.ShowDialog();
+            fUsuario.Dispose();
             // Si no se guardó, el usuario nuevo no queda en la lista.
             if (this.mUsuarios.Count > 0 && this.mUsuarios[this.mUsuarios.Count - 1].EsNuevo)
             {

@@ -141,7 +141,6 @@ namespace Forms
             lblTitulo.Text = c != null && c.Titulo != null ? c.Titulo : "";
             dgv.DataSource = mColeccion;
             controlBusqueda.Coleccion = mColeccion;
-            pFicha.Visible = true;
         }
         /// <summary>
         /// Pestañas de la ficha actual, asociadas a su objeto.
