@@ -67,7 +67,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 20);
+			this.lblNombre.Location = new System.Drawing.Point(5, 10);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 0;
 			this.lblNombre.Text = "Nombre :";
@@ -76,9 +76,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(130, 20);
+			this.txtNombre.Location = new System.Drawing.Point(100, 10);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 1;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -86,7 +86,7 @@ namespace Forms
 			// 
 			this.lblTipo.AutoSize = true;
 			this.lblTipo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTipo.Location = new System.Drawing.Point(20, 50);
+			this.lblTipo.Location = new System.Drawing.Point(5, 35);
 			this.lblTipo.Name = "lblTipo";
 			this.lblTipo.TabIndex = 2;
 			this.lblTipo.Text = "Tipo :";
@@ -97,16 +97,16 @@ namespace Forms
 			this.cbTipo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "Tipo", true));
 			this.cbTipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbTipo.FormattingEnabled = true;
-			this.cbTipo.Location = new System.Drawing.Point(130, 50);
+			this.cbTipo.Location = new System.Drawing.Point(100, 35);
 			this.cbTipo.Name = "cbTipo";
-			this.cbTipo.Size = new System.Drawing.Size(180, 21);
+			this.cbTipo.Size = new System.Drawing.Size(122, 21);
 			this.cbTipo.TabIndex = 3;
 			// 
 			// lblNombreContacto
 			// 
 			this.lblNombreContacto.AutoSize = true;
 			this.lblNombreContacto.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombreContacto.Location = new System.Drawing.Point(20, 80);
+			this.lblNombreContacto.Location = new System.Drawing.Point(5, 60);
 			this.lblNombreContacto.Name = "lblNombreContacto";
 			this.lblNombreContacto.TabIndex = 4;
 			this.lblNombreContacto.Text = "Contacto :";
@@ -115,9 +115,9 @@ namespace Forms
 			// 
 			this.txtNombreContacto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombreContacto.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "NombreContacto", true));
-			this.txtNombreContacto.Location = new System.Drawing.Point(130, 80);
+			this.txtNombreContacto.Location = new System.Drawing.Point(100, 60);
 			this.txtNombreContacto.Name = "txtNombreContacto";
-			this.txtNombreContacto.Size = new System.Drawing.Size(180, 20);
+			this.txtNombreContacto.Size = new System.Drawing.Size(122, 20);
 			this.txtNombreContacto.TabIndex = 5;
 			this.txtNombreContacto.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -125,7 +125,7 @@ namespace Forms
 			// 
 			this.lblEmail.AutoSize = true;
 			this.lblEmail.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEmail.Location = new System.Drawing.Point(20, 110);
+			this.lblEmail.Location = new System.Drawing.Point(5, 85);
 			this.lblEmail.Name = "lblEmail";
 			this.lblEmail.TabIndex = 6;
 			this.lblEmail.Text = "E-mail :";
@@ -134,16 +134,16 @@ namespace Forms
 			// 
 			this.txtEmail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
-			this.txtEmail.Location = new System.Drawing.Point(130, 110);
+			this.txtEmail.Location = new System.Drawing.Point(100, 85);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(180, 20);
+			this.txtEmail.Size = new System.Drawing.Size(122, 20);
 			this.txtEmail.TabIndex = 7;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(130, 140);
+			this.chkActivo.Location = new System.Drawing.Point(100, 110);
 			this.chkActivo.Name = "chkActivo";
 			this.chkActivo.Size = new System.Drawing.Size(80, 20);
 			this.chkActivo.TabIndex = 8;
@@ -155,7 +155,7 @@ namespace Forms
 			// 
 			this.lblDomicilio.AutoSize = true;
 			this.lblDomicilio.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDomicilio.Location = new System.Drawing.Point(340, 20);
+			this.lblDomicilio.Location = new System.Drawing.Point(228, 10);
 			this.lblDomicilio.Name = "lblDomicilio";
 			this.lblDomicilio.TabIndex = 9;
 			this.lblDomicilio.Text = "Domicilio :";
@@ -164,9 +164,9 @@ namespace Forms
 			// 
 			this.txtDomicilio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
-			this.txtDomicilio.Location = new System.Drawing.Point(435, 20);
+			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(180, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
 			this.txtDomicilio.TabIndex = 10;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -174,7 +174,7 @@ namespace Forms
 			// 
 			this.lblCodigoPostal.AutoSize = true;
 			this.lblCodigoPostal.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCodigoPostal.Location = new System.Drawing.Point(340, 50);
+			this.lblCodigoPostal.Location = new System.Drawing.Point(228, 35);
 			this.lblCodigoPostal.Name = "lblCodigoPostal";
 			this.lblCodigoPostal.TabIndex = 11;
 			this.lblCodigoPostal.Text = "C. Postal :";
@@ -183,9 +183,9 @@ namespace Forms
 			// 
 			this.txtCodigoPostal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
-			this.txtCodigoPostal.Location = new System.Drawing.Point(435, 50);
+			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(180, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
 			this.txtCodigoPostal.TabIndex = 12;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -193,7 +193,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(340, 80);
+			this.lblLocalidad.Location = new System.Drawing.Point(228, 60);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 13;
 			this.lblLocalidad.Text = "Localidad :";
@@ -202,9 +202,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(435, 80);
+			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
 			this.txtLocalidad.TabIndex = 14;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -212,7 +212,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(340, 110);
+			this.lblProvincia.Location = new System.Drawing.Point(228, 85);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 15;
 			this.lblProvincia.Text = "Provincia :";
@@ -221,9 +221,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(435, 110);
+			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
 			this.txtProvincia.TabIndex = 16;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -231,7 +231,7 @@ namespace Forms
 			// 
 			this.lblPais.AutoSize = true;
 			this.lblPais.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblPais.Location = new System.Drawing.Point(340, 140);
+			this.lblPais.Location = new System.Drawing.Point(228, 110);
 			this.lblPais.Name = "lblPais";
 			this.lblPais.TabIndex = 17;
 			this.lblPais.Text = "País :";
@@ -240,9 +240,9 @@ namespace Forms
 			// 
 			this.txtPais.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
-			this.txtPais.Location = new System.Drawing.Point(435, 140);
+			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(180, 20);
+			this.txtPais.Size = new System.Drawing.Size(127, 20);
 			this.txtPais.TabIndex = 18;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -250,7 +250,7 @@ namespace Forms
 			// 
 			this.lblTelefono.AutoSize = true;
 			this.lblTelefono.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTelefono.Location = new System.Drawing.Point(340, 170);
+			this.lblTelefono.Location = new System.Drawing.Point(228, 135);
 			this.lblTelefono.Name = "lblTelefono";
 			this.lblTelefono.TabIndex = 19;
 			this.lblTelefono.Text = "Teléfono :";
@@ -259,9 +259,9 @@ namespace Forms
 			// 
 			this.txtTelefono.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
-			this.txtTelefono.Location = new System.Drawing.Point(435, 170);
+			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(180, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
 			this.txtTelefono.TabIndex = 20;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -269,7 +269,7 @@ namespace Forms
 			// 
 			this.lblMovil.AutoSize = true;
 			this.lblMovil.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMovil.Location = new System.Drawing.Point(340, 200);
+			this.lblMovil.Location = new System.Drawing.Point(228, 160);
 			this.lblMovil.Name = "lblMovil";
 			this.lblMovil.TabIndex = 21;
 			this.lblMovil.Text = "Móvil :";
@@ -278,9 +278,9 @@ namespace Forms
 			// 
 			this.txtMovil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
-			this.txtMovil.Location = new System.Drawing.Point(435, 200);
+			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(180, 20);
+			this.txtMovil.Size = new System.Drawing.Size(127, 20);
 			this.txtMovil.TabIndex = 22;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -288,7 +288,7 @@ namespace Forms
 			// 
 			this.lblFax.AutoSize = true;
 			this.lblFax.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFax.Location = new System.Drawing.Point(340, 230);
+			this.lblFax.Location = new System.Drawing.Point(228, 185);
 			this.lblFax.Name = "lblFax";
 			this.lblFax.TabIndex = 23;
 			this.lblFax.Text = "Fax :";
@@ -297,9 +297,9 @@ namespace Forms
 			// 
 			this.txtFax.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
-			this.txtFax.Location = new System.Drawing.Point(435, 230);
+			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(180, 20);
+			this.txtFax.Size = new System.Drawing.Size(127, 20);
 			this.txtFax.TabIndex = 24;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -307,7 +307,7 @@ namespace Forms
 			// 
 			this.lblWeb.AutoSize = true;
 			this.lblWeb.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblWeb.Location = new System.Drawing.Point(340, 260);
+			this.lblWeb.Location = new System.Drawing.Point(228, 210);
 			this.lblWeb.Name = "lblWeb";
 			this.lblWeb.TabIndex = 25;
 			this.lblWeb.Text = "Web :";
@@ -316,9 +316,9 @@ namespace Forms
 			// 
 			this.txtWeb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
-			this.txtWeb.Location = new System.Drawing.Point(435, 260);
+			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(180, 20);
+			this.txtWeb.Size = new System.Drawing.Size(127, 20);
 			this.txtWeb.TabIndex = 26;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -326,7 +326,7 @@ namespace Forms
 			// 
 			this.lblLogo.AutoSize = true;
 			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLogo.Location = new System.Drawing.Point(640, 20);
+			this.lblLogo.Location = new System.Drawing.Point(5, 245);
 			this.lblLogo.Name = "lblLogo";
 			this.lblLogo.TabIndex = 27;
 			this.lblLogo.Text = "Logo :";
@@ -336,9 +336,9 @@ namespace Forms
 			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-			this.pbLogo.Location = new System.Drawing.Point(640, 45);
+			this.pbLogo.Location = new System.Drawing.Point(100, 245);
 			this.pbLogo.Name = "pbLogo";
-			this.pbLogo.Size = new System.Drawing.Size(120, 130);
+			this.pbLogo.Size = new System.Drawing.Size(120, 100);
 			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbLogo.TabIndex = 28;
 			this.pbLogo.TabStop = false;
@@ -346,9 +346,9 @@ namespace Forms
 			// btLogo
 			// 
 			this.btLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btLogo.Location = new System.Drawing.Point(640, 180);
+			this.btLogo.Location = new System.Drawing.Point(100, 350);
 			this.btLogo.Name = "btLogo";
-			this.btLogo.Size = new System.Drawing.Size(120, 25);
+			this.btLogo.Size = new System.Drawing.Size(120, 23);
 			this.btLogo.TabIndex = 29;
 			this.btLogo.Text = "Examinar...";
 			this.btLogo.UseVisualStyleBackColor = true;
@@ -358,7 +358,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 309);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 394);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 30;
 			this.lblAceptar.Text = "Guardar :";
@@ -368,7 +368,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 300);
+			this.btGuardar.Location = new System.Drawing.Point(85, 385);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 31;
@@ -379,7 +379,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 309);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 394);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 32;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -389,7 +389,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 300);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 385);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 33;
@@ -400,7 +400,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 309);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 394);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 34;
 			this.lblCancelar.Text = "Cancelar :";
@@ -411,7 +411,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 300);
+			this.btCancelar.Location = new System.Drawing.Point(375, 385);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 35;
@@ -438,7 +438,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(780, 350);
+			this.ClientSize = new System.Drawing.Size(445, 430);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

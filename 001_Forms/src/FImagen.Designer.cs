@@ -102,7 +102,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 469);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 469);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 6;
 			this.lblAceptar.Text = "Guardar :";
@@ -112,7 +112,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 460);
+			this.btGuardar.Location = new System.Drawing.Point(85, 460);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 7;
@@ -123,7 +123,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 469);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 469);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 8;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -133,7 +133,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 460);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 460);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 9;
@@ -144,7 +144,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 469);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 469);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 10;
 			this.lblCancelar.Text = "Cancelar :";
@@ -155,7 +155,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 460);
+			this.btCancelar.Location = new System.Drawing.Point(375, 460);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 11;

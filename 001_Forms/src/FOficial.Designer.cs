@@ -69,7 +69,7 @@ namespace Forms
 			// 
 			this.lblNif.AutoSize = true;
 			this.lblNif.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNif.Location = new System.Drawing.Point(20, 20);
+			this.lblNif.Location = new System.Drawing.Point(5, 10);
 			this.lblNif.Name = "lblNif";
 			this.lblNif.TabIndex = 0;
 			this.lblNif.Text = "Nif :";
@@ -78,9 +78,9 @@ namespace Forms
 			// 
 			this.txtNif.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNif.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nif", true));
-			this.txtNif.Location = new System.Drawing.Point(130, 20);
+			this.txtNif.Location = new System.Drawing.Point(100, 10);
 			this.txtNif.Name = "txtNif";
-			this.txtNif.Size = new System.Drawing.Size(180, 20);
+			this.txtNif.Size = new System.Drawing.Size(122, 20);
 			this.txtNif.TabIndex = 1;
 			this.txtNif.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -88,7 +88,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 50);
+			this.lblNombre.Location = new System.Drawing.Point(5, 35);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 2;
 			this.lblNombre.Text = "Nombre :";
@@ -97,9 +97,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(130, 50);
+			this.txtNombre.Location = new System.Drawing.Point(100, 35);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 3;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -107,7 +107,7 @@ namespace Forms
 			// 
 			this.lblApellidos.AutoSize = true;
 			this.lblApellidos.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblApellidos.Location = new System.Drawing.Point(20, 80);
+			this.lblApellidos.Location = new System.Drawing.Point(5, 60);
 			this.lblApellidos.Name = "lblApellidos";
 			this.lblApellidos.TabIndex = 4;
 			this.lblApellidos.Text = "Apellidos :";
@@ -116,9 +116,9 @@ namespace Forms
 			// 
 			this.txtApellidos.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtApellidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Apellidos", true));
-			this.txtApellidos.Location = new System.Drawing.Point(130, 80);
+			this.txtApellidos.Location = new System.Drawing.Point(100, 60);
 			this.txtApellidos.Name = "txtApellidos";
-			this.txtApellidos.Size = new System.Drawing.Size(180, 20);
+			this.txtApellidos.Size = new System.Drawing.Size(122, 20);
 			this.txtApellidos.TabIndex = 5;
 			this.txtApellidos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -126,7 +126,7 @@ namespace Forms
 			// 
 			this.lblFechaNacimiento.AutoSize = true;
 			this.lblFechaNacimiento.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaNacimiento.Location = new System.Drawing.Point(20, 110);
+			this.lblFechaNacimiento.Location = new System.Drawing.Point(5, 85);
 			this.lblFechaNacimiento.Name = "lblFechaNacimiento";
 			this.lblFechaNacimiento.TabIndex = 6;
 			this.lblFechaNacimiento.Text = "Nacimiento :";
@@ -135,16 +135,16 @@ namespace Forms
 			// 
 			this.dtpFechaNacimiento.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaNacimiento", true));
 			this.dtpFechaNacimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaNacimiento.Location = new System.Drawing.Point(130, 110);
+			this.dtpFechaNacimiento.Location = new System.Drawing.Point(100, 85);
 			this.dtpFechaNacimiento.Name = "dtpFechaNacimiento";
-			this.dtpFechaNacimiento.Size = new System.Drawing.Size(180, 20);
+			this.dtpFechaNacimiento.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaNacimiento.TabIndex = 7;
 			// 
 			// lblEmail
 			// 
 			this.lblEmail.AutoSize = true;
 			this.lblEmail.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEmail.Location = new System.Drawing.Point(20, 140);
+			this.lblEmail.Location = new System.Drawing.Point(5, 110);
 			this.lblEmail.Name = "lblEmail";
 			this.lblEmail.TabIndex = 8;
 			this.lblEmail.Text = "E-mail :";
@@ -153,16 +153,16 @@ namespace Forms
 			// 
 			this.txtEmail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
-			this.txtEmail.Location = new System.Drawing.Point(130, 140);
+			this.txtEmail.Location = new System.Drawing.Point(100, 110);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(180, 20);
+			this.txtEmail.Size = new System.Drawing.Size(122, 20);
 			this.txtEmail.TabIndex = 9;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(130, 170);
+			this.chkActivo.Location = new System.Drawing.Point(100, 135);
 			this.chkActivo.Name = "chkActivo";
 			this.chkActivo.Size = new System.Drawing.Size(80, 20);
 			this.chkActivo.TabIndex = 10;
@@ -174,7 +174,7 @@ namespace Forms
 			// 
 			this.lblDomicilio.AutoSize = true;
 			this.lblDomicilio.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDomicilio.Location = new System.Drawing.Point(340, 20);
+			this.lblDomicilio.Location = new System.Drawing.Point(228, 10);
 			this.lblDomicilio.Name = "lblDomicilio";
 			this.lblDomicilio.TabIndex = 11;
 			this.lblDomicilio.Text = "Domicilio :";
@@ -183,9 +183,9 @@ namespace Forms
 			// 
 			this.txtDomicilio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
-			this.txtDomicilio.Location = new System.Drawing.Point(435, 20);
+			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(180, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
 			this.txtDomicilio.TabIndex = 12;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -193,7 +193,7 @@ namespace Forms
 			// 
 			this.lblCodigoPostal.AutoSize = true;
 			this.lblCodigoPostal.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCodigoPostal.Location = new System.Drawing.Point(340, 50);
+			this.lblCodigoPostal.Location = new System.Drawing.Point(228, 35);
 			this.lblCodigoPostal.Name = "lblCodigoPostal";
 			this.lblCodigoPostal.TabIndex = 13;
 			this.lblCodigoPostal.Text = "C. Postal :";
@@ -202,9 +202,9 @@ namespace Forms
 			// 
 			this.txtCodigoPostal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
-			this.txtCodigoPostal.Location = new System.Drawing.Point(435, 50);
+			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(180, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
 			this.txtCodigoPostal.TabIndex = 14;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -212,7 +212,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(340, 80);
+			this.lblLocalidad.Location = new System.Drawing.Point(228, 60);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 15;
 			this.lblLocalidad.Text = "Localidad :";
@@ -221,9 +221,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(435, 80);
+			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
 			this.txtLocalidad.TabIndex = 16;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -231,7 +231,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(340, 110);
+			this.lblProvincia.Location = new System.Drawing.Point(228, 85);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 17;
 			this.lblProvincia.Text = "Provincia :";
@@ -240,9 +240,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(435, 110);
+			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
 			this.txtProvincia.TabIndex = 18;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -250,7 +250,7 @@ namespace Forms
 			// 
 			this.lblPais.AutoSize = true;
 			this.lblPais.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblPais.Location = new System.Drawing.Point(340, 140);
+			this.lblPais.Location = new System.Drawing.Point(228, 110);
 			this.lblPais.Name = "lblPais";
 			this.lblPais.TabIndex = 19;
 			this.lblPais.Text = "País :";
@@ -259,9 +259,9 @@ namespace Forms
 			// 
 			this.txtPais.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
-			this.txtPais.Location = new System.Drawing.Point(435, 140);
+			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(180, 20);
+			this.txtPais.Size = new System.Drawing.Size(127, 20);
 			this.txtPais.TabIndex = 20;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -269,7 +269,7 @@ namespace Forms
 			// 
 			this.lblTelefono.AutoSize = true;
 			this.lblTelefono.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTelefono.Location = new System.Drawing.Point(340, 170);
+			this.lblTelefono.Location = new System.Drawing.Point(228, 135);
 			this.lblTelefono.Name = "lblTelefono";
 			this.lblTelefono.TabIndex = 21;
 			this.lblTelefono.Text = "Teléfono :";
@@ -278,9 +278,9 @@ namespace Forms
 			// 
 			this.txtTelefono.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
-			this.txtTelefono.Location = new System.Drawing.Point(435, 170);
+			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(180, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
 			this.txtTelefono.TabIndex = 22;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -288,7 +288,7 @@ namespace Forms
 			// 
 			this.lblMovil.AutoSize = true;
 			this.lblMovil.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMovil.Location = new System.Drawing.Point(340, 200);
+			this.lblMovil.Location = new System.Drawing.Point(228, 160);
 			this.lblMovil.Name = "lblMovil";
 			this.lblMovil.TabIndex = 23;
 			this.lblMovil.Text = "Móvil :";
@@ -297,9 +297,9 @@ namespace Forms
 			// 
 			this.txtMovil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
-			this.txtMovil.Location = new System.Drawing.Point(435, 200);
+			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(180, 20);
+			this.txtMovil.Size = new System.Drawing.Size(127, 20);
 			this.txtMovil.TabIndex = 24;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -307,7 +307,7 @@ namespace Forms
 			// 
 			this.lblFax.AutoSize = true;
 			this.lblFax.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFax.Location = new System.Drawing.Point(340, 230);
+			this.lblFax.Location = new System.Drawing.Point(228, 185);
 			this.lblFax.Name = "lblFax";
 			this.lblFax.TabIndex = 25;
 			this.lblFax.Text = "Fax :";
@@ -316,9 +316,9 @@ namespace Forms
 			// 
 			this.txtFax.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
-			this.txtFax.Location = new System.Drawing.Point(435, 230);
+			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(180, 20);
+			this.txtFax.Size = new System.Drawing.Size(127, 20);
 			this.txtFax.TabIndex = 26;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -326,7 +326,7 @@ namespace Forms
 			// 
 			this.lblWeb.AutoSize = true;
 			this.lblWeb.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblWeb.Location = new System.Drawing.Point(340, 260);
+			this.lblWeb.Location = new System.Drawing.Point(228, 210);
 			this.lblWeb.Name = "lblWeb";
 			this.lblWeb.TabIndex = 27;
 			this.lblWeb.Text = "Web :";
@@ -335,9 +335,9 @@ namespace Forms
 			// 
 			this.txtWeb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
-			this.txtWeb.Location = new System.Drawing.Point(435, 260);
+			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(180, 20);
+			this.txtWeb.Size = new System.Drawing.Size(127, 20);
 			this.txtWeb.TabIndex = 28;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -345,7 +345,7 @@ namespace Forms
 			// 
 			this.lblFoto.AutoSize = true;
 			this.lblFoto.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFoto.Location = new System.Drawing.Point(640, 20);
+			this.lblFoto.Location = new System.Drawing.Point(5, 245);
 			this.lblFoto.Name = "lblFoto";
 			this.lblFoto.TabIndex = 29;
 			this.lblFoto.Text = "Foto :";
@@ -355,9 +355,9 @@ namespace Forms
 			this.pbFoto.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbFoto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pbFoto.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Foto", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-			this.pbFoto.Location = new System.Drawing.Point(640, 45);
+			this.pbFoto.Location = new System.Drawing.Point(100, 245);
 			this.pbFoto.Name = "pbFoto";
-			this.pbFoto.Size = new System.Drawing.Size(120, 130);
+			this.pbFoto.Size = new System.Drawing.Size(120, 100);
 			this.pbFoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbFoto.TabIndex = 30;
 			this.pbFoto.TabStop = false;
@@ -365,9 +365,9 @@ namespace Forms
 			// btFoto
 			// 
 			this.btFoto.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btFoto.Location = new System.Drawing.Point(640, 180);
+			this.btFoto.Location = new System.Drawing.Point(100, 350);
 			this.btFoto.Name = "btFoto";
-			this.btFoto.Size = new System.Drawing.Size(120, 25);
+			this.btFoto.Size = new System.Drawing.Size(120, 23);
 			this.btFoto.TabIndex = 31;
 			this.btFoto.Text = "Examinar...";
 			this.btFoto.UseVisualStyleBackColor = true;
@@ -377,7 +377,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 309);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 394);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 32;
 			this.lblAceptar.Text = "Guardar :";
@@ -387,7 +387,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 300);
+			this.btGuardar.Location = new System.Drawing.Point(85, 385);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 33;
@@ -398,7 +398,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 309);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 394);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 34;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -408,7 +408,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 300);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 385);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 35;
@@ -419,7 +419,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 309);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 394);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 36;
 			this.lblCancelar.Text = "Cancelar :";
@@ -430,7 +430,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 300);
+			this.btCancelar.Location = new System.Drawing.Point(375, 385);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 37;
@@ -457,7 +457,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(780, 350);
+			this.ClientSize = new System.Drawing.Size(445, 430);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

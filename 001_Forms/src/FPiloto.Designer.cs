@@ -72,7 +72,7 @@ namespace Forms
 			// 
 			this.lblNif.AutoSize = true;
 			this.lblNif.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNif.Location = new System.Drawing.Point(20, 20);
+			this.lblNif.Location = new System.Drawing.Point(5, 10);
 			this.lblNif.Name = "lblNif";
 			this.lblNif.TabIndex = 0;
 			this.lblNif.Text = "Nif :";
@@ -81,9 +81,9 @@ namespace Forms
 			// 
 			this.txtNif.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNif.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nif", true));
-			this.txtNif.Location = new System.Drawing.Point(130, 20);
+			this.txtNif.Location = new System.Drawing.Point(100, 10);
 			this.txtNif.Name = "txtNif";
-			this.txtNif.Size = new System.Drawing.Size(180, 20);
+			this.txtNif.Size = new System.Drawing.Size(122, 20);
 			this.txtNif.TabIndex = 1;
 			this.txtNif.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -91,7 +91,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 50);
+			this.lblNombre.Location = new System.Drawing.Point(5, 35);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 2;
 			this.lblNombre.Text = "Nombre :";
@@ -100,9 +100,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(130, 50);
+			this.txtNombre.Location = new System.Drawing.Point(100, 35);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 3;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -110,7 +110,7 @@ namespace Forms
 			// 
 			this.lblApellidos.AutoSize = true;
 			this.lblApellidos.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblApellidos.Location = new System.Drawing.Point(20, 80);
+			this.lblApellidos.Location = new System.Drawing.Point(5, 60);
 			this.lblApellidos.Name = "lblApellidos";
 			this.lblApellidos.TabIndex = 4;
 			this.lblApellidos.Text = "Apellidos :";
@@ -119,9 +119,9 @@ namespace Forms
 			// 
 			this.txtApellidos.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtApellidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Apellidos", true));
-			this.txtApellidos.Location = new System.Drawing.Point(130, 80);
+			this.txtApellidos.Location = new System.Drawing.Point(100, 60);
 			this.txtApellidos.Name = "txtApellidos";
-			this.txtApellidos.Size = new System.Drawing.Size(180, 20);
+			this.txtApellidos.Size = new System.Drawing.Size(122, 20);
 			this.txtApellidos.TabIndex = 5;
 			this.txtApellidos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -129,7 +129,7 @@ namespace Forms
 			// 
 			this.lblFechaNacimiento.AutoSize = true;
 			this.lblFechaNacimiento.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaNacimiento.Location = new System.Drawing.Point(20, 110);
+			this.lblFechaNacimiento.Location = new System.Drawing.Point(5, 85);
 			this.lblFechaNacimiento.Name = "lblFechaNacimiento";
 			this.lblFechaNacimiento.TabIndex = 6;
 			this.lblFechaNacimiento.Text = "Nacimiento :";
@@ -138,16 +138,16 @@ namespace Forms
 			// 
 			this.dtpFechaNacimiento.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaNacimiento", true));
 			this.dtpFechaNacimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaNacimiento.Location = new System.Drawing.Point(130, 110);
+			this.dtpFechaNacimiento.Location = new System.Drawing.Point(100, 85);
 			this.dtpFechaNacimiento.Name = "dtpFechaNacimiento";
-			this.dtpFechaNacimiento.Size = new System.Drawing.Size(180, 20);
+			this.dtpFechaNacimiento.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaNacimiento.TabIndex = 7;
 			// 
 			// lblEmail
 			// 
 			this.lblEmail.AutoSize = true;
 			this.lblEmail.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEmail.Location = new System.Drawing.Point(20, 140);
+			this.lblEmail.Location = new System.Drawing.Point(5, 110);
 			this.lblEmail.Name = "lblEmail";
 			this.lblEmail.TabIndex = 8;
 			this.lblEmail.Text = "E-mail :";
@@ -156,9 +156,9 @@ namespace Forms
 			// 
 			this.txtEmail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
-			this.txtEmail.Location = new System.Drawing.Point(130, 140);
+			this.txtEmail.Location = new System.Drawing.Point(100, 110);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(180, 20);
+			this.txtEmail.Size = new System.Drawing.Size(122, 20);
 			this.txtEmail.TabIndex = 9;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -166,7 +166,7 @@ namespace Forms
 			// 
 			this.lblEscuderia.AutoSize = true;
 			this.lblEscuderia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEscuderia.Location = new System.Drawing.Point(20, 170);
+			this.lblEscuderia.Location = new System.Drawing.Point(5, 135);
 			this.lblEscuderia.Name = "lblEscuderia";
 			this.lblEscuderia.TabIndex = 10;
 			this.lblEscuderia.Text = "Escudería :";
@@ -176,18 +176,18 @@ namespace Forms
 			this.txtEscuderia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEscuderia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Escuderia", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.txtEscuderia.ReadOnly = true;
-			this.txtEscuderia.Location = new System.Drawing.Point(130, 170);
+			this.txtEscuderia.Location = new System.Drawing.Point(100, 135);
 			this.txtEscuderia.Name = "txtEscuderia";
-			this.txtEscuderia.Size = new System.Drawing.Size(146, 20);
+			this.txtEscuderia.Size = new System.Drawing.Size(95, 20);
 			this.txtEscuderia.TabIndex = 11;
 			this.txtEscuderia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// btEscuderia
 			// 
 			this.btEscuderia.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btEscuderia.Location = new System.Drawing.Point(280, 169);
+			this.btEscuderia.Location = new System.Drawing.Point(197, 134);
 			this.btEscuderia.Name = "btEscuderia";
-			this.btEscuderia.Size = new System.Drawing.Size(30, 22);
+			this.btEscuderia.Size = new System.Drawing.Size(25, 22);
 			this.btEscuderia.TabIndex = 12;
 			this.btEscuderia.Text = "...";
 			this.btEscuderia.UseVisualStyleBackColor = true;
@@ -196,7 +196,7 @@ namespace Forms
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(130, 200);
+			this.chkActivo.Location = new System.Drawing.Point(100, 160);
 			this.chkActivo.Name = "chkActivo";
 			this.chkActivo.Size = new System.Drawing.Size(80, 20);
 			this.chkActivo.TabIndex = 13;
@@ -208,7 +208,7 @@ namespace Forms
 			// 
 			this.lblDomicilio.AutoSize = true;
 			this.lblDomicilio.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDomicilio.Location = new System.Drawing.Point(340, 20);
+			this.lblDomicilio.Location = new System.Drawing.Point(228, 10);
 			this.lblDomicilio.Name = "lblDomicilio";
 			this.lblDomicilio.TabIndex = 14;
 			this.lblDomicilio.Text = "Domicilio :";
@@ -217,9 +217,9 @@ namespace Forms
 			// 
 			this.txtDomicilio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
-			this.txtDomicilio.Location = new System.Drawing.Point(435, 20);
+			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(180, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
 			this.txtDomicilio.TabIndex = 15;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -227,7 +227,7 @@ namespace Forms
 			// 
 			this.lblCodigoPostal.AutoSize = true;
 			this.lblCodigoPostal.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCodigoPostal.Location = new System.Drawing.Point(340, 50);
+			this.lblCodigoPostal.Location = new System.Drawing.Point(228, 35);
 			this.lblCodigoPostal.Name = "lblCodigoPostal";
 			this.lblCodigoPostal.TabIndex = 16;
 			this.lblCodigoPostal.Text = "C. Postal :";
@@ -236,9 +236,9 @@ namespace Forms
 			// 
 			this.txtCodigoPostal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
-			this.txtCodigoPostal.Location = new System.Drawing.Point(435, 50);
+			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(180, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
 			this.txtCodigoPostal.TabIndex = 17;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -246,7 +246,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(340, 80);
+			this.lblLocalidad.Location = new System.Drawing.Point(228, 60);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 18;
 			this.lblLocalidad.Text = "Localidad :";
@@ -255,9 +255,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(435, 80);
+			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
 			this.txtLocalidad.TabIndex = 19;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -265,7 +265,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(340, 110);
+			this.lblProvincia.Location = new System.Drawing.Point(228, 85);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 20;
 			this.lblProvincia.Text = "Provincia :";
@@ -274,9 +274,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(435, 110);
+			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
 			this.txtProvincia.TabIndex = 21;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -284,7 +284,7 @@ namespace Forms
 			// 
 			this.lblPais.AutoSize = true;
 			this.lblPais.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblPais.Location = new System.Drawing.Point(340, 140);
+			this.lblPais.Location = new System.Drawing.Point(228, 110);
 			this.lblPais.Name = "lblPais";
 			this.lblPais.TabIndex = 22;
 			this.lblPais.Text = "País :";
@@ -293,9 +293,9 @@ namespace Forms
 			// 
 			this.txtPais.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
-			this.txtPais.Location = new System.Drawing.Point(435, 140);
+			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(180, 20);
+			this.txtPais.Size = new System.Drawing.Size(127, 20);
 			this.txtPais.TabIndex = 23;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -303,7 +303,7 @@ namespace Forms
 			// 
 			this.lblTelefono.AutoSize = true;
 			this.lblTelefono.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTelefono.Location = new System.Drawing.Point(340, 170);
+			this.lblTelefono.Location = new System.Drawing.Point(228, 135);
 			this.lblTelefono.Name = "lblTelefono";
 			this.lblTelefono.TabIndex = 24;
 			this.lblTelefono.Text = "Teléfono :";
@@ -312,9 +312,9 @@ namespace Forms
 			// 
 			this.txtTelefono.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
-			this.txtTelefono.Location = new System.Drawing.Point(435, 170);
+			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(180, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
 			this.txtTelefono.TabIndex = 25;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -322,7 +322,7 @@ namespace Forms
 			// 
 			this.lblMovil.AutoSize = true;
 			this.lblMovil.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMovil.Location = new System.Drawing.Point(340, 200);
+			this.lblMovil.Location = new System.Drawing.Point(228, 160);
 			this.lblMovil.Name = "lblMovil";
 			this.lblMovil.TabIndex = 26;
 			this.lblMovil.Text = "Móvil :";
@@ -331,9 +331,9 @@ namespace Forms
 			// 
 			this.txtMovil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
-			this.txtMovil.Location = new System.Drawing.Point(435, 200);
+			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(180, 20);
+			this.txtMovil.Size = new System.Drawing.Size(127, 20);
 			this.txtMovil.TabIndex = 27;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -341,7 +341,7 @@ namespace Forms
 			// 
 			this.lblFax.AutoSize = true;
 			this.lblFax.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFax.Location = new System.Drawing.Point(340, 230);
+			this.lblFax.Location = new System.Drawing.Point(228, 185);
 			this.lblFax.Name = "lblFax";
 			this.lblFax.TabIndex = 28;
 			this.lblFax.Text = "Fax :";
@@ -350,9 +350,9 @@ namespace Forms
 			// 
 			this.txtFax.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
-			this.txtFax.Location = new System.Drawing.Point(435, 230);
+			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(180, 20);
+			this.txtFax.Size = new System.Drawing.Size(127, 20);
 			this.txtFax.TabIndex = 29;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -360,7 +360,7 @@ namespace Forms
 			// 
 			this.lblWeb.AutoSize = true;
 			this.lblWeb.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblWeb.Location = new System.Drawing.Point(340, 260);
+			this.lblWeb.Location = new System.Drawing.Point(228, 210);
 			this.lblWeb.Name = "lblWeb";
 			this.lblWeb.TabIndex = 30;
 			this.lblWeb.Text = "Web :";
@@ -369,9 +369,9 @@ namespace Forms
 			// 
 			this.txtWeb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
-			this.txtWeb.Location = new System.Drawing.Point(435, 260);
+			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(180, 20);
+			this.txtWeb.Size = new System.Drawing.Size(127, 20);
 			this.txtWeb.TabIndex = 31;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -379,7 +379,7 @@ namespace Forms
 			// 
 			this.lblFoto.AutoSize = true;
 			this.lblFoto.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFoto.Location = new System.Drawing.Point(640, 20);
+			this.lblFoto.Location = new System.Drawing.Point(5, 245);
 			this.lblFoto.Name = "lblFoto";
 			this.lblFoto.TabIndex = 32;
 			this.lblFoto.Text = "Foto :";
@@ -389,9 +389,9 @@ namespace Forms
 			this.pbFoto.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbFoto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pbFoto.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Foto", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-			this.pbFoto.Location = new System.Drawing.Point(640, 45);
+			this.pbFoto.Location = new System.Drawing.Point(100, 245);
 			this.pbFoto.Name = "pbFoto";
-			this.pbFoto.Size = new System.Drawing.Size(120, 130);
+			this.pbFoto.Size = new System.Drawing.Size(120, 100);
 			this.pbFoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbFoto.TabIndex = 33;
 			this.pbFoto.TabStop = false;
@@ -399,9 +399,9 @@ namespace Forms
 			// btFoto
 			// 
 			this.btFoto.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btFoto.Location = new System.Drawing.Point(640, 180);
+			this.btFoto.Location = new System.Drawing.Point(100, 350);
 			this.btFoto.Name = "btFoto";
-			this.btFoto.Size = new System.Drawing.Size(120, 25);
+			this.btFoto.Size = new System.Drawing.Size(120, 23);
 			this.btFoto.TabIndex = 34;
 			this.btFoto.Text = "Examinar...";
 			this.btFoto.UseVisualStyleBackColor = true;
@@ -411,7 +411,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 309);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 394);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 35;
 			this.lblAceptar.Text = "Guardar :";
@@ -421,7 +421,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 300);
+			this.btGuardar.Location = new System.Drawing.Point(85, 385);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 36;
@@ -432,7 +432,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 309);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 394);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 37;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -442,7 +442,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 300);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 385);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 38;
@@ -453,7 +453,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 309);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 394);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 39;
 			this.lblCancelar.Text = "Cancelar :";
@@ -464,7 +464,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 300);
+			this.btCancelar.Location = new System.Drawing.Point(375, 385);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 40;
@@ -491,7 +491,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(780, 350);
+			this.ClientSize = new System.Drawing.Size(445, 430);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

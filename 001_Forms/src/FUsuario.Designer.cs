@@ -73,7 +73,7 @@ namespace Forms
 			// 
 			this.lblNick.AutoSize = true;
 			this.lblNick.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNick.Location = new System.Drawing.Point(20, 20);
+			this.lblNick.Location = new System.Drawing.Point(5, 10);
 			this.lblNick.Name = "lblNick";
 			this.lblNick.TabIndex = 0;
 			this.lblNick.Text = "Nick :";
@@ -82,9 +82,9 @@ namespace Forms
 			// 
 			this.txtNick.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNick.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nick", true));
-			this.txtNick.Location = new System.Drawing.Point(130, 20);
+			this.txtNick.Location = new System.Drawing.Point(100, 10);
 			this.txtNick.Name = "txtNick";
-			this.txtNick.Size = new System.Drawing.Size(180, 20);
+			this.txtNick.Size = new System.Drawing.Size(122, 20);
 			this.txtNick.TabIndex = 1;
 			this.txtNick.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -92,7 +92,7 @@ namespace Forms
 			// 
 			this.lblContrasenha.AutoSize = true;
 			this.lblContrasenha.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblContrasenha.Location = new System.Drawing.Point(20, 50);
+			this.lblContrasenha.Location = new System.Drawing.Point(5, 35);
 			this.lblContrasenha.Name = "lblContrasenha";
 			this.lblContrasenha.TabIndex = 2;
 			this.lblContrasenha.Text = "Contraseña :";
@@ -101,9 +101,9 @@ namespace Forms
 			// 
 			this.txtContrasenha.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtContrasenha.PasswordChar = '*';
-			this.txtContrasenha.Location = new System.Drawing.Point(130, 50);
+			this.txtContrasenha.Location = new System.Drawing.Point(100, 35);
 			this.txtContrasenha.Name = "txtContrasenha";
-			this.txtContrasenha.Size = new System.Drawing.Size(180, 20);
+			this.txtContrasenha.Size = new System.Drawing.Size(122, 20);
 			this.txtContrasenha.TabIndex = 3;
 			this.txtContrasenha.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -111,7 +111,7 @@ namespace Forms
 			// 
 			this.lblNif.AutoSize = true;
 			this.lblNif.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNif.Location = new System.Drawing.Point(20, 80);
+			this.lblNif.Location = new System.Drawing.Point(5, 60);
 			this.lblNif.Name = "lblNif";
 			this.lblNif.TabIndex = 4;
 			this.lblNif.Text = "Nif :";
@@ -120,9 +120,9 @@ namespace Forms
 			// 
 			this.txtNif.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNif.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nif", true));
-			this.txtNif.Location = new System.Drawing.Point(130, 80);
+			this.txtNif.Location = new System.Drawing.Point(100, 60);
 			this.txtNif.Name = "txtNif";
-			this.txtNif.Size = new System.Drawing.Size(180, 20);
+			this.txtNif.Size = new System.Drawing.Size(122, 20);
 			this.txtNif.TabIndex = 5;
 			this.txtNif.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -130,7 +130,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 110);
+			this.lblNombre.Location = new System.Drawing.Point(5, 85);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 6;
 			this.lblNombre.Text = "Nombre :";
@@ -139,9 +139,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(130, 110);
+			this.txtNombre.Location = new System.Drawing.Point(100, 85);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 7;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -149,7 +149,7 @@ namespace Forms
 			// 
 			this.lblApellidos.AutoSize = true;
 			this.lblApellidos.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblApellidos.Location = new System.Drawing.Point(20, 140);
+			this.lblApellidos.Location = new System.Drawing.Point(5, 110);
 			this.lblApellidos.Name = "lblApellidos";
 			this.lblApellidos.TabIndex = 8;
 			this.lblApellidos.Text = "Apellidos :";
@@ -158,9 +158,9 @@ namespace Forms
 			// 
 			this.txtApellidos.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtApellidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Apellidos", true));
-			this.txtApellidos.Location = new System.Drawing.Point(130, 140);
+			this.txtApellidos.Location = new System.Drawing.Point(100, 110);
 			this.txtApellidos.Name = "txtApellidos";
-			this.txtApellidos.Size = new System.Drawing.Size(180, 20);
+			this.txtApellidos.Size = new System.Drawing.Size(122, 20);
 			this.txtApellidos.TabIndex = 9;
 			this.txtApellidos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -168,7 +168,7 @@ namespace Forms
 			// 
 			this.lblFechaNacimiento.AutoSize = true;
 			this.lblFechaNacimiento.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaNacimiento.Location = new System.Drawing.Point(20, 170);
+			this.lblFechaNacimiento.Location = new System.Drawing.Point(5, 135);
 			this.lblFechaNacimiento.Name = "lblFechaNacimiento";
 			this.lblFechaNacimiento.TabIndex = 10;
 			this.lblFechaNacimiento.Text = "Nacimiento :";
@@ -177,16 +177,16 @@ namespace Forms
 			// 
 			this.dtpFechaNacimiento.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaNacimiento", true));
 			this.dtpFechaNacimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaNacimiento.Location = new System.Drawing.Point(130, 170);
+			this.dtpFechaNacimiento.Location = new System.Drawing.Point(100, 135);
 			this.dtpFechaNacimiento.Name = "dtpFechaNacimiento";
-			this.dtpFechaNacimiento.Size = new System.Drawing.Size(180, 20);
+			this.dtpFechaNacimiento.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaNacimiento.TabIndex = 11;
 			// 
 			// lblEmail
 			// 
 			this.lblEmail.AutoSize = true;
 			this.lblEmail.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEmail.Location = new System.Drawing.Point(20, 200);
+			this.lblEmail.Location = new System.Drawing.Point(5, 160);
 			this.lblEmail.Name = "lblEmail";
 			this.lblEmail.TabIndex = 12;
 			this.lblEmail.Text = "E-mail :";
@@ -195,16 +195,16 @@ namespace Forms
 			// 
 			this.txtEmail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
-			this.txtEmail.Location = new System.Drawing.Point(130, 200);
+			this.txtEmail.Location = new System.Drawing.Point(100, 160);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(180, 20);
+			this.txtEmail.Size = new System.Drawing.Size(122, 20);
 			this.txtEmail.TabIndex = 13;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(130, 230);
+			this.chkActivo.Location = new System.Drawing.Point(100, 185);
 			this.chkActivo.Name = "chkActivo";
 			this.chkActivo.Size = new System.Drawing.Size(80, 20);
 			this.chkActivo.TabIndex = 14;
@@ -216,7 +216,7 @@ namespace Forms
 			// 
 			this.lblDomicilio.AutoSize = true;
 			this.lblDomicilio.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDomicilio.Location = new System.Drawing.Point(340, 20);
+			this.lblDomicilio.Location = new System.Drawing.Point(228, 10);
 			this.lblDomicilio.Name = "lblDomicilio";
 			this.lblDomicilio.TabIndex = 15;
 			this.lblDomicilio.Text = "Domicilio :";
@@ -225,9 +225,9 @@ namespace Forms
 			// 
 			this.txtDomicilio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
-			this.txtDomicilio.Location = new System.Drawing.Point(435, 20);
+			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(180, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
 			this.txtDomicilio.TabIndex = 16;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -235,7 +235,7 @@ namespace Forms
 			// 
 			this.lblCodigoPostal.AutoSize = true;
 			this.lblCodigoPostal.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCodigoPostal.Location = new System.Drawing.Point(340, 50);
+			this.lblCodigoPostal.Location = new System.Drawing.Point(228, 35);
 			this.lblCodigoPostal.Name = "lblCodigoPostal";
 			this.lblCodigoPostal.TabIndex = 17;
 			this.lblCodigoPostal.Text = "C. Postal :";
@@ -244,9 +244,9 @@ namespace Forms
 			// 
 			this.txtCodigoPostal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
-			this.txtCodigoPostal.Location = new System.Drawing.Point(435, 50);
+			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(180, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
 			this.txtCodigoPostal.TabIndex = 18;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -254,7 +254,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(340, 80);
+			this.lblLocalidad.Location = new System.Drawing.Point(228, 60);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 19;
 			this.lblLocalidad.Text = "Localidad :";
@@ -263,9 +263,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(435, 80);
+			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
 			this.txtLocalidad.TabIndex = 20;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -273,7 +273,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(340, 110);
+			this.lblProvincia.Location = new System.Drawing.Point(228, 85);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 21;
 			this.lblProvincia.Text = "Provincia :";
@@ -282,9 +282,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(435, 110);
+			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
 			this.txtProvincia.TabIndex = 22;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -292,7 +292,7 @@ namespace Forms
 			// 
 			this.lblPais.AutoSize = true;
 			this.lblPais.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblPais.Location = new System.Drawing.Point(340, 140);
+			this.lblPais.Location = new System.Drawing.Point(228, 110);
 			this.lblPais.Name = "lblPais";
 			this.lblPais.TabIndex = 23;
 			this.lblPais.Text = "País :";
@@ -301,9 +301,9 @@ namespace Forms
 			// 
 			this.txtPais.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
-			this.txtPais.Location = new System.Drawing.Point(435, 140);
+			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(180, 20);
+			this.txtPais.Size = new System.Drawing.Size(127, 20);
 			this.txtPais.TabIndex = 24;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -311,7 +311,7 @@ namespace Forms
 			// 
 			this.lblTelefono.AutoSize = true;
 			this.lblTelefono.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTelefono.Location = new System.Drawing.Point(340, 170);
+			this.lblTelefono.Location = new System.Drawing.Point(228, 135);
 			this.lblTelefono.Name = "lblTelefono";
 			this.lblTelefono.TabIndex = 25;
 			this.lblTelefono.Text = "Teléfono :";
@@ -320,9 +320,9 @@ namespace Forms
 			// 
 			this.txtTelefono.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
-			this.txtTelefono.Location = new System.Drawing.Point(435, 170);
+			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(180, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
 			this.txtTelefono.TabIndex = 26;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -330,7 +330,7 @@ namespace Forms
 			// 
 			this.lblMovil.AutoSize = true;
 			this.lblMovil.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMovil.Location = new System.Drawing.Point(340, 200);
+			this.lblMovil.Location = new System.Drawing.Point(228, 160);
 			this.lblMovil.Name = "lblMovil";
 			this.lblMovil.TabIndex = 27;
 			this.lblMovil.Text = "Móvil :";
@@ -339,9 +339,9 @@ namespace Forms
 			// 
 			this.txtMovil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
-			this.txtMovil.Location = new System.Drawing.Point(435, 200);
+			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(180, 20);
+			this.txtMovil.Size = new System.Drawing.Size(127, 20);
 			this.txtMovil.TabIndex = 28;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -349,7 +349,7 @@ namespace Forms
 			// 
 			this.lblFax.AutoSize = true;
 			this.lblFax.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFax.Location = new System.Drawing.Point(340, 230);
+			this.lblFax.Location = new System.Drawing.Point(228, 185);
 			this.lblFax.Name = "lblFax";
 			this.lblFax.TabIndex = 29;
 			this.lblFax.Text = "Fax :";
@@ -358,9 +358,9 @@ namespace Forms
 			// 
 			this.txtFax.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
-			this.txtFax.Location = new System.Drawing.Point(435, 230);
+			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(180, 20);
+			this.txtFax.Size = new System.Drawing.Size(127, 20);
 			this.txtFax.TabIndex = 30;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -368,7 +368,7 @@ namespace Forms
 			// 
 			this.lblWeb.AutoSize = true;
 			this.lblWeb.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblWeb.Location = new System.Drawing.Point(340, 260);
+			this.lblWeb.Location = new System.Drawing.Point(228, 210);
 			this.lblWeb.Name = "lblWeb";
 			this.lblWeb.TabIndex = 31;
 			this.lblWeb.Text = "Web :";
@@ -377,9 +377,9 @@ namespace Forms
 			// 
 			this.txtWeb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
-			this.txtWeb.Location = new System.Drawing.Point(435, 260);
+			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(180, 20);
+			this.txtWeb.Size = new System.Drawing.Size(127, 20);
 			this.txtWeb.TabIndex = 32;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -387,7 +387,7 @@ namespace Forms
 			// 
 			this.lblFoto.AutoSize = true;
 			this.lblFoto.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFoto.Location = new System.Drawing.Point(640, 20);
+			this.lblFoto.Location = new System.Drawing.Point(5, 245);
 			this.lblFoto.Name = "lblFoto";
 			this.lblFoto.TabIndex = 33;
 			this.lblFoto.Text = "Foto :";
@@ -397,9 +397,9 @@ namespace Forms
 			this.pbFoto.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbFoto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pbFoto.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Foto", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-			this.pbFoto.Location = new System.Drawing.Point(640, 45);
+			this.pbFoto.Location = new System.Drawing.Point(100, 245);
 			this.pbFoto.Name = "pbFoto";
-			this.pbFoto.Size = new System.Drawing.Size(120, 130);
+			this.pbFoto.Size = new System.Drawing.Size(120, 100);
 			this.pbFoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbFoto.TabIndex = 34;
 			this.pbFoto.TabStop = false;
@@ -407,9 +407,9 @@ namespace Forms
 			// btFoto
 			// 
 			this.btFoto.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btFoto.Location = new System.Drawing.Point(640, 180);
+			this.btFoto.Location = new System.Drawing.Point(100, 350);
 			this.btFoto.Name = "btFoto";
-			this.btFoto.Size = new System.Drawing.Size(120, 25);
+			this.btFoto.Size = new System.Drawing.Size(120, 23);
 			this.btFoto.TabIndex = 35;
 			this.btFoto.Text = "Examinar...";
 			this.btFoto.UseVisualStyleBackColor = true;
@@ -419,7 +419,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 309);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 394);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 36;
 			this.lblAceptar.Text = "Guardar :";
@@ -429,7 +429,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 300);
+			this.btGuardar.Location = new System.Drawing.Point(85, 385);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 37;
@@ -440,7 +440,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 309);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 394);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 38;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -450,7 +450,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 300);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 385);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 39;
@@ -461,7 +461,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 309);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 394);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 40;
 			this.lblCancelar.Text = "Cancelar :";
@@ -472,7 +472,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 300);
+			this.btCancelar.Location = new System.Drawing.Point(375, 385);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 41;
@@ -499,7 +499,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(780, 350);
+			this.ClientSize = new System.Drawing.Size(445, 430);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

@@ -43,7 +43,7 @@ namespace Forms
 			// 
 			this.lblMatricula.AutoSize = true;
 			this.lblMatricula.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMatricula.Location = new System.Drawing.Point(40, 30);
+			this.lblMatricula.Location = new System.Drawing.Point(20, 30);
 			this.lblMatricula.Name = "lblMatricula";
 			this.lblMatricula.TabIndex = 0;
 			this.lblMatricula.Text = "Matrícula :";
@@ -52,7 +52,7 @@ namespace Forms
 			// 
 			this.txtMatricula.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMatricula.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Matricula", true));
-			this.txtMatricula.Location = new System.Drawing.Point(150, 30);
+			this.txtMatricula.Location = new System.Drawing.Point(130, 30);
 			this.txtMatricula.Name = "txtMatricula";
 			this.txtMatricula.Size = new System.Drawing.Size(150, 20);
 			this.txtMatricula.TabIndex = 1;
@@ -62,7 +62,7 @@ namespace Forms
 			// 
 			this.lblMarca.AutoSize = true;
 			this.lblMarca.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMarca.Location = new System.Drawing.Point(40, 70);
+			this.lblMarca.Location = new System.Drawing.Point(20, 70);
 			this.lblMarca.Name = "lblMarca";
 			this.lblMarca.TabIndex = 2;
 			this.lblMarca.Text = "Marca :";
@@ -71,7 +71,7 @@ namespace Forms
 			// 
 			this.txtMarca.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMarca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Marca", true));
-			this.txtMarca.Location = new System.Drawing.Point(150, 70);
+			this.txtMarca.Location = new System.Drawing.Point(130, 70);
 			this.txtMarca.Name = "txtMarca";
 			this.txtMarca.Size = new System.Drawing.Size(150, 20);
 			this.txtMarca.TabIndex = 3;
@@ -81,7 +81,7 @@ namespace Forms
 			// 
 			this.lblModelo.AutoSize = true;
 			this.lblModelo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblModelo.Location = new System.Drawing.Point(40, 110);
+			this.lblModelo.Location = new System.Drawing.Point(20, 110);
 			this.lblModelo.Name = "lblModelo";
 			this.lblModelo.TabIndex = 4;
 			this.lblModelo.Text = "Modelo :";
@@ -90,7 +90,7 @@ namespace Forms
 			// 
 			this.txtModelo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtModelo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Modelo", true));
-			this.txtModelo.Location = new System.Drawing.Point(150, 110);
+			this.txtModelo.Location = new System.Drawing.Point(130, 110);
 			this.txtModelo.Name = "txtModelo";
 			this.txtModelo.Size = new System.Drawing.Size(150, 20);
 			this.txtModelo.TabIndex = 5;
@@ -100,7 +100,7 @@ namespace Forms
 			// 
 			this.lblCilindrada.AutoSize = true;
 			this.lblCilindrada.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCilindrada.Location = new System.Drawing.Point(40, 150);
+			this.lblCilindrada.Location = new System.Drawing.Point(20, 150);
 			this.lblCilindrada.Name = "lblCilindrada";
 			this.lblCilindrada.TabIndex = 6;
 			this.lblCilindrada.Text = "Cilindrada :";
@@ -109,7 +109,7 @@ namespace Forms
 			// 
 			this.txtCilindrada.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCilindrada.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Cilindrada", true));
-			this.txtCilindrada.Location = new System.Drawing.Point(150, 150);
+			this.txtCilindrada.Location = new System.Drawing.Point(130, 150);
 			this.txtCilindrada.Name = "txtCilindrada";
 			this.txtCilindrada.Size = new System.Drawing.Size(150, 20);
 			this.txtCilindrada.TabIndex = 7;
@@ -119,7 +119,7 @@ namespace Forms
 			// 
 			this.lblCc.AutoSize = true;
 			this.lblCc.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCc.Location = new System.Drawing.Point(306, 150);
+			this.lblCc.Location = new System.Drawing.Point(286, 150);
 			this.lblCc.Name = "lblCc";
 			this.lblCc.TabIndex = 8;
 			this.lblCc.Text = "C.C.";
@@ -128,7 +128,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(40, 219);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 219);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 9;
 			this.lblAceptar.Text = "Guardar :";
@@ -138,7 +138,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(110, 210);
+			this.btGuardar.Location = new System.Drawing.Point(85, 210);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 10;
@@ -149,7 +149,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(190, 219);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 219);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 11;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -159,7 +159,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(265, 210);
+			this.btDeshacer.Location = new System.Drawing.Point(230, 210);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 12;
@@ -170,7 +170,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(345, 219);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 219);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 13;
 			this.lblCancelar.Text = "Cancelar :";
@@ -181,7 +181,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(415, 210);
+			this.btCancelar.Location = new System.Drawing.Point(375, 210);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 14;
@@ -204,7 +204,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(480, 260);
+			this.ClientSize = new System.Drawing.Size(445, 260);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);
