@@ -68,7 +68,7 @@ namespace Negocio
         private string mMovil;
         private string mFax;
         private string mWeb;
-        private EColeccion<EPersona> mPersonas = null;
+        private EColeccion<EPiloto> mPersonas = null;
         private EColeccion<EEscuderia> mEscuderias = null;
 
         #endregion PROPIEDADES
@@ -426,7 +426,9 @@ namespace Negocio
         /// <summary>
         /// Obtiene o establece las Personas que viven en esa direccion.
         /// </summary>
-        public EColeccion<EPersona> Personas
+        // EPersona is abstract, so every person on the address is loaded as an EPiloto (all share
+        // the Personas table); only the count is read.
+        public EColeccion<EPiloto> Personas
         {
             get
             {
@@ -434,12 +436,10 @@ namespace Negocio
                 // querying. A stored address loads the persons filtered by this address.
                 if (this.mPersonas == null)
                 {
-                    this.mPersonas = new EColeccion<EPersona>();
+                    this.mPersonas = new EColeccion<EPiloto>();
                     if (!this.EsNuevo)
                     {
                         this.mPersonas.Filtros.Add("Direccion", this);
-                        // EPersona is abstract: every row is built as an EPiloto, since only the count is read.
-                        this.mPersonas.UsarTipoEntidad(typeof(EPiloto), new FiltrosColeccion(typeof(EPersona)));
                         this.mPersonas.Cargar();
                     }
                 }

@@ -262,13 +262,22 @@ namespace Aldatix.Negocio
             if (!EsValido)
                 throw new EntidadNoValidaException(this, AlgunError);
             AmbitoTransa exterior = AmbitoTransa.Actual;
-            using (AmbitoTransa t = CrearAmbitoTransa("Guardar " + NombreDeLaEntidad))
+            bool eraNuevo = mEsNuevo, estabaCargado = mEstaCargado;
+            try
             {
-                GuardarCore();
-                t.Commit();
+                using (AmbitoTransa t = CrearAmbitoTransa("Guardar " + NombreDeLaEntidad))
+                {
+                    GuardarCore();
+                    t.Commit();
+                }
+            }
+            catch
+            {
+                mEsNuevo = eraNuevo;
+                mEstaCargado = estabaCargado;
+                throw;
             }
             // If an enclosing transaction is rolled back, nothing was stored after all.
-            bool eraNuevo = mEsNuevo, estabaCargado = mEstaCargado;
             if (exterior != null)
                 exterior.TransaAbortada += delegate { mEsNuevo = eraNuevo; mEstaCargado = estabaCargado; mSucio = true; };
             mEsNuevo = false;
@@ -281,6 +290,9 @@ namespace Aldatix.Negocio
         protected virtual void GuardarCore()
         {
             FabricaD.Guardar(this);
+            // The row is stored: what an override does after base.GuardarCore() sees it as existing.
+            mEsNuevo = false;
+            mEstaCargado = true;
         }
 
         public virtual void Eliminar()

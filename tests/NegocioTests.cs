@@ -1,0 +1,227 @@
+using System;
+using Aldatix.Negocio;
+using Negocio;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The business jobs of 002_Negocio through its entities on a fresh database.
+	/// </summary>
+	public class NegocioTests
+	{
+		static int mNif;
+
+		static EPiloto NuevoPiloto(string nombre)
+		{
+			EPiloto p = new EPiloto();
+			p.Nif = "P" + (++mNif);
+			p.Nombre = nombre;
+			p.Apellidos = "Prueba";
+			p.Email = nombre + "@a.es";
+			p.Guardar();
+			return p;
+		}
+
+		static ELicencia NuevaLicencia(string codigo, TipoDirigido tipo)
+		{
+			ELicencia l = new ELicencia();
+			l.Codigo = codigo;
+			l.Nombre = "Licencia " + codigo;
+			l.TipoDirigido = tipo;
+			l.Guardar();
+			return l;
+		}
+
+		static ESubida NuevaSubida(string alias, DateTime fecha)
+		{
+			ESubida s = new ESubida();
+			s.Nombre = "Subida " + alias;
+			s.Alias = alias;
+			s.FechaComienzo = s.FechaFin = fecha;
+			s.Coeficiente = 10;
+			s.Guardar();
+			return s;
+		}
+
+		static EPilotoCarrera Inscribir(ECarrera c, EPiloto p, int dorsal)
+		{
+			EPilotoCarrera i = c.PilotosCarrera.AddNew();
+			i.Piloto = p;
+			i.Vehiculo = p.Vehiculos.Count > 0 ? p.Vehiculos[0] : null;
+			i.Dorsal = dorsal;
+			i.Estado = TipoEstado.Autorizado;
+			return i;
+		}
+
+		[Fact]
+		public void PilotoConDireccionVehiculoYLicencia()
+		{
+			BaseDatos.Nueva();
+			EPiloto p = new EPiloto();
+			p.Nif = "12345678Z";
+			p.Nombre = "Ana";
+			p.Apellidos = "Sol";
+			p.Direccion = new EDireccion();
+			p.Direccion.Domicilio = "Mayor 1";
+			p.Direccion.CodigoPostal = "48001";
+			p.Guardar();
+			EVehiculo v = p.Vehiculos.AddNew();
+			v.Matricula = "1234-BCD";
+			ELicenciaPiloto lp = p.LicenciasPiloto.AddNew();
+			lp.Numero = "N1";
+			lp.Licencia = NuevaLicencia("PIL", TipoDirigido.Pilotos);
+			p.Guardar();
+
+			EPiloto c = new EPiloto("12345678Z");
+			Assert.Equal("Ana", c.Nombre);
+			Assert.Equal("Mayor 1", new EPiloto(p.Id).Direccion.Domicilio);
+			Assert.Equal("1234-BCD", c.Vehiculos[0].Matricula);
+			Assert.Equal("PIL", c.LicenciasPiloto[0].Licencia.Codigo);
+			c.Nombre = "Eva";
+			c.Deshacer();
+			Assert.Equal("Ana", c.Nombre);
+
+			// Emptying the address unlinks it and deletes it once nobody uses it.
+			int idDir = c.Direccion.Id;
+			c.Direccion.Domicilio = null;
+			c.Direccion.CodigoPostal = null;
+			c.Guardar();
+			Assert.Null(new EPiloto(p.Id).Direccion);
+			Assert.False(new EDireccion(idDir).Existe);
+
+			c.Eliminar();
+			Assert.False(new EPiloto(p.Id).Existe);
+			Assert.False(new EVehiculo(v.Id).Existe);
+			Assert.False(new ELicenciaPiloto(lp.Id).Existe);
+		}
+
+		[Fact]
+		public void Licencias()
+		{
+			BaseDatos.Nueva();
+			ELicencia pil = NuevaLicencia("PIL", TipoDirigido.Pilotos);
+			NuevaLicencia("OTR", TipoDirigido.Otros);
+			Assert.Single(ELicencia.GetCollection(TipoDirigido.Pilotos));
+			Assert.Equal("OTR", ELicencia.GetCollectionCombo(TipoDirigido.Otros)[0].Value);
+
+			// A licence held by someone cannot be deleted; one given low drops out of the lists.
+			EPiloto p = NuevoPiloto("Ana");
+			ELicenciaPiloto lp = p.LicenciasPiloto.AddNew();
+			lp.Numero = "N1";
+			lp.Licencia = pil;
+			p.Guardar();
+			Assert.Throws<Exception>(() => new ELicencia("PIL").Eliminar());
+			pil.DarAltaBaja(false);
+			pil.Guardar();
+			Assert.Empty(ELicencia.GetCollection(TipoDirigido.Pilotos));
+		}
+
+		[Fact]
+		public void UsuariosContrasenhaYPermisos()
+		{
+			BaseDatos.Nueva();
+			EUsuario admin = new EUsuario();
+			admin.Nif = "U1";
+			admin.Nombre = "Ana";
+			admin.Apellidos = "Sol";
+			admin.Email = "a@a.es";
+			admin.Nick = "anasol";
+			admin.Contrasenha = "clave1";
+			admin.Guardar();
+			EUsuario otro = new EUsuario();
+			otro.Nif = "U2";
+			otro.Nombre = "Eva";
+			otro.Apellidos = "Luna";
+			otro.Email = "e@a.es";
+			otro.Nick = "evaluna";
+			otro.Contrasenha = "clave2";
+			otro.Guardar();
+
+			// The first user becomes Administrador, the others Publico.
+			EPermiso pa = new EUsuario(admin.Id).GetMayorPermiso();
+			Assert.Equal(TipoPermiso.Administrador, pa.Tipo);
+			Assert.Equal(TipoPermiso.Publico, new EUsuario(otro.Id).GetMayorPermiso().Tipo);
+			Assert.True(pa.PermisoIgualOSuperior(TipoPermiso.Secretario));
+
+			// A Secretario added to the second user outranks Publico, but does not count as Cronometrador.
+			otro.Permisos.AddNew().Tipo = TipoPermiso.Secretario;
+			otro.Guardar();
+			EPermiso ps = new EUsuario(otro.Id).GetMayorPermiso();
+			Assert.Equal(TipoPermiso.Secretario, ps.Tipo);
+			Assert.False(ps.PermisoIgualOSuperior(TipoPermiso.Cronometrador));
+
+			// The password is stored hashed and still matches after the user is saved again.
+			EUsuario c = new EUsuario(admin.Id);
+			Assert.Equal(c.ObtenerPass("clave1"), c.Contrasenha);
+			c.Nombre = "Ana María";
+			c.Guardar();
+			Assert.Equal(c.ObtenerPass("clave1"), new EUsuario(admin.Id).Contrasenha);
+			c.Contrasenha = "nueva1";
+			c.Guardar();
+			Assert.Equal(c.ObtenerPass("nueva1"), new EUsuario(admin.Id).Contrasenha);
+		}
+
+		[Fact]
+		public void InscripcionesYSusReglas()
+		{
+			BaseDatos.Nueva();
+			DateTime dia = new DateTime(2030, 5, 1);
+			ESubida s1 = NuevaSubida("S1", dia);
+			ESubida s2 = NuevaSubida("S2", dia);
+			EPiloto ana = NuevoPiloto("Ana");
+			Inscribir(s1, ana, 1).Guardar();
+
+			// Twice in the same race, or in another race on the same dates, is refused.
+			Assert.NotNull(Inscribir(s1, ana, 2).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
+			Assert.NotNull(Inscribir(new ESubida(s2.Id), ana, 1).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
+			Assert.Null(Inscribir(s2, NuevoPiloto("Eva"), 1).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
+			Assert.True(new ESubida(s1.Id).EstaInscrito(ana));
+
+			// A rally needs a copilot, who cannot be the pilot, and its bib numbers are unique.
+			ERally r = new ERally();
+			r.Nombre = "Rally";
+			r.Alias = "R1";
+			r.FechaComienzo = r.FechaFin = dia.AddDays(10);
+			r.Guardar();
+			EPilotoCarrera ir = Inscribir(r, ana, 7);
+			Assert.NotNull(ir.ErrorDePropiedad(EPilotoCarrera.NPCopiloto));
+			ECopiloto co = new ECopiloto();
+			co.Nif = "C1";
+			co.Nombre = "Luis";
+			co.Apellidos = "Mar";
+			co.Email = "l@a.es";
+			co.Guardar();
+			ir.Copiloto = co;
+			Assert.Null(ir.ErrorDePropiedad(EPilotoCarrera.NPCopiloto));
+			ir.Guardar();
+			Assert.NotNull(Inscribir(r, NuevoPiloto("Eva"), 7).ErrorDePropiedad(EPilotoCarrera.NPDorsal));
+		}
+
+		[Fact]
+		public void DocumentosDeLaCarrera()
+		{
+			BaseDatos.Nueva();
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			EPilotoCarrera ana = Inscribir(s, NuevoPiloto("Ana"), 1);
+			ana.Guardar();
+			EPilotoCarrera eva = Inscribir(s, NuevoPiloto("Eva"), 2);
+			eva.Guardar();
+			EDocListaBriefing b = new EDocListaBriefing(s);
+			b.Codigo = "B1";
+			b.Emisor = TipoCargoOficial.DCarrera;
+			b.Receptores.AddNew().Receptor = TipoCargoOficial.CDeportivo;
+			b.AsistenciasBriefing.AddNew().PilotoCarrera = ana;
+			b.Guardar();
+			EDocListaBriefing otro = new EDocListaBriefing(NuevaSubida("S2", new DateTime(2030, 6, 1)));
+			otro.Codigo = "B2";
+			otro.Guardar();
+
+			// Each race lists only its own documents.
+			EDocListaBriefing c = (EDocListaBriefing)Assert.Single(new ECarrera(s.Id).Documentos);
+			Assert.Equal("Director de Carrera", c.EmisorToString);
+			Assert.True(c.TieneReceptor(TipoCargoOficial.CDeportivo));
+			Assert.Equal(eva, Assert.Single(c.GetNoPresentadosAlBriefing()));
+		}
+	}
+}
