@@ -3,7 +3,8 @@
 // (ReportEmbeddedResource, DataSources), ReportDataSource and RefreshReport.
 // RefreshReport loads the named .rdlc embedded in the assembly that set ReportEmbeddedResource (as the real one
 // does) and shows, under the report's title text boxes, one grid per table with the rows of its data source.
-// A missing report or data source shows the error inside the viewer, as the real control does.
+// A missing report or data source shows the error inside the viewer, and a field that fails shows #Error in its
+// cell, as the real control does.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,7 +85,12 @@ namespace Microsoft.Reporting.WinForms
                     if (item.Name.LocalName == "Textbox")
                         mPanel.Controls.Add(new Label { AutoSize = true, Text = Texto(item), Font = new System.Drawing.Font(Font.FontFamily, 11f, System.Drawing.FontStyle.Bold) });
                     else if (item.Name.LocalName == "Tablix")
-                        mPanel.Controls.Add(Tabla(rdl, item));
+                    {
+                        DataGridView dgv = Tabla(rdl, item);
+                        mPanel.Controls.Add(dgv);
+                        dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+                        dgv.Width = dgv.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) + 3;
+                    }
                 }
             }
             catch (Exception ex)
@@ -118,7 +124,7 @@ namespace Microsoft.Reporting.WinForms
             List<string> valores = Descendientes(filas[1], "Textbox").Select(Texto).ToList();
 
             DataGridView dgv = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, ScrollBars = ScrollBars.None,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, Width = Math.Max(200, ClientSize.Width - 30) };
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
             foreach (string c in cabeceras)
                 dgv.Columns.Add(c, c);
             foreach (object obj in (IEnumerable)origen.Value)
@@ -131,8 +137,15 @@ namespace Microsoft.Reporting.WinForms
                     if (v.StartsWith("=Fields!") && v.EndsWith(".Value"))
                     {
                         PropertyDescriptor p = props[campos[v.Substring(8, v.Length - 14)]];
-                        object valor = p == null ? null : p.GetValue(obj);
-                        celdas[i] = valor == null ? "" : valor.ToString();
+                        try
+                        {
+                            object valor = p == null ? null : p.GetValue(obj);
+                            celdas[i] = valor == null ? "" : valor.ToString();
+                        }
+                        catch (Exception)
+                        {
+                            celdas[i] = "#Error";
+                        }
                     }
                     else
                         celdas[i] = v;
