@@ -37,7 +37,7 @@ namespace Forms
             this.lblTitulo.BackColor = System.Drawing.Color.Transparent;
             this.lblTitulo.Font = new System.Drawing.Font("Monotype Corsiva", 24F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTitulo.ForeColor = System.Drawing.Color.Green;
-            this.lblTitulo.Location = new System.Drawing.Point(110, 15);
+            this.lblTitulo.Location = new System.Drawing.Point(120, 15);
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.Size = new System.Drawing.Size(120, 41);
             this.lblTitulo.TabIndex = 0;
@@ -56,7 +56,7 @@ namespace Forms
             // 
             // txtNick
             // 
-            this.txtNick.Location = new System.Drawing.Point(140, 80);
+            this.txtNick.Location = new System.Drawing.Point(150, 80);
             this.txtNick.MaxLength = 50;
             this.txtNick.Name = "txtNick";
             this.txtNick.Size = new System.Drawing.Size(180, 22);
@@ -75,7 +75,7 @@ namespace Forms
             // 
             // txtContrasenha
             // 
-            this.txtContrasenha.Location = new System.Drawing.Point(140, 120);
+            this.txtContrasenha.Location = new System.Drawing.Point(150, 120);
             this.txtContrasenha.MaxLength = 50;
             this.txtContrasenha.Name = "txtContrasenha";
             this.txtContrasenha.PasswordChar = '*';
@@ -87,7 +87,7 @@ namespace Forms
             this.btAceptar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btAceptar.BackgroundImage")));
             this.btAceptar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btAceptar.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btAceptar.Location = new System.Drawing.Point(140, 165);
+            this.btAceptar.Location = new System.Drawing.Point(150, 165);
             this.btAceptar.Name = "btAceptar";
             this.btAceptar.Size = new System.Drawing.Size(46, 40);
             this.btAceptar.TabIndex = 5;
@@ -99,7 +99,7 @@ namespace Forms
             this.lblAceptar.AutoSize = true;
             this.lblAceptar.BackColor = System.Drawing.Color.Transparent;
             this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 11.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblAceptar.Location = new System.Drawing.Point(140, 208);
+            this.lblAceptar.Location = new System.Drawing.Point(150, 208);
             this.lblAceptar.Name = "lblAceptar";
             this.lblAceptar.Size = new System.Drawing.Size(44, 17);
             this.lblAceptar.TabIndex = 6;
@@ -110,7 +110,7 @@ namespace Forms
             this.btSalir.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btSalir.BackgroundImage")));
             this.btSalir.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btSalir.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btSalir.Location = new System.Drawing.Point(274, 165);
+            this.btSalir.Location = new System.Drawing.Point(284, 165);
             this.btSalir.Name = "btSalir";
             this.btSalir.Size = new System.Drawing.Size(46, 40);
             this.btSalir.TabIndex = 7;
@@ -122,7 +122,7 @@ namespace Forms
             this.lblSalir.AutoSize = true;
             this.lblSalir.BackColor = System.Drawing.Color.Transparent;
             this.lblSalir.Font = new System.Drawing.Font("Monotype Corsiva", 11.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSalir.Location = new System.Drawing.Point(280, 208);
+            this.lblSalir.Location = new System.Drawing.Point(290, 208);
             this.lblSalir.Name = "lblSalir";
             this.lblSalir.Size = new System.Drawing.Size(34, 17);
             this.lblSalir.TabIndex = 8;
@@ -159,7 +159,7 @@ namespace Forms
             this.BackColor = System.Drawing.Color.LightSteelBlue;
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.ClientSize = new System.Drawing.Size(360, 300);
+            this.ClientSize = new System.Drawing.Size(370, 300);
             this.Controls.Add(this.lblNuevoUsuario);
             this.Controls.Add(this.btNuevoUsuario);
             this.Controls.Add(this.lblSalir);
