@@ -54,6 +54,41 @@ namespace Tests
 			return i;
 		}
 
+		static EManga Manga(ESubida s, TipoManga tipo, string fase)
+		{
+			foreach (EManga m in s.Mangas)
+				if (m.TipoManga == tipo && m.NombreFase == fase)
+					return m;
+			return null;
+		}
+
+		// Times a run: start 10:00:00.000, finish after the given seconds.
+		static void Cronometrar(EClasificacionCarrera c, int segundos)
+		{
+			c.HoraSalida = "10";
+			c.MinutosSalida = "00";
+			c.SegundosSalida = "00";
+			c.MilesimasSalida = "000";
+			c.HoraLLegada = (10 + segundos / 3600).ToString();
+			c.MinutosLLegada = (segundos / 60 % 60).ToString();
+			c.SegundosLLegada = (segundos % 60).ToString();
+			c.MilesimasLLegada = "000";
+		}
+
+		static ESancion Sancionar(EPilotoCarrera i, ECronometrable c, TipoSancion tipo)
+		{
+			ESancion s = i.Sanciones.AddNew();
+			s.Cronometrable = c;
+			s.TipoSancion = tipo;
+			s.Motivo = "Prueba";
+			s.Hora = "00";
+			s.Minutos = "01";
+			s.Segundos = "00";
+			s.Milesimas = "000";
+			s.Guardar();
+			return s;
+		}
+
 		[Fact]
 		public void PilotoConDireccionVehiculoYLicencia()
 		{
@@ -222,6 +257,62 @@ namespace Tests
 			Assert.Equal("Director de Carrera", c.EmisorToString);
 			Assert.True(c.TieneReceptor(TipoCargoOficial.CDeportivo));
 			Assert.Equal(eva, Assert.Single(c.GetNoPresentadosAlBriefing()));
+		}
+
+		[Fact]
+		public void SubidaFasesYMangas()
+		{
+			BaseDatos.Nueva();
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			Inscribir(s, NuevoPiloto("Ana"), 1).Guardar();
+			s.HayEntrenosLibres = true;
+			s.NumeroFasesDeseado = 2;
+			s.Guardar();
+
+			// Each phase has official practice and an official run, plus free practice.
+			ESubida c = new ESubida(s.Id);
+			Assert.Equal(6, c.Mangas.Count);
+			Assert.Equal(2, c.NumeroFasesActual);
+			EManga m = Manga(c, TipoManga.MOfcial, "B");
+			Assert.NotNull(m.GetClasificacion(c.PilotosCarrera[0]));
+			c.EliminarFase("B");
+			c.Guardar();
+			Assert.Equal(3, new ESubida(s.Id).Mangas.Count);
+			Assert.False(new EManga(m.Id).Existe);
+		}
+
+		[Fact]
+		public void CronometrajeClasificacionDeMangaConSanciones()
+		{
+			BaseDatos.Nueva();
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			EPilotoCarrera ana = Inscribir(s, NuevoPiloto("Ana"), 1);
+			ana.Guardar();
+			EPilotoCarrera eva = Inscribir(s, NuevoPiloto("Eva"), 2);
+			eva.Guardar();
+			EPilotoCarrera luz = Inscribir(s, NuevoPiloto("Luz"), 3);
+			luz.Guardar();
+			s.NumeroFasesDeseado = 1;
+			s.Guardar();
+
+			EManga m = Manga(new ESubida(s.Id), TipoManga.MOfcial, "A");
+			Cronometrar(m.GetClasificacion(ana), 90);
+			Cronometrar(m.GetClasificacion(eva), 100);
+			Cronometrar(m.GetClasificacion(luz), 110);
+			m.Guardar();
+			EClasificacionCarrera c = new EManga(m.Id).GetClasificacion(eva);
+			Assert.Equal(2, c.Puesto);
+			Assert.Equal(TimeSpan.FromSeconds(100), c.TiempoReal);
+
+			// A minute's sanction drops Ana to last; a disqualification takes Eva out.
+			Sancionar(ana, m, TipoSancion.Temporal);
+			Sancionar(eva, m, TipoSancion.Descalificacion);
+			EManga r = new EManga(m.Id);
+			Assert.Equal(TimeSpan.FromSeconds(150), r.GetClasificacion(ana).TiempoEfectivo);
+			Assert.Equal(2, r.GetClasificacion(ana).Puesto);
+			Assert.Equal(1, r.GetClasificacion(luz).Puesto);
+			Assert.True(r.GetClasificacion(eva).HaAbandonado());
+			Assert.Equal(0, r.GetClasificacion(eva).Puesto);
 		}
 	}
 }

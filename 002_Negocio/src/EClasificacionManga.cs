@@ -335,7 +335,7 @@ namespace Negocio
       foreach (ESancion mSancion in mSanciones)
       {
         if (mSancion.TipoSancion == TipoSancion.Temporal)
-          if (mSancion.Cronometrable != null && mSancion.Cronometrable.Equals(Cronometrable))
+          if (mSancion.Cronometrable != null && mSancion.Cronometrable.Id == Cronometrable.Id)
             mTiempoSancion = mTiempoSancion.Add(mSancion.Tiempo.Value);
       }
 
@@ -370,7 +370,7 @@ namespace Negocio
       {
         ESancion mSancion = mSanciones[i];
         // Only a disqualification in this same heat counts; the loop stops at the first match.
-        abandonado = mSancion.TipoSancion == TipoSancion.Descalificacion && mSancion.Cronometrable != null && mSancion.Cronometrable.Equals(Cronometrable);
+        abandonado = mSancion.TipoSancion == TipoSancion.Descalificacion && mSancion.Cronometrable != null && mSancion.Cronometrable.Id == Cronometrable.Id;
         i++;
       }
 

@@ -386,7 +386,7 @@ namespace Negocio
 
             foreach (ESancion s in lista)
             {
-                if (s.TipoSancion == TipoSancion.Temporal && s.Cronometrable != null && s.Cronometrable.Equals(Cronometrable))
+                if (s.TipoSancion == TipoSancion.Temporal && s.Cronometrable != null && s.Cronometrable.Id == Cronometrable.Id)
                 {
                     base_= base_.Add((TimeSpan)s.Tiempo);
                 }

@@ -242,7 +242,7 @@ namespace Negocio {
 		/// </summary>
 		private void ActualizarMangas() {
 			bool tieneEntrenosLibres = TieneEntrenosLibres();
-			if (!mHayEntrenosLibres && tieneEntrenosLibres) {
+			if (!HayEntrenosLibres && tieneEntrenosLibres) {
 				EColeccion<EManga> clon = Mangas.Clone() as EColeccion<EManga>;
 				foreach (EManga m in clon) {
 					if (m.TipoManga == TipoManga.ELibres) {
@@ -250,7 +250,7 @@ namespace Negocio {
 					}
 				}
 			} else {
-				if (mHayEntrenosLibres && !tieneEntrenosLibres) {
+				if (HayEntrenosLibres && !tieneEntrenosLibres) {
 					string letras = "ABCDEFGHIJK";
 					int act = NumeroFasesActual;
 					for (int i = 0; i < act; i++) {
