@@ -89,6 +89,57 @@ namespace Tests
 			return s;
 		}
 
+		// A championship with one group and one class; the race scores for it.
+		static ECampeonato NuevaClase(ECarrera carrera)
+		{
+			ECampeonato c = new ECampeonato();
+			c.Nombre = "Campeonato";
+			c.Alias = "C";
+			c.Guardar();
+			ECampeonato g = c.GetGrupos().AddNew();
+			g.Nombre = "Grupo";
+			c.Guardar();
+			ECampeonato clase = g.GetClases().AddNew();
+			clase.Nombre = "Clase";
+			clase.CilindradaMaxima = 5000;
+			g.Guardar();
+			carrera.CampeonatosPuntuables.AddNew().Campeonato = c;
+			carrera.Guardar();
+			return clase;
+		}
+
+		// A hill climb with one phase whose official run is timed: Ana 90 s, Eva 100 s, Luz 110 s,
+		// all entered in the class.
+		static EManga SubidaCronometrada(out ECampeonato clase, out EPilotoCarrera[] inscritos)
+		{
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			clase = NuevaClase(s);
+			inscritos = new EPilotoCarrera[3];
+			string[] nombres = { "Ana", "Eva", "Luz" };
+			for (int n = 0; n < 3; n++)
+			{
+				inscritos[n] = Inscribir(s, NuevoPiloto(nombres[n]), n + 1);
+				inscritos[n].CampeonatosInscrito.AddNew().Campeonato = clase;
+				inscritos[n].Guardar();
+			}
+			s.NumeroFasesDeseado = 1;
+			s.Guardar();
+			EManga m = Manga(new ESubida(s.Id), TipoManga.MOfcial, "A");
+			for (int n = 0; n < 3; n++)
+				Cronometrar(m.GetClasificacion(inscritos[n]), 90 + 10 * n);
+			m.Guardar();
+			return m;
+		}
+
+		static int[] Puntos(ECampeonato clase, EManga m)
+		{
+			EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(clase, new EManga(m.Id));
+			int[] puntos = new int[col.Count];
+			foreach (EClasificacionCarreraCampeonatoConPuntos c in col)
+				puntos[c.Puesto - 1] = c.Puntos;
+			return puntos;
+		}
+
 		[Fact]
 		public void PilotoConDireccionVehiculoYLicencia()
 		{
@@ -313,6 +364,67 @@ namespace Tests
 			Assert.Equal(1, r.GetClasificacion(luz).Puesto);
 			Assert.True(r.GetClasificacion(eva).HaAbandonado());
 			Assert.Equal(0, r.GetClasificacion(eva).Puesto);
+		}
+
+		[Fact]
+		public void PuntosPorCoeficienteYPorTablaFija()
+		{
+			BaseDatos.Nueva();
+			ECampeonato clase;
+			EPilotoCarrera[] inscritos;
+			EManga m = SubidaCronometrada(out clase, out inscritos);
+			// Coefficient 10 x 3 vehicles / place.
+			Assert.Equal(new[] { 30, 15, 10 }, Puntos(clase, m));
+
+			ECampeonatoPuntuable cp = new ESubida(m.Subida.Id).CampeonatosPuntuables[0];
+			cp.TipoCalculoPuntos = TipoCalculoPuntos.TFija;
+			CalculadorTablaFija tabla = (CalculadorTablaFija)cp.CalculadorPuntos;
+			int[] fija = { 20, 10, 5, 1 };
+			for (int n = 0; n < 4; n++)
+			{
+				ETablaFija f = tabla.Tabla.AddNew();
+				f.Puesto = n == 3 ? 3 : n + 1;
+				f.Puntos = fija[n];
+			}
+			Assert.True(tabla.TablaConPuestosDuplicados());
+			Assert.Throws<Exception>(() => cp.Guardar());
+			tabla.Tabla.RemoveAt(3);
+			cp.Guardar();
+			EManga r = new EManga(m.Id);
+			Assert.Equal(3, r.ClasificacionesManga.Count);
+			r.Guardar();
+			Assert.Equal(new[] { 20, 10, 5 }, Puntos(clase, m));
+		}
+
+		[Fact]
+		public void ClasificacionDelCampeonatoCierreYNuevaTemporada()
+		{
+			BaseDatos.Nueva();
+			ECampeonato clase;
+			EPilotoCarrera[] inscritos;
+			EManga m = SubidaCronometrada(out clase, out inscritos);
+			ECarrera carrera = new ECarrera(m.Subida.Id);
+			carrera.Cerrar();
+			Assert.True(new ECarrera(carrera.Id).EstaCerrada);
+			Assert.Throws<Exception>(() => carrera.Cerrar());
+
+			// The points reach the general standings of the class, its group and the championship.
+			foreach (ECampeonato c in new[] { clase, clase.Campeonato, clase.Campeonato.Campeonato })
+			{
+				EColeccion<EClasificacionGeneralBase> gen = new ECampeonato(c.Id).ClasificacionesGenerales;
+				Assert.Equal(3, gen.Count);
+				foreach (EClasificacionGeneralPiloto g in gen)
+					if (g.Participante.Equals(inscritos[0].Piloto))
+						Assert.Equal(1, g.Puesto);
+			}
+
+			int anho = ETemporada.Actual.Anho;
+			NuevaSubida("S2", new DateTime(2030, 6, 1));
+			ETemporada.NuevaTemporada();
+			Assert.Equal(anho + 1, ETemporada.GetTemporadaActual().Anho);
+			ETemporada vieja = ETemporada.GetCollection()[0];
+			Assert.Equal(TipoEstadoTemporada.Finalizada, vieja.EstadoTemporada);
+			Assert.True(new ESubida("S2").EstaCerrada);
 		}
 	}
 }

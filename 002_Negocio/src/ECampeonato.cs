@@ -94,11 +94,11 @@ namespace Negocio
 			using (AmbitoTransa tt = CrearAmbitoTransa("Guardar Campeonato"))
 			{
 				//Manejar excepciones
-				if (!EsNuevo && Nivel == 0 && (mColeccionGrupos == null || mColeccionGrupos.Count == 0))
+				if (!EsNuevo && Nivel == 0 && (mColeccionGrupos ?? GetGrupos()).Count == 0)
 				{
 					throw new Exception("Para guardar hace falta crear como mínimo un grupo.");
 				}
-				if (!EsNuevo && Nivel == 1 && (mColeccionClases == null || mColeccionClases.Count == 0))
+				if (!EsNuevo && Nivel == 1 && (mColeccionClases ?? GetClases()).Count == 0)
 				{
 					throw new Exception("Para guardar hace falta crear como mínimo una clase.");
 				}
