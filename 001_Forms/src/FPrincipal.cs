@@ -317,6 +317,12 @@ namespace Forms
 			// For example, "C:\App" plus "\manual.pdf" gives "C:\App\manual.pdf".
 			manual.StartInfo.FileName = Application.StartupPath + Properties.Settings.Default.RutaManual;
 			// With the default StartInfo, the file opens in the program associated with its type.
+			// Mono does not look that program up for a document, so there xdg-open is asked to.
+			if( Environment.OSVersion.Platform == PlatformID.Unix )
+			{
+				manual.StartInfo.Arguments = "\"" + manual.StartInfo.FileName.Replace( '\\', '/' ) + "\"";
+				manual.StartInfo.FileName = "xdg-open";
+			}
 			manual.Start( );
 		}
 
