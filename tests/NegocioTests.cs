@@ -140,6 +140,53 @@ namespace Tests
 			return puntos;
 		}
 
+		// A rally with two crews (Ana and Eva, each with a copilot) and, when asked, three sectors.
+		static ERally NuevoRally(out EPilotoCarrera[] inscritos)
+		{
+			ERally r = new ERally();
+			r.Nombre = "Rally";
+			r.Alias = "R1";
+			r.FechaComienzo = r.FechaFin = new DateTime(2030, 7, 1);
+			r.Coeficiente = 10;
+			r.Guardar();
+			inscritos = new EPilotoCarrera[2];
+			string[] nombres = { "Ana", "Eva" };
+			for (int n = 0; n < 2; n++)
+			{
+				ECopiloto co = new ECopiloto();
+				co.Nif = "C" + n;
+				co.Nombre = "Copiloto" + n;
+				co.Apellidos = "Prueba";
+				co.Email = "c" + n + "@a.es";
+				co.Guardar();
+				inscritos[n] = Inscribir(r, NuevoPiloto(nombres[n]), n + 1);
+				inscritos[n].Copiloto = co;
+				inscritos[n].Guardar();
+			}
+			for (int n = 0; n < 3; n++)
+				r.Sectores.AddNew().NumeroSeccion = 1;
+			r.Guardar();
+			return r;
+		}
+
+		static ETramo NuevoTramo(ERally r, ESector sector, string nombre)
+		{
+			ETramo t = new ETramo();
+			t.Sector = sector;
+			t.Carrera = r;
+			t.Nombre = nombre;
+			t.Guardar();
+			return t;
+		}
+
+		static EClasificacionCarrera Total(ERally r, EPilotoCarrera i)
+		{
+			foreach (EClasificacionCarrera c in new ERally(r.Id).ClasificacionesRally)
+				if (c.PilotoCarrera.Equals(i))
+					return c;
+			return null;
+		}
+
 		[Fact]
 		public void PilotoConDireccionVehiculoYLicencia()
 		{
@@ -425,6 +472,56 @@ namespace Tests
 			ETemporada vieja = ETemporada.GetCollection()[0];
 			Assert.Equal(TipoEstadoTemporada.Finalizada, vieja.EstadoTemporada);
 			Assert.True(new ESubida("S2").EstaCerrada);
+		}
+
+		[Fact]
+		public void RallySectoresYTramos()
+		{
+			BaseDatos.Nueva();
+			EPilotoCarrera[] inscritos;
+			ERally r = NuevoRally(out inscritos);
+			ERally c = new ERally(r.Id);
+			Assert.Equal(new[] { 1, 2, 3 }, new[] { c.Sectores[0].Numero, c.Sectores[1].Numero, c.Sectores[2].Numero });
+			// Each sector has a time for every crew; removing a sector renumbers the rest.
+			Assert.Equal(2, c.Sectores[0].TiemposPilotoSector.Count);
+			c.Sectores.RemoveAt(0);
+			c.Guardar();
+			c = new ERally(r.Id);
+			Assert.Equal(new[] { 1, 2 }, new[] { c.Sectores[0].Numero, c.Sectores[1].Numero });
+
+			ETramo t = NuevoTramo(r, c.Sectores[1], "Tramo 1");
+			Assert.Equal(t.Id, ETramo.DevolverTramo(c.Sectores[1]).Id);
+			Assert.Null(ETramo.DevolverTramo(c.Sectores[0]));
+			Assert.NotNull(new ETramo(t.Id).GetClasificacion(inscritos[1]));
+		}
+
+		[Fact]
+		public void RallyCronometrajeTramoYTotalConSanciones()
+		{
+			BaseDatos.Nueva();
+			EPilotoCarrera[] ins;
+			ERally r = NuevoRally(out ins);
+			ETramo t = NuevoTramo(r, r.Sectores[0], "Tramo 1");
+			// Ana 1:01:40, Eva 1:02:10: the rally total keeps the hours.
+			Cronometrar(t.GetClasificacion(ins[0]), 3700);
+			Cronometrar(t.GetClasificacion(ins[1]), 3730);
+			t.Guardar();
+			Assert.Equal(1, new ETramo(t.Id).GetClasificacion(ins[0]).Puesto);
+			EClasificacionCarrera total = new ERally(r.Id).ClasificacionesRally[0];
+			Assert.Equal(TimeSpan.FromSeconds(total.PilotoCarrera.Equals(ins[0]) ? 3700 : 3730), total.TiempoReal);
+
+			// A rally-wide minute drops Ana behind Eva; disqualifying Eva leaves Ana first.
+			Sancionar(ins[0], null, TipoSancion.Temporal);
+			Assert.Equal(1, Total(r, ins[1]).Puesto);
+			Assert.Equal(TimeSpan.FromSeconds(3760), Total(r, ins[0]).TiempoEfectivo);
+			Sancionar(ins[1], null, TipoSancion.Descalificacion);
+			Assert.True(Total(r, ins[1]).HaAbandonado());
+			Assert.Equal(0, Total(r, ins[1]).Puesto);
+			Assert.Equal(1, Total(r, ins[0]).Puesto);
+
+			// Sector times belong to sectors only.
+			Assert.NotNull(r.Sectores[1].GetTiempoSector(ins[0]));
+			Assert.Throws<Exception>(() => t.GetTiempoSector(ins[0]));
 		}
 	}
 }

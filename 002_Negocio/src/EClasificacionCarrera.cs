@@ -123,7 +123,8 @@ namespace Negocio
 			mMinutosSalida = "00";
 			mSegundosSalida = "00";
 			mMilesimasSalida = "000";
-			
+			// The zero times match these parts, so the first edit starts from them.
+			mTiempoRealSalidaCargado = mTiempoRealLLegadaCargado = true;
 		}
 		
 		/// <summary>

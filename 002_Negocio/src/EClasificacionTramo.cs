@@ -187,8 +187,7 @@ namespace Negocio
                 {
                     TimeSpan tiempoNuevo = ClasificacionRally.TiempoRealSalida;
                     tiempoNuevo = tiempoNuevo.Subtract(tiempoAnterior).Add(value);
-                    // This compares against the rally arrival time, not its start time.
-                    if (!tiempoNuevo.Equals(ClasificacionRally.TiempoRealLLegada))
+                    if (!tiempoNuevo.Equals(ClasificacionRally.TiempoRealSalida))
                     {
                         ClasificacionRally.HoraSalida = tiempoNuevo.Hours.ToString();
                         ClasificacionRally.MinutosSalida = tiempoNuevo.Minutes.ToString();

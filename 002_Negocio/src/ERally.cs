@@ -322,8 +322,8 @@ namespace Negocio
         }
 
         /// <summary>
-        /// Positions are given in ascending order of effective time. Entries that retired or cannot
-        /// be shown get position 0 and are skipped.
+        /// Positions are given in ascending order of effective time. Entries that retired, were
+        /// disqualified or cannot be shown get position 0 and are skipped.
         /// </summary>
         internal void ActualizarClasificacion()
         {
@@ -338,7 +338,7 @@ namespace Negocio
                 for (int i = 0; i < clasificaciones.Count; i++)
                 {
                     EClasificacionCarrera ec = clasificaciones[i];
-                    if (ec.Abandono || !ec.EsMostrable())
+                    if (ec.HaAbandonado() || !ec.EsMostrable())
                     {
                         ec.Puesto = 0;
                         continue;
