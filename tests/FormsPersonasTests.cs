@@ -179,7 +179,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Usuario_NuevoConClaveYUnPermiso()
+		public void Usuario_NuevoConClaveFotoYUnPermiso()
 		{
 			EUsuario admin = new EUsuario();
 			admin.Nick = "admin";
@@ -194,6 +194,7 @@ namespace Tests
 			FUsuario fu = Ficha<FUsuario>(fl);
 			Escribir(fu, "txtNick", "crono", "txtNombre", "Luis", "txtApellidos", "Gil", "txtEmail", "l@g.es");
 			C<TextBox>(fu, "txtContrasenha").Text = "clave2";
+			Pulsar(fu, "btFoto");
 			Pulsar(fu, "btGuardar");
 			FColeccion permisos = Pestanha(fl, 0);
 			Pulsar(permisos, "btNuevo");
@@ -203,6 +204,7 @@ namespace Tests
 
 			EUsuario u = EUsuario.GetCollection(true).Cast<EUsuario>().Single(x => x.Nick == "crono");
 			Assert.Equal(u.ObtenerPass("clave2"), u.Contrasenha);
+			Assert.Equal(new Size(8, 6), u.Foto.Size);
 			Assert.Contains(TipoPermiso.Cronometrador, u.Permisos.Cast<EPermiso>().Select(x => x.Tipo));
 		}
 

@@ -297,7 +297,7 @@ namespace Negocio
         
         /// <summary>
         /// The photo is stored under the concrete kind of person. The getter tries pilot, then
-        /// co-pilot, then official, and uses the first picture it finds.
+        /// co-pilot, then official, then user, and uses the first picture it finds.
         /// </summary>
         public Image Foto
         {
@@ -310,6 +310,7 @@ namespace Negocio
                     //Si no es piloto compruebo si es Copiloto
                     Image imgCopiloto = null;
                     Image imgOficial = null;
+                    Image imgUsuario = null;
                     if (imgPiloto != null)
                     {
                         this.mFoto = imgPiloto;
@@ -324,6 +325,12 @@ namespace Negocio
                     {
                         this.mFoto = imgOficial;
                         this.tipoFoto = TipoFoto.Oficial;
+                    }
+                    else if ((imgUsuario = CentroImagenesE.Actual.GetImagen(new EUsuario(this.Id))) != null)
+                    {
+                        // A user's photo is saved under EUsuario, so it is looked for there last.
+                        this.mFoto = imgUsuario;
+                        this.tipoFoto = TipoFoto.Usuario;
                     }
                     else
                     {
@@ -392,7 +399,8 @@ namespace Negocio
             Ninguno,
             Piloto,
             Copiloto,
-            Oficial
+            Oficial,
+            Usuario
         }
     }
 }
