@@ -523,5 +523,99 @@ namespace Tests
 			Assert.NotNull(r.Sectores[1].GetTiempoSector(ins[0]));
 			Assert.Throws<Exception>(() => t.GetTiempoSector(ins[0]));
 		}
+
+		[Fact]
+		public void OficialesDeLaCarreraYPresidente()
+		{
+			BaseDatos.Nueva();
+			ELicencia lic = NuevaLicencia("OFI", TipoDirigido.Oficial);
+			EOficial[] of = new EOficial[2];
+			for (int n = 0; n < 2; n++)
+			{
+				of[n] = new EOficial();
+				of[n].Nif = "O" + n;
+				of[n].Nombre = "Oficial" + n;
+				of[n].Apellidos = "Prueba";
+				ELicenciaOficial lo = of[n].LicenciasOficial.AddNew();
+				lo.Numero = "L" + n;
+				lo.Licencia = lic;
+				lo.Cargo = TipoCargoOficial.CDeportivo;
+				of[n].Guardar();
+				lo.Guardar();
+			}
+			Assert.True(new EOficial(of[0].Id).PuedeEjercer(TipoCargoOficial.CDeportivo));
+			Assert.False(new EOficial(of[0].Id).PuedeEjercer(TipoCargoOficial.DCarrera));
+
+			// A steward and the president of the stewards, who is a steward too.
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			for (int n = 0; n < 2; n++)
+			{
+				ECargo c = s.OficialesCarrera.AddNew();
+				c.Cargo = TipoCargoOficial.CDeportivo;
+				c.Oficial = of[n];
+				c.Licencia = of[n].Licencia(TipoCargoOficial.CDeportivo);
+				c.EsPresidenteCD = n == 1;
+			}
+			s.Guardar();
+			EColeccion<ECargo> cargos = new ECarrera(s.Id).OficialesCarrera;
+			Assert.Equal(of[1], ECargo.GetCargo(TipoCargoOficial.CDeportivo, cargos, true).Oficial);
+			Assert.Equal(of[0], ECargo.GetCargo(TipoCargoOficial.CDeportivo, cargos, false).Oficial);
+			Assert.Null(ECargo.GetCargo(TipoCargoOficial.DCarrera, cargos, false));
+			Assert.Equal(2, ECargo.GetCollectionCargo(TipoCargoOficial.CDeportivo, cargos).Count);
+		}
+
+		[Fact]
+		public void CampeonatosDeLaTemporadaYDeTodas()
+		{
+			BaseDatos.Nueva();
+			NuevaClase(NuevaSubida("S1", new DateTime(2030, 5, 1)));
+			ETemporada.NuevaTemporada();
+			Assert.Empty(ECampeonato.GetCollection(true, 0, false));
+			Assert.Single(ECampeonato.GetCollection(true, 0, true));
+		}
+
+		[Fact]
+		public void RallyPuntuaEnCadaNivelDelCampeonato()
+		{
+			BaseDatos.Nueva();
+			EPilotoCarrera[] ins;
+			ERally r = NuevoRally(out ins);
+			ECampeonato clase = NuevaClase(r);
+			foreach (EPilotoCarrera i in ins)
+			{
+				i.CampeonatosInscrito.AddNew().Campeonato = clase;
+				i.Guardar();
+			}
+			ETramo t = NuevoTramo(r, r.Sectores[0], "Tramo 1");
+			Cronometrar(t.GetClasificacion(ins[0]), 100);
+			Cronometrar(t.GetClasificacion(ins[1]), 90);
+			t.Guardar();
+
+			ERally c = new ERally(r.Id);
+			Assert.Equal(2, EClasificacionCarreraCampeonato.GetCollection(clase.Campeonato, c).Count);
+			Assert.Equal(2, EClasificacionCarreraCampeonato.GetCollection(clase.Campeonato.Campeonato, c).Count);
+			// Coefficient 10 x 2 crews / place, Eva first.
+			EColeccion<EClasificacionCarreraCampeonatoConPuntos> puntos = EClasificacionCarreraCampeonatoConPuntos.GetCollection(clase, c);
+			Assert.Equal(2, puntos.Count);
+			foreach (EClasificacionCarreraCampeonatoConPuntos p in puntos)
+				Assert.Equal(p.ClasificacionCarrera.PilotoCarrera.Equals(ins[1]) ? 20 : 10, p.Puntos);
+		}
+
+		[Fact]
+		public void EliminarUnTramoRecalculaElTotalDelRally()
+		{
+			BaseDatos.Nueva();
+			EPilotoCarrera[] ins;
+			ERally r = NuevoRally(out ins);
+			ETramo t1 = NuevoTramo(r, r.Sectores[0], "Tramo 1");
+			ETramo t2 = NuevoTramo(r, r.Sectores[1], "Tramo 2");
+			Cronometrar(t1.GetClasificacion(ins[0]), 100);
+			t1.Guardar();
+			Cronometrar(t2.GetClasificacion(ins[0]), 3600);
+			t2.Guardar();
+			Assert.Equal(TimeSpan.FromSeconds(3700), Total(r, ins[0]).TiempoReal);
+			new ETramo(t1.Id).Eliminar();
+			Assert.Equal(TimeSpan.FromSeconds(3600), Total(r, ins[0]).TiempoReal);
+		}
 	}
 }

@@ -415,13 +415,16 @@ namespace Negocio
             return col;
         }
 
+        /// <summary>
+        /// Unlike the run and stage overloads, this one does not call Guardar on the new row; the
+        /// returned collection is saved by GuardarCore.
+        /// </summary>
         private EColeccion<EClasificacionCarreraCampeonato> CrearClasificacionCarreraCampeonato(ECampeonato campeonato, EClasificacionTotalRally clasRally)
         {
             EClasificacionCarreraCampeonato clasifCC = new EClasificacionCarreraCampeonato();
             clasifCC.ClasificacionCarrera = clasRally;
             clasRally.ClasificacionesCarreraCampeonatos.Add(clasifCC);
             clasifCC.Campeonato = campeonato;
-            clasifCC.Guardar();
             EColeccion<EClasificacionCarreraCampeonato> col = EClasificacionCarreraCampeonato.GetCollection(campeonato, clasRally.Rally);
             EClasificacionCarreraCampeonato.ActualizarClasificacion(col);
             return col;

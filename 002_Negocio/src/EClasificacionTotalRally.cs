@@ -197,7 +197,8 @@ namespace Negocio
             else
             {
                 RemoveError(NPClasificacionTramos);
-                // The real time is the sum of all stage times, copied into the arrival parts.
+                // The real time is the sum of all stage times: the start goes to zero and the sum
+                // into the arrival parts.
                 TimeSpan tiempo = new TimeSpan();
                 foreach (EClasificacionTramo c in mClasificacionTramos)
                 {
@@ -207,6 +208,7 @@ namespace Negocio
                 // avoids rewriting every rally standing on every list event.
                 if (!tiempo.Equals(this.TiempoReal))
                 {
+                    this.HoraSalida = this.MinutosSalida = this.SegundosSalida = this.MilesimasSalida = "0";
                     this.HoraLLegada = tiempo.Hours.ToString();
                     this.MinutosLLegada = tiempo.Minutes.ToString();
                     this.SegundosLLegada = tiempo.Seconds.ToString();
