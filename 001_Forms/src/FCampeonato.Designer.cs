@@ -48,7 +48,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 20);
+			this.lblNombre.Location = new System.Drawing.Point(5, 10);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 0;
 			this.lblNombre.Text = "Nombre :";
@@ -57,9 +57,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(150, 20);
+			this.txtNombre.Location = new System.Drawing.Point(100, 10);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 1;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -67,7 +67,7 @@ namespace Forms
 			// 
 			this.lblAlias.AutoSize = true;
 			this.lblAlias.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAlias.Location = new System.Drawing.Point(20, 50);
+			this.lblAlias.Location = new System.Drawing.Point(5, 35);
 			this.lblAlias.Name = "lblAlias";
 			this.lblAlias.TabIndex = 2;
 			this.lblAlias.Text = "Alias :";
@@ -76,9 +76,9 @@ namespace Forms
 			// 
 			this.txtAlias.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtAlias.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Alias", true));
-			this.txtAlias.Location = new System.Drawing.Point(150, 50);
+			this.txtAlias.Location = new System.Drawing.Point(100, 35);
 			this.txtAlias.Name = "txtAlias";
-			this.txtAlias.Size = new System.Drawing.Size(180, 20);
+			this.txtAlias.Size = new System.Drawing.Size(122, 20);
 			this.txtAlias.TabIndex = 3;
 			this.txtAlias.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -86,7 +86,7 @@ namespace Forms
 			// 
 			this.lblCarreraPuntuable.AutoSize = true;
 			this.lblCarreraPuntuable.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCarreraPuntuable.Location = new System.Drawing.Point(20, 80);
+			this.lblCarreraPuntuable.Location = new System.Drawing.Point(5, 60);
 			this.lblCarreraPuntuable.Name = "lblCarreraPuntuable";
 			this.lblCarreraPuntuable.TabIndex = 4;
 			this.lblCarreraPuntuable.Text = "Puntúan :";
@@ -97,16 +97,16 @@ namespace Forms
 			this.cbCarreraPuntuable.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "CarreraPuntuable", true));
 			this.cbCarreraPuntuable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbCarreraPuntuable.FormattingEnabled = true;
-			this.cbCarreraPuntuable.Location = new System.Drawing.Point(150, 80);
+			this.cbCarreraPuntuable.Location = new System.Drawing.Point(100, 60);
 			this.cbCarreraPuntuable.Name = "cbCarreraPuntuable";
-			this.cbCarreraPuntuable.Size = new System.Drawing.Size(180, 21);
+			this.cbCarreraPuntuable.Size = new System.Drawing.Size(122, 21);
 			this.cbCarreraPuntuable.TabIndex = 5;
 			// 
 			// lblParticipanteAceptado
 			// 
 			this.lblParticipanteAceptado.AutoSize = true;
 			this.lblParticipanteAceptado.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblParticipanteAceptado.Location = new System.Drawing.Point(20, 110);
+			this.lblParticipanteAceptado.Location = new System.Drawing.Point(5, 85);
 			this.lblParticipanteAceptado.Name = "lblParticipanteAceptado";
 			this.lblParticipanteAceptado.TabIndex = 6;
 			this.lblParticipanteAceptado.Text = "Participante :";
@@ -117,15 +117,15 @@ namespace Forms
 			this.cbParticipanteAceptado.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "ParticipanteAceptado", true));
 			this.cbParticipanteAceptado.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbParticipanteAceptado.FormattingEnabled = true;
-			this.cbParticipanteAceptado.Location = new System.Drawing.Point(150, 110);
+			this.cbParticipanteAceptado.Location = new System.Drawing.Point(100, 85);
 			this.cbParticipanteAceptado.Name = "cbParticipanteAceptado";
-			this.cbParticipanteAceptado.Size = new System.Drawing.Size(180, 21);
+			this.cbParticipanteAceptado.Size = new System.Drawing.Size(122, 21);
 			this.cbParticipanteAceptado.TabIndex = 7;
 			// 
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(150, 140);
+			this.chkActivo.Location = new System.Drawing.Point(100, 110);
 			this.chkActivo.Name = "chkActivo";
 			this.chkActivo.Size = new System.Drawing.Size(80, 20);
 			this.chkActivo.TabIndex = 8;
@@ -137,7 +137,7 @@ namespace Forms
 			// 
 			this.lblLogo.AutoSize = true;
 			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLogo.Location = new System.Drawing.Point(380, 20);
+			this.lblLogo.Location = new System.Drawing.Point(228, 10);
 			this.lblLogo.Name = "lblLogo";
 			this.lblLogo.TabIndex = 9;
 			this.lblLogo.Text = "Logo :";
@@ -147,9 +147,9 @@ namespace Forms
 			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pbLogo.Location = new System.Drawing.Point(380, 45);
+			this.pbLogo.Location = new System.Drawing.Point(313, 10);
 			this.pbLogo.Name = "pbLogo";
-			this.pbLogo.Size = new System.Drawing.Size(120, 130);
+			this.pbLogo.Size = new System.Drawing.Size(110, 100);
 			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbLogo.TabIndex = 10;
 			this.pbLogo.TabStop = false;
@@ -157,9 +157,9 @@ namespace Forms
 			// btLogo
 			// 
 			this.btLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btLogo.Location = new System.Drawing.Point(380, 180);
+			this.btLogo.Location = new System.Drawing.Point(313, 115);
 			this.btLogo.Name = "btLogo";
-			this.btLogo.Size = new System.Drawing.Size(120, 25);
+			this.btLogo.Size = new System.Drawing.Size(110, 25);
 			this.btLogo.TabIndex = 11;
 			this.btLogo.Text = "Examinar...";
 			this.btLogo.UseVisualStyleBackColor = true;
@@ -169,7 +169,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(38, 239);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 159);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 12;
 			this.lblAceptar.Text = "Guardar :";
@@ -179,7 +179,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(108, 230);
+			this.btGuardar.Location = new System.Drawing.Point(75, 150);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 13;
@@ -190,7 +190,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(191, 238);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 158);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 14;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -200,7 +200,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(264, 230);
+			this.btDeshacer.Location = new System.Drawing.Point(218, 150);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 15;
@@ -211,7 +211,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(39, 291);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 159);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 16;
 			this.lblCancelar.Text = "Cancelar :";
@@ -222,7 +222,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(108, 282);
+			this.btCancelar.Location = new System.Drawing.Point(360, 150);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 17;
@@ -245,7 +245,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(530, 330);
+			this.ClientSize = new System.Drawing.Size(445, 200);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

@@ -131,6 +131,7 @@ namespace Forms
 					// CentroImagenesE when the championship is saved.
 					using (Image img = Image.FromFile(dg.FileName))
 						obj.Logo = new Bitmap(img);
+					bind.ResetCurrentItem();
 				}
 				catch (Exception ex)
 				{

@@ -78,7 +78,7 @@ namespace Forms
 			// 
 			this.lblTituloTipoDocumento.AutoSize = true;
 			this.lblTituloTipoDocumento.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloTipoDocumento.Location = new System.Drawing.Point(20, 20);
+			this.lblTituloTipoDocumento.Location = new System.Drawing.Point(5, 10);
 			this.lblTituloTipoDocumento.Name = "lblTituloTipoDocumento";
 			this.lblTituloTipoDocumento.TabIndex = 0;
 			this.lblTituloTipoDocumento.Text = "Documento :";
@@ -87,7 +87,7 @@ namespace Forms
 			// 
 			this.lblTipoDocumento.AutoSize = true;
 			this.lblTipoDocumento.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTipoDocumento.Location = new System.Drawing.Point(150, 22);
+			this.lblTipoDocumento.Location = new System.Drawing.Point(100, 12);
 			this.lblTipoDocumento.Name = "lblTipoDocumento";
 			this.lblTipoDocumento.TabIndex = 1;
 			// 
@@ -95,7 +95,7 @@ namespace Forms
 			// 
 			this.lblCodigo.AutoSize = true;
 			this.lblCodigo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCodigo.Location = new System.Drawing.Point(20, 50);
+			this.lblCodigo.Location = new System.Drawing.Point(5, 35);
 			this.lblCodigo.Name = "lblCodigo";
 			this.lblCodigo.TabIndex = 2;
 			this.lblCodigo.Text = "Código :";
@@ -104,9 +104,9 @@ namespace Forms
 			// 
 			this.txtCodigo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCodigo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Codigo", true));
-			this.txtCodigo.Location = new System.Drawing.Point(150, 50);
+			this.txtCodigo.Location = new System.Drawing.Point(100, 35);
 			this.txtCodigo.Name = "txtCodigo";
-			this.txtCodigo.Size = new System.Drawing.Size(180, 20);
+			this.txtCodigo.Size = new System.Drawing.Size(122, 20);
 			this.txtCodigo.TabIndex = 3;
 			this.txtCodigo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -114,7 +114,7 @@ namespace Forms
 			// 
 			this.lblFecha.AutoSize = true;
 			this.lblFecha.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFecha.Location = new System.Drawing.Point(20, 80);
+			this.lblFecha.Location = new System.Drawing.Point(5, 60);
 			this.lblFecha.Name = "lblFecha";
 			this.lblFecha.TabIndex = 4;
 			this.lblFecha.Text = "Fecha :";
@@ -123,16 +123,16 @@ namespace Forms
 			// 
 			this.dtpFecha.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "Fecha", true));
 			this.dtpFecha.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFecha.Location = new System.Drawing.Point(150, 80);
+			this.dtpFecha.Location = new System.Drawing.Point(100, 60);
 			this.dtpFecha.Name = "dtpFecha";
-			this.dtpFecha.Size = new System.Drawing.Size(120, 20);
+			this.dtpFecha.Size = new System.Drawing.Size(122, 20);
 			this.dtpFecha.TabIndex = 5;
 			// 
 			// lblTituloCarrera
 			// 
 			this.lblTituloCarrera.AutoSize = true;
 			this.lblTituloCarrera.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloCarrera.Location = new System.Drawing.Point(20, 110);
+			this.lblTituloCarrera.Location = new System.Drawing.Point(5, 85);
 			this.lblTituloCarrera.Name = "lblTituloCarrera";
 			this.lblTituloCarrera.TabIndex = 6;
 			this.lblTituloCarrera.Text = "Carrera :";
@@ -142,7 +142,7 @@ namespace Forms
 			this.lblCarrera.AutoSize = true;
 			this.lblCarrera.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblCarrera.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "CarreraToString", true));
-			this.lblCarrera.Location = new System.Drawing.Point(150, 112);
+			this.lblCarrera.Location = new System.Drawing.Point(100, 87);
 			this.lblCarrera.Name = "lblCarrera";
 			this.lblCarrera.TabIndex = 7;
 			// 
@@ -150,7 +150,7 @@ namespace Forms
 			// 
 			this.lblEmisor.AutoSize = true;
 			this.lblEmisor.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEmisor.Location = new System.Drawing.Point(20, 140);
+			this.lblEmisor.Location = new System.Drawing.Point(5, 110);
 			this.lblEmisor.Name = "lblEmisor";
 			this.lblEmisor.TabIndex = 8;
 			this.lblEmisor.Text = "Emisor :";
@@ -161,16 +161,16 @@ namespace Forms
 			this.cbEmisor.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "Emisor", true));
 			this.cbEmisor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbEmisor.FormattingEnabled = true;
-			this.cbEmisor.Location = new System.Drawing.Point(150, 140);
+			this.cbEmisor.Location = new System.Drawing.Point(100, 110);
 			this.cbEmisor.Name = "cbEmisor";
-			this.cbEmisor.Size = new System.Drawing.Size(180, 21);
+			this.cbEmisor.Size = new System.Drawing.Size(122, 21);
 			this.cbEmisor.TabIndex = 9;
 			// 
 			// lblReceptores
 			// 
 			this.lblReceptores.AutoSize = true;
 			this.lblReceptores.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblReceptores.Location = new System.Drawing.Point(350, 20);
+			this.lblReceptores.Location = new System.Drawing.Point(235, 35);
 			this.lblReceptores.Name = "lblReceptores";
 			this.lblReceptores.TabIndex = 10;
 			this.lblReceptores.Text = "Receptores :";
@@ -179,9 +179,9 @@ namespace Forms
 			// 
 			this.clbReceptores.CheckOnClick = true;
 			this.clbReceptores.FormattingEnabled = true;
-			this.clbReceptores.Location = new System.Drawing.Point(350, 45);
+			this.clbReceptores.Location = new System.Drawing.Point(235, 55);
 			this.clbReceptores.Name = "clbReceptores";
-			this.clbReceptores.Size = new System.Drawing.Size(200, 139);
+			this.clbReceptores.Size = new System.Drawing.Size(205, 79);
 			this.clbReceptores.TabIndex = 11;
 			this.clbReceptores.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbReceptores_ItemCheck);
 			// 
@@ -189,7 +189,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(580, 49);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 149);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 12;
 			this.lblAceptar.Text = "Guardar :";
@@ -199,7 +199,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(650, 40);
+			this.btGuardar.Location = new System.Drawing.Point(75, 140);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 13;
@@ -210,7 +210,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(733, 48);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 148);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 14;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -220,7 +220,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(806, 40);
+			this.btDeshacer.Location = new System.Drawing.Point(218, 140);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 15;
@@ -231,7 +231,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(581, 101);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 149);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 16;
 			this.lblCancelar.Text = "Cancelar :";
@@ -242,7 +242,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(650, 92);
+			this.btCancelar.Location = new System.Drawing.Point(360, 140);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 17;
@@ -276,16 +276,16 @@ namespace Forms
 			this.pInformeFinal.Controls.Add(this.lblNumeroEquiposAutorizados);
 			this.pInformeFinal.Controls.Add(this.lblNumeroInscritos);
 			this.pInformeFinal.Controls.Add(this.lblTituloNumeroInscritos);
-			this.pInformeFinal.Location = new System.Drawing.Point(10, 200);
+			this.pInformeFinal.Location = new System.Drawing.Point(0, 185);
 			this.pInformeFinal.Name = "pInformeFinal";
-			this.pInformeFinal.Size = new System.Drawing.Size(640, 400);
+			this.pInformeFinal.Size = new System.Drawing.Size(445, 400);
 			this.pInformeFinal.TabIndex = 18;
 			// 
 			// lblTituloNumeroInscritos
 			// 
 			this.lblTituloNumeroInscritos.AutoSize = true;
 			this.lblTituloNumeroInscritos.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloNumeroInscritos.Location = new System.Drawing.Point(10, 10);
+			this.lblTituloNumeroInscritos.Location = new System.Drawing.Point(5, 5);
 			this.lblTituloNumeroInscritos.Name = "lblTituloNumeroInscritos";
 			this.lblTituloNumeroInscritos.TabIndex = 19;
 			this.lblTituloNumeroInscritos.Text = "Nº de inscritos :";
@@ -295,7 +295,7 @@ namespace Forms
 			this.lblNumeroInscritos.AutoSize = true;
 			this.lblNumeroInscritos.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblNumeroInscritos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumeroInscritos", true));
-			this.lblNumeroInscritos.Location = new System.Drawing.Point(300, 12);
+			this.lblNumeroInscritos.Location = new System.Drawing.Point(260, 7);
 			this.lblNumeroInscritos.Name = "lblNumeroInscritos";
 			this.lblNumeroInscritos.TabIndex = 20;
 			// 
@@ -303,7 +303,7 @@ namespace Forms
 			// 
 			this.lblNumeroEquiposAutorizados.AutoSize = true;
 			this.lblNumeroEquiposAutorizados.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumeroEquiposAutorizados.Location = new System.Drawing.Point(10, 37);
+			this.lblNumeroEquiposAutorizados.Location = new System.Drawing.Point(5, 30);
 			this.lblNumeroEquiposAutorizados.Name = "lblNumeroEquiposAutorizados";
 			this.lblNumeroEquiposAutorizados.TabIndex = 21;
 			this.lblNumeroEquiposAutorizados.Text = "Nº de equipos autorizados :";
@@ -312,7 +312,7 @@ namespace Forms
 			// 
 			this.txtNumeroEquiposAutorizados.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumeroEquiposAutorizados.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumeroEquiposAutorizados", true));
-			this.txtNumeroEquiposAutorizados.Location = new System.Drawing.Point(300, 37);
+			this.txtNumeroEquiposAutorizados.Location = new System.Drawing.Point(260, 30);
 			this.txtNumeroEquiposAutorizados.Name = "txtNumeroEquiposAutorizados";
 			this.txtNumeroEquiposAutorizados.Size = new System.Drawing.Size(80, 20);
 			this.txtNumeroEquiposAutorizados.TabIndex = 22;
@@ -322,7 +322,7 @@ namespace Forms
 			// 
 			this.lblNumeroEquiposSalidos.AutoSize = true;
 			this.lblNumeroEquiposSalidos.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumeroEquiposSalidos.Location = new System.Drawing.Point(10, 64);
+			this.lblNumeroEquiposSalidos.Location = new System.Drawing.Point(5, 55);
 			this.lblNumeroEquiposSalidos.Name = "lblNumeroEquiposSalidos";
 			this.lblNumeroEquiposSalidos.TabIndex = 23;
 			this.lblNumeroEquiposSalidos.Text = "Nº de equipos salidos :";
@@ -331,7 +331,7 @@ namespace Forms
 			// 
 			this.txtNumeroEquiposSalidos.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumeroEquiposSalidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumeroEquiposSalidos", true));
-			this.txtNumeroEquiposSalidos.Location = new System.Drawing.Point(300, 64);
+			this.txtNumeroEquiposSalidos.Location = new System.Drawing.Point(260, 55);
 			this.txtNumeroEquiposSalidos.Name = "txtNumeroEquiposSalidos";
 			this.txtNumeroEquiposSalidos.Size = new System.Drawing.Size(80, 20);
 			this.txtNumeroEquiposSalidos.TabIndex = 24;
@@ -341,17 +341,17 @@ namespace Forms
 			// 
 			this.lblHoraSalidaVehiculo1.AutoSize = true;
 			this.lblHoraSalidaVehiculo1.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblHoraSalidaVehiculo1.Location = new System.Drawing.Point(10, 91);
+			this.lblHoraSalidaVehiculo1.Location = new System.Drawing.Point(5, 80);
 			this.lblHoraSalidaVehiculo1.Name = "lblHoraSalidaVehiculo1";
 			this.lblHoraSalidaVehiculo1.TabIndex = 25;
-			this.lblHoraSalidaVehiculo1.Text = "Hora de salida del primer vehículo :";
+			this.lblHoraSalidaVehiculo1.Text = "Salida del primer vehículo :";
 			// 
 			// dtpHoraSalidaVehiculo1
 			// 
 			this.dtpHoraSalidaVehiculo1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindInforme, "HoraSalidaVehiculo1", true));
 			this.dtpHoraSalidaVehiculo1.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			this.dtpHoraSalidaVehiculo1.ShowUpDown = true;
-			this.dtpHoraSalidaVehiculo1.Location = new System.Drawing.Point(300, 91);
+			this.dtpHoraSalidaVehiculo1.Location = new System.Drawing.Point(260, 80);
 			this.dtpHoraSalidaVehiculo1.Name = "dtpHoraSalidaVehiculo1";
 			this.dtpHoraSalidaVehiculo1.Size = new System.Drawing.Size(80, 20);
 			this.dtpHoraSalidaVehiculo1.TabIndex = 26;
@@ -360,17 +360,17 @@ namespace Forms
 			// 
 			this.lblHoraEntradaParqueParticipante1.AutoSize = true;
 			this.lblHoraEntradaParqueParticipante1.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblHoraEntradaParqueParticipante1.Location = new System.Drawing.Point(10, 118);
+			this.lblHoraEntradaParqueParticipante1.Location = new System.Drawing.Point(5, 105);
 			this.lblHoraEntradaParqueParticipante1.Name = "lblHoraEntradaParqueParticipante1";
 			this.lblHoraEntradaParqueParticipante1.TabIndex = 27;
-			this.lblHoraEntradaParqueParticipante1.Text = "Hora de entrada en parque del primero :";
+			this.lblHoraEntradaParqueParticipante1.Text = "Entrada en parque del primero :";
 			// 
 			// dtpHoraEntradaParqueParticipante1
 			// 
 			this.dtpHoraEntradaParqueParticipante1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindInforme, "HoraEntradaParqueParticipante1", true));
 			this.dtpHoraEntradaParqueParticipante1.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			this.dtpHoraEntradaParqueParticipante1.ShowUpDown = true;
-			this.dtpHoraEntradaParqueParticipante1.Location = new System.Drawing.Point(300, 118);
+			this.dtpHoraEntradaParqueParticipante1.Location = new System.Drawing.Point(260, 105);
 			this.dtpHoraEntradaParqueParticipante1.Name = "dtpHoraEntradaParqueParticipante1";
 			this.dtpHoraEntradaParqueParticipante1.Size = new System.Drawing.Size(80, 20);
 			this.dtpHoraEntradaParqueParticipante1.TabIndex = 28;
@@ -379,16 +379,16 @@ namespace Forms
 			// 
 			this.lblNumParticipante1EntraParque.AutoSize = true;
 			this.lblNumParticipante1EntraParque.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumParticipante1EntraParque.Location = new System.Drawing.Point(10, 145);
+			this.lblNumParticipante1EntraParque.Location = new System.Drawing.Point(5, 130);
 			this.lblNumParticipante1EntraParque.Name = "lblNumParticipante1EntraParque";
 			this.lblNumParticipante1EntraParque.TabIndex = 29;
-			this.lblNumParticipante1EntraParque.Text = "Dorsal del primero en entrar en parque :";
+			this.lblNumParticipante1EntraParque.Text = "Dorsal del primero en parque :";
 			// 
 			// txtNumParticipante1EntraParque
 			// 
 			this.txtNumParticipante1EntraParque.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumParticipante1EntraParque.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumParticipante1EntraParque", true));
-			this.txtNumParticipante1EntraParque.Location = new System.Drawing.Point(300, 145);
+			this.txtNumParticipante1EntraParque.Location = new System.Drawing.Point(260, 130);
 			this.txtNumParticipante1EntraParque.Name = "txtNumParticipante1EntraParque";
 			this.txtNumParticipante1EntraParque.Size = new System.Drawing.Size(80, 20);
 			this.txtNumParticipante1EntraParque.TabIndex = 30;
@@ -398,17 +398,17 @@ namespace Forms
 			// 
 			this.lblHoraEntradaParticipanteUltimo.AutoSize = true;
 			this.lblHoraEntradaParticipanteUltimo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblHoraEntradaParticipanteUltimo.Location = new System.Drawing.Point(10, 172);
+			this.lblHoraEntradaParticipanteUltimo.Location = new System.Drawing.Point(5, 155);
 			this.lblHoraEntradaParticipanteUltimo.Name = "lblHoraEntradaParticipanteUltimo";
 			this.lblHoraEntradaParticipanteUltimo.TabIndex = 31;
-			this.lblHoraEntradaParticipanteUltimo.Text = "Hora de entrada del último :";
+			this.lblHoraEntradaParticipanteUltimo.Text = "Entrada en parque del último :";
 			// 
 			// dtpHoraEntradaParticipanteUltimo
 			// 
 			this.dtpHoraEntradaParticipanteUltimo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindInforme, "HoraEntradaParticipanteUltimo", true));
 			this.dtpHoraEntradaParticipanteUltimo.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			this.dtpHoraEntradaParticipanteUltimo.ShowUpDown = true;
-			this.dtpHoraEntradaParticipanteUltimo.Location = new System.Drawing.Point(300, 172);
+			this.dtpHoraEntradaParticipanteUltimo.Location = new System.Drawing.Point(260, 155);
 			this.dtpHoraEntradaParticipanteUltimo.Name = "dtpHoraEntradaParticipanteUltimo";
 			this.dtpHoraEntradaParticipanteUltimo.Size = new System.Drawing.Size(80, 20);
 			this.dtpHoraEntradaParticipanteUltimo.TabIndex = 32;
@@ -417,16 +417,16 @@ namespace Forms
 			// 
 			this.lblNumParticipanteUltimoEntraParque.AutoSize = true;
 			this.lblNumParticipanteUltimoEntraParque.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumParticipanteUltimoEntraParque.Location = new System.Drawing.Point(10, 199);
+			this.lblNumParticipanteUltimoEntraParque.Location = new System.Drawing.Point(5, 180);
 			this.lblNumParticipanteUltimoEntraParque.Name = "lblNumParticipanteUltimoEntraParque";
 			this.lblNumParticipanteUltimoEntraParque.TabIndex = 33;
-			this.lblNumParticipanteUltimoEntraParque.Text = "Dorsal del último en entrar en parque :";
+			this.lblNumParticipanteUltimoEntraParque.Text = "Dorsal del último en parque :";
 			// 
 			// txtNumParticipanteUltimoEntraParque
 			// 
 			this.txtNumParticipanteUltimoEntraParque.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumParticipanteUltimoEntraParque.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumParticipanteUltimoEntraParque", true));
-			this.txtNumParticipanteUltimoEntraParque.Location = new System.Drawing.Point(300, 199);
+			this.txtNumParticipanteUltimoEntraParque.Location = new System.Drawing.Point(260, 180);
 			this.txtNumParticipanteUltimoEntraParque.Name = "txtNumParticipanteUltimoEntraParque";
 			this.txtNumParticipanteUltimoEntraParque.Size = new System.Drawing.Size(80, 20);
 			this.txtNumParticipanteUltimoEntraParque.TabIndex = 34;
@@ -436,16 +436,16 @@ namespace Forms
 			// 
 			this.lblNumEquiposParqueCerrado.AutoSize = true;
 			this.lblNumEquiposParqueCerrado.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumEquiposParqueCerrado.Location = new System.Drawing.Point(10, 226);
+			this.lblNumEquiposParqueCerrado.Location = new System.Drawing.Point(5, 205);
 			this.lblNumEquiposParqueCerrado.Name = "lblNumEquiposParqueCerrado";
 			this.lblNumEquiposParqueCerrado.TabIndex = 35;
-			this.lblNumEquiposParqueCerrado.Text = "Nº de equipos en parque cerrado :";
+			this.lblNumEquiposParqueCerrado.Text = "Equipos en parque cerrado :";
 			// 
 			// txtNumEquiposParqueCerrado
 			// 
 			this.txtNumEquiposParqueCerrado.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumEquiposParqueCerrado.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumEquiposParqueCerrado", true));
-			this.txtNumEquiposParqueCerrado.Location = new System.Drawing.Point(300, 226);
+			this.txtNumEquiposParqueCerrado.Location = new System.Drawing.Point(260, 205);
 			this.txtNumEquiposParqueCerrado.Name = "txtNumEquiposParqueCerrado";
 			this.txtNumEquiposParqueCerrado.Size = new System.Drawing.Size(80, 20);
 			this.txtNumEquiposParqueCerrado.TabIndex = 36;
@@ -455,16 +455,16 @@ namespace Forms
 			// 
 			this.lblNumEquiposClasificados.AutoSize = true;
 			this.lblNumEquiposClasificados.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumEquiposClasificados.Location = new System.Drawing.Point(10, 253);
+			this.lblNumEquiposClasificados.Location = new System.Drawing.Point(5, 230);
 			this.lblNumEquiposClasificados.Name = "lblNumEquiposClasificados";
 			this.lblNumEquiposClasificados.TabIndex = 37;
-			this.lblNumEquiposClasificados.Text = "Nº de equipos clasificados :";
+			this.lblNumEquiposClasificados.Text = "Equipos clasificados :";
 			// 
 			// txtNumEquiposClasificados
 			// 
 			this.txtNumEquiposClasificados.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNumEquiposClasificados.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "NumEquiposClasificados", true));
-			this.txtNumEquiposClasificados.Location = new System.Drawing.Point(300, 253);
+			this.txtNumEquiposClasificados.Location = new System.Drawing.Point(260, 230);
 			this.txtNumEquiposClasificados.Name = "txtNumEquiposClasificados";
 			this.txtNumEquiposClasificados.Size = new System.Drawing.Size(80, 20);
 			this.txtNumEquiposClasificados.TabIndex = 38;
@@ -474,17 +474,17 @@ namespace Forms
 			// 
 			this.lblHoraPublicacionClasificacion.AutoSize = true;
 			this.lblHoraPublicacionClasificacion.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblHoraPublicacionClasificacion.Location = new System.Drawing.Point(10, 280);
+			this.lblHoraPublicacionClasificacion.Location = new System.Drawing.Point(5, 255);
 			this.lblHoraPublicacionClasificacion.Name = "lblHoraPublicacionClasificacion";
 			this.lblHoraPublicacionClasificacion.TabIndex = 39;
-			this.lblHoraPublicacionClasificacion.Text = "Hora de publicación de la clasificación :";
+			this.lblHoraPublicacionClasificacion.Text = "Publicación de la clasificación :";
 			// 
 			// dtpHoraPublicacionClasificacion
 			// 
 			this.dtpHoraPublicacionClasificacion.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindInforme, "HoraPublicacionClasificacion", true));
 			this.dtpHoraPublicacionClasificacion.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			this.dtpHoraPublicacionClasificacion.ShowUpDown = true;
-			this.dtpHoraPublicacionClasificacion.Location = new System.Drawing.Point(300, 280);
+			this.dtpHoraPublicacionClasificacion.Location = new System.Drawing.Point(260, 255);
 			this.dtpHoraPublicacionClasificacion.Name = "dtpHoraPublicacionClasificacion";
 			this.dtpHoraPublicacionClasificacion.Size = new System.Drawing.Size(80, 20);
 			this.dtpHoraPublicacionClasificacion.TabIndex = 40;
@@ -493,7 +493,7 @@ namespace Forms
 			// 
 			this.lblObservaciones.AutoSize = true;
 			this.lblObservaciones.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblObservaciones.Location = new System.Drawing.Point(10, 307);
+			this.lblObservaciones.Location = new System.Drawing.Point(5, 280);
 			this.lblObservaciones.Name = "lblObservaciones";
 			this.lblObservaciones.TabIndex = 41;
 			this.lblObservaciones.Text = "Observaciones :";
@@ -502,16 +502,16 @@ namespace Forms
 			// 
 			this.txtObservaciones.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtObservaciones.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindInforme, "Observaciones", true));
-			this.txtObservaciones.Location = new System.Drawing.Point(300, 307);
+			this.txtObservaciones.Location = new System.Drawing.Point(5, 302);
 			this.txtObservaciones.Multiline = true;
 			this.txtObservaciones.Name = "txtObservaciones";
-			this.txtObservaciones.Size = new System.Drawing.Size(320, 60);
+			this.txtObservaciones.Size = new System.Drawing.Size(435, 60);
 			this.txtObservaciones.TabIndex = 42;
 			// 
 			// btImprimir
 			// 
 			this.btImprimir.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btImprimir.Location = new System.Drawing.Point(520, 377);
+			this.btImprimir.Location = new System.Drawing.Point(340, 368);
 			this.btImprimir.Name = "btImprimir";
 			this.btImprimir.Size = new System.Drawing.Size(100, 25);
 			this.btImprimir.TabIndex = 43;
@@ -521,9 +521,9 @@ namespace Forms
 			// 
 			// pBriefing
 			// 
-			this.pBriefing.Location = new System.Drawing.Point(10, 200);
+			this.pBriefing.Location = new System.Drawing.Point(0, 185);
 			this.pBriefing.Name = "pBriefing";
-			this.pBriefing.Size = new System.Drawing.Size(640, 560);
+			this.pBriefing.Size = new System.Drawing.Size(470, 550);
 			this.pBriefing.TabIndex = 44;
 			// 
 			// bind
@@ -546,7 +546,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(860, 620);
+			this.ClientSize = new System.Drawing.Size(445, 440);
 			this.Controls.Add(this.pBriefing);
 			this.Controls.Add(this.pInformeFinal);
 			this.Controls.Add(this.btCancelar);

@@ -195,7 +195,19 @@ namespace Forms
 			EDocInformeFinal inf = obj as EDocInformeFinal;
 			pInformeFinal.Visible = inf != null;
 			if (inf != null)
+			{
+				// A date picker cannot show an unset time, so a report without times starts at its
+				// date.
+				if (inf.HoraSalidaVehiculo1 < DateTimePicker.MinimumDateTime)
+					inf.HoraSalidaVehiculo1 = inf.Fecha;
+				if (inf.HoraEntradaParqueParticipante1 < DateTimePicker.MinimumDateTime)
+					inf.HoraEntradaParqueParticipante1 = inf.Fecha;
+				if (inf.HoraEntradaParticipanteUltimo < DateTimePicker.MinimumDateTime)
+					inf.HoraEntradaParticipanteUltimo = inf.Fecha;
+				if (inf.HoraPublicacionClasificacion < DateTimePicker.MinimumDateTime)
+					inf.HoraPublicacionClasificacion = inf.Fecha;
 				bindInforme.Add(inf);
+			}
 			EDocListaBriefing lb = obj as EDocListaBriefing;
 			pBriefing.Visible = lb != null;
 			if (lb != null)

@@ -48,7 +48,7 @@ namespace Forms
 			// 
 			this.lblTituloTipo.AutoSize = true;
 			this.lblTituloTipo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloTipo.Location = new System.Drawing.Point(20, 20);
+			this.lblTituloTipo.Location = new System.Drawing.Point(5, 10);
 			this.lblTituloTipo.Name = "lblTituloTipo";
 			this.lblTituloTipo.TabIndex = 0;
 			this.lblTituloTipo.Text = "Tipo :";
@@ -58,7 +58,7 @@ namespace Forms
 			this.lblTipo.AutoSize = true;
 			this.lblTipo.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblTipo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Tipo", true));
-			this.lblTipo.Location = new System.Drawing.Point(150, 22);
+			this.lblTipo.Location = new System.Drawing.Point(100, 12);
 			this.lblTipo.Name = "lblTipo";
 			this.lblTipo.TabIndex = 1;
 			// 
@@ -66,7 +66,7 @@ namespace Forms
 			// 
 			this.lblTituloNombre.AutoSize = true;
 			this.lblTituloNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloNombre.Location = new System.Drawing.Point(20, 46);
+			this.lblTituloNombre.Location = new System.Drawing.Point(5, 35);
 			this.lblTituloNombre.Name = "lblTituloNombre";
 			this.lblTituloNombre.TabIndex = 2;
 			this.lblTituloNombre.Text = "Nombre :";
@@ -76,7 +76,7 @@ namespace Forms
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.lblNombre.Location = new System.Drawing.Point(150, 48);
+			this.lblNombre.Location = new System.Drawing.Point(100, 37);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 3;
 			// 
@@ -84,7 +84,7 @@ namespace Forms
 			// 
 			this.lblTituloAlias.AutoSize = true;
 			this.lblTituloAlias.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloAlias.Location = new System.Drawing.Point(20, 72);
+			this.lblTituloAlias.Location = new System.Drawing.Point(5, 60);
 			this.lblTituloAlias.Name = "lblTituloAlias";
 			this.lblTituloAlias.TabIndex = 4;
 			this.lblTituloAlias.Text = "Alias :";
@@ -94,7 +94,7 @@ namespace Forms
 			this.lblAlias.AutoSize = true;
 			this.lblAlias.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblAlias.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Alias", true));
-			this.lblAlias.Location = new System.Drawing.Point(150, 74);
+			this.lblAlias.Location = new System.Drawing.Point(100, 62);
 			this.lblAlias.Name = "lblAlias";
 			this.lblAlias.TabIndex = 5;
 			// 
@@ -102,7 +102,7 @@ namespace Forms
 			// 
 			this.lblTituloFechaComienzo.AutoSize = true;
 			this.lblTituloFechaComienzo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloFechaComienzo.Location = new System.Drawing.Point(20, 98);
+			this.lblTituloFechaComienzo.Location = new System.Drawing.Point(5, 85);
 			this.lblTituloFechaComienzo.Name = "lblTituloFechaComienzo";
 			this.lblTituloFechaComienzo.TabIndex = 6;
 			this.lblTituloFechaComienzo.Text = "Comienzo :";
@@ -112,7 +112,7 @@ namespace Forms
 			this.lblFechaComienzo.AutoSize = true;
 			this.lblFechaComienzo.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblFechaComienzo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "FechaComienzo", true));
-			this.lblFechaComienzo.Location = new System.Drawing.Point(150, 100);
+			this.lblFechaComienzo.Location = new System.Drawing.Point(100, 87);
 			this.lblFechaComienzo.Name = "lblFechaComienzo";
 			this.lblFechaComienzo.TabIndex = 7;
 			// 
@@ -120,7 +120,7 @@ namespace Forms
 			// 
 			this.lblTituloFechaFin.AutoSize = true;
 			this.lblTituloFechaFin.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloFechaFin.Location = new System.Drawing.Point(20, 124);
+			this.lblTituloFechaFin.Location = new System.Drawing.Point(5, 110);
 			this.lblTituloFechaFin.Name = "lblTituloFechaFin";
 			this.lblTituloFechaFin.TabIndex = 8;
 			this.lblTituloFechaFin.Text = "Fin :";
@@ -130,7 +130,7 @@ namespace Forms
 			this.lblFechaFin.AutoSize = true;
 			this.lblFechaFin.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblFechaFin.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "FechaFin", true));
-			this.lblFechaFin.Location = new System.Drawing.Point(150, 126);
+			this.lblFechaFin.Location = new System.Drawing.Point(100, 112);
 			this.lblFechaFin.Name = "lblFechaFin";
 			this.lblFechaFin.TabIndex = 9;
 			// 
@@ -138,7 +138,7 @@ namespace Forms
 			// 
 			this.lblTituloLocalidad.AutoSize = true;
 			this.lblTituloLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloLocalidad.Location = new System.Drawing.Point(20, 150);
+			this.lblTituloLocalidad.Location = new System.Drawing.Point(5, 135);
 			this.lblTituloLocalidad.Name = "lblTituloLocalidad";
 			this.lblTituloLocalidad.TabIndex = 10;
 			this.lblTituloLocalidad.Text = "Localidad :";
@@ -148,7 +148,7 @@ namespace Forms
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Localidad", true));
-			this.lblLocalidad.Location = new System.Drawing.Point(150, 152);
+			this.lblLocalidad.Location = new System.Drawing.Point(100, 137);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 11;
 			// 
@@ -156,7 +156,7 @@ namespace Forms
 			// 
 			this.lblTituloProvincia.AutoSize = true;
 			this.lblTituloProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloProvincia.Location = new System.Drawing.Point(20, 176);
+			this.lblTituloProvincia.Location = new System.Drawing.Point(5, 160);
 			this.lblTituloProvincia.Name = "lblTituloProvincia";
 			this.lblTituloProvincia.TabIndex = 12;
 			this.lblTituloProvincia.Text = "Provincia :";
@@ -166,7 +166,7 @@ namespace Forms
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Provincia", true));
-			this.lblProvincia.Location = new System.Drawing.Point(150, 178);
+			this.lblProvincia.Location = new System.Drawing.Point(100, 162);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 13;
 			// 
@@ -174,7 +174,7 @@ namespace Forms
 			// 
 			this.lblTituloOrganizador.AutoSize = true;
 			this.lblTituloOrganizador.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloOrganizador.Location = new System.Drawing.Point(20, 202);
+			this.lblTituloOrganizador.Location = new System.Drawing.Point(5, 185);
 			this.lblTituloOrganizador.Name = "lblTituloOrganizador";
 			this.lblTituloOrganizador.TabIndex = 14;
 			this.lblTituloOrganizador.Text = "Organizador :";
@@ -184,7 +184,7 @@ namespace Forms
 			this.lblOrganizador.AutoSize = true;
 			this.lblOrganizador.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblOrganizador.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Organizador", true));
-			this.lblOrganizador.Location = new System.Drawing.Point(150, 204);
+			this.lblOrganizador.Location = new System.Drawing.Point(100, 187);
 			this.lblOrganizador.Name = "lblOrganizador";
 			this.lblOrganizador.TabIndex = 15;
 			// 
@@ -192,7 +192,7 @@ namespace Forms
 			// 
 			this.lblTituloEscuderiaOrganiza.AutoSize = true;
 			this.lblTituloEscuderiaOrganiza.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblTituloEscuderiaOrganiza.Location = new System.Drawing.Point(20, 228);
+			this.lblTituloEscuderiaOrganiza.Location = new System.Drawing.Point(5, 210);
 			this.lblTituloEscuderiaOrganiza.Name = "lblTituloEscuderiaOrganiza";
 			this.lblTituloEscuderiaOrganiza.TabIndex = 16;
 			this.lblTituloEscuderiaOrganiza.Text = "Escudería :";
@@ -202,7 +202,7 @@ namespace Forms
 			this.lblEscuderiaOrganiza.AutoSize = true;
 			this.lblEscuderiaOrganiza.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblEscuderiaOrganiza.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "EscuderiaOrganiza", true));
-			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(150, 230);
+			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(100, 212);
 			this.lblEscuderiaOrganiza.Name = "lblEscuderiaOrganiza";
 			this.lblEscuderiaOrganiza.TabIndex = 17;
 			// 
@@ -210,7 +210,7 @@ namespace Forms
 			// 
 			this.lblLogo.AutoSize = true;
 			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLogo.Location = new System.Drawing.Point(380, 20);
+			this.lblLogo.Location = new System.Drawing.Point(260, 10);
 			this.lblLogo.Name = "lblLogo";
 			this.lblLogo.TabIndex = 18;
 			this.lblLogo.Text = "Logo :";
@@ -220,7 +220,7 @@ namespace Forms
 			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true));
 			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pbLogo.Location = new System.Drawing.Point(380, 45);
+			this.pbLogo.Location = new System.Drawing.Point(313, 10);
 			this.pbLogo.Name = "pbLogo";
 			this.pbLogo.Size = new System.Drawing.Size(120, 130);
 			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -239,7 +239,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(530, 270);
+			this.ClientSize = new System.Drawing.Size(445, 240);
 			this.Controls.Add(this.pbLogo);
 			this.Controls.Add(this.lblLogo);
 			this.Controls.Add(this.lblEscuderiaOrganiza);

@@ -60,7 +60,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 20);
+			this.lblNombre.Location = new System.Drawing.Point(5, 10);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 0;
 			this.lblNombre.Text = "Nombre :";
@@ -69,9 +69,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(150, 20);
+			this.txtNombre.Location = new System.Drawing.Point(100, 10);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 1;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -79,7 +79,7 @@ namespace Forms
 			// 
 			this.lblAlias.AutoSize = true;
 			this.lblAlias.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAlias.Location = new System.Drawing.Point(20, 50);
+			this.lblAlias.Location = new System.Drawing.Point(5, 35);
 			this.lblAlias.Name = "lblAlias";
 			this.lblAlias.TabIndex = 2;
 			this.lblAlias.Text = "Alias :";
@@ -88,9 +88,9 @@ namespace Forms
 			// 
 			this.txtAlias.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtAlias.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Alias", true));
-			this.txtAlias.Location = new System.Drawing.Point(150, 50);
+			this.txtAlias.Location = new System.Drawing.Point(100, 35);
 			this.txtAlias.Name = "txtAlias";
-			this.txtAlias.Size = new System.Drawing.Size(180, 20);
+			this.txtAlias.Size = new System.Drawing.Size(122, 20);
 			this.txtAlias.TabIndex = 3;
 			this.txtAlias.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -98,7 +98,7 @@ namespace Forms
 			// 
 			this.lblOrganizador.AutoSize = true;
 			this.lblOrganizador.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblOrganizador.Location = new System.Drawing.Point(20, 80);
+			this.lblOrganizador.Location = new System.Drawing.Point(5, 60);
 			this.lblOrganizador.Name = "lblOrganizador";
 			this.lblOrganizador.TabIndex = 4;
 			this.lblOrganizador.Text = "Organizador :";
@@ -107,9 +107,9 @@ namespace Forms
 			// 
 			this.txtOrganizador.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtOrganizador.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Organizador", true));
-			this.txtOrganizador.Location = new System.Drawing.Point(150, 80);
+			this.txtOrganizador.Location = new System.Drawing.Point(100, 60);
 			this.txtOrganizador.Name = "txtOrganizador";
-			this.txtOrganizador.Size = new System.Drawing.Size(180, 20);
+			this.txtOrganizador.Size = new System.Drawing.Size(122, 20);
 			this.txtOrganizador.TabIndex = 5;
 			this.txtOrganizador.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -117,7 +117,7 @@ namespace Forms
 			// 
 			this.lblEscuderiaOrganiza.AutoSize = true;
 			this.lblEscuderiaOrganiza.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(20, 110);
+			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(5, 85);
 			this.lblEscuderiaOrganiza.Name = "lblEscuderiaOrganiza";
 			this.lblEscuderiaOrganiza.TabIndex = 6;
 			this.lblEscuderiaOrganiza.Text = "Escudería :";
@@ -126,19 +126,19 @@ namespace Forms
 			// 
 			this.txtEscuderiaOrganiza.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEscuderiaOrganiza.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "EscuderiaOrganiza", true));
-			this.txtEscuderiaOrganiza.Location = new System.Drawing.Point(150, 110);
+			this.txtEscuderiaOrganiza.Location = new System.Drawing.Point(100, 85);
 			this.txtEscuderiaOrganiza.ReadOnly = true;
 			this.txtEscuderiaOrganiza.Name = "txtEscuderiaOrganiza";
-			this.txtEscuderiaOrganiza.Size = new System.Drawing.Size(145, 20);
+			this.txtEscuderiaOrganiza.Size = new System.Drawing.Size(92, 20);
 			this.txtEscuderiaOrganiza.TabIndex = 7;
 			this.txtEscuderiaOrganiza.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// btEscuderia
 			// 
 			this.btEscuderia.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btEscuderia.Location = new System.Drawing.Point(300, 109);
+			this.btEscuderia.Location = new System.Drawing.Point(194, 84);
 			this.btEscuderia.Name = "btEscuderia";
-			this.btEscuderia.Size = new System.Drawing.Size(30, 22);
+			this.btEscuderia.Size = new System.Drawing.Size(28, 22);
 			this.btEscuderia.TabIndex = 8;
 			this.btEscuderia.Text = "...";
 			this.btEscuderia.UseVisualStyleBackColor = true;
@@ -148,7 +148,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(20, 140);
+			this.lblLocalidad.Location = new System.Drawing.Point(5, 110);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 9;
 			this.lblLocalidad.Text = "Localidad :";
@@ -157,9 +157,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(150, 140);
+			this.txtLocalidad.Location = new System.Drawing.Point(100, 110);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(122, 20);
 			this.txtLocalidad.TabIndex = 10;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -167,7 +167,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(20, 170);
+			this.lblProvincia.Location = new System.Drawing.Point(5, 135);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 11;
 			this.lblProvincia.Text = "Provincia :";
@@ -176,9 +176,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(150, 170);
+			this.txtProvincia.Location = new System.Drawing.Point(100, 135);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(122, 20);
 			this.txtProvincia.TabIndex = 12;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -186,7 +186,7 @@ namespace Forms
 			// 
 			this.lblFechaComienzo.AutoSize = true;
 			this.lblFechaComienzo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaComienzo.Location = new System.Drawing.Point(20, 200);
+			this.lblFechaComienzo.Location = new System.Drawing.Point(5, 160);
 			this.lblFechaComienzo.Name = "lblFechaComienzo";
 			this.lblFechaComienzo.TabIndex = 13;
 			this.lblFechaComienzo.Text = "Comienzo :";
@@ -195,16 +195,16 @@ namespace Forms
 			// 
 			this.dtpFechaComienzo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaComienzo", true));
 			this.dtpFechaComienzo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaComienzo.Location = new System.Drawing.Point(150, 200);
+			this.dtpFechaComienzo.Location = new System.Drawing.Point(100, 160);
 			this.dtpFechaComienzo.Name = "dtpFechaComienzo";
-			this.dtpFechaComienzo.Size = new System.Drawing.Size(120, 20);
+			this.dtpFechaComienzo.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaComienzo.TabIndex = 14;
 			// 
 			// lblFechaFin
 			// 
 			this.lblFechaFin.AutoSize = true;
 			this.lblFechaFin.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaFin.Location = new System.Drawing.Point(20, 230);
+			this.lblFechaFin.Location = new System.Drawing.Point(5, 185);
 			this.lblFechaFin.Name = "lblFechaFin";
 			this.lblFechaFin.TabIndex = 15;
 			this.lblFechaFin.Text = "Fin :";
@@ -213,16 +213,16 @@ namespace Forms
 			// 
 			this.dtpFechaFin.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaFin", true));
 			this.dtpFechaFin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaFin.Location = new System.Drawing.Point(150, 230);
+			this.dtpFechaFin.Location = new System.Drawing.Point(100, 185);
 			this.dtpFechaFin.Name = "dtpFechaFin";
-			this.dtpFechaFin.Size = new System.Drawing.Size(120, 20);
+			this.dtpFechaFin.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaFin.TabIndex = 16;
 			// 
 			// lblCoeficiente
 			// 
 			this.lblCoeficiente.AutoSize = true;
 			this.lblCoeficiente.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCoeficiente.Location = new System.Drawing.Point(20, 260);
+			this.lblCoeficiente.Location = new System.Drawing.Point(5, 210);
 			this.lblCoeficiente.Name = "lblCoeficiente";
 			this.lblCoeficiente.TabIndex = 17;
 			this.lblCoeficiente.Text = "Coeficiente :";
@@ -231,7 +231,7 @@ namespace Forms
 			// 
 			this.txtCoeficiente.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCoeficiente.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Coeficiente", true));
-			this.txtCoeficiente.Location = new System.Drawing.Point(150, 260);
+			this.txtCoeficiente.Location = new System.Drawing.Point(100, 210);
 			this.txtCoeficiente.Name = "txtCoeficiente";
 			this.txtCoeficiente.Size = new System.Drawing.Size(60, 20);
 			this.txtCoeficiente.TabIndex = 18;
@@ -240,9 +240,9 @@ namespace Forms
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(150, 290);
+			this.chkActivo.Location = new System.Drawing.Point(100, 235);
 			this.chkActivo.Name = "chkActivo";
-			this.chkActivo.Size = new System.Drawing.Size(80, 20);
+			this.chkActivo.Size = new System.Drawing.Size(60, 20);
 			this.chkActivo.TabIndex = 19;
 			this.chkActivo.Text = "Activa";
 			this.chkActivo.UseVisualStyleBackColor = true;
@@ -253,9 +253,9 @@ namespace Forms
 			this.chkEstaCerrada.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.chkEstaCerrada.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bind, "EstaCerrada", true));
 			this.chkEstaCerrada.Enabled = false;
-			this.chkEstaCerrada.Location = new System.Drawing.Point(240, 290);
+			this.chkEstaCerrada.Location = new System.Drawing.Point(162, 235);
 			this.chkEstaCerrada.Name = "chkEstaCerrada";
-			this.chkEstaCerrada.Size = new System.Drawing.Size(80, 20);
+			this.chkEstaCerrada.Size = new System.Drawing.Size(65, 20);
 			this.chkEstaCerrada.TabIndex = 20;
 			this.chkEstaCerrada.Text = "Cerrada";
 			this.chkEstaCerrada.UseVisualStyleBackColor = true;
@@ -264,7 +264,7 @@ namespace Forms
 			// 
 			this.lblLogo.AutoSize = true;
 			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLogo.Location = new System.Drawing.Point(380, 20);
+			this.lblLogo.Location = new System.Drawing.Point(228, 10);
 			this.lblLogo.Name = "lblLogo";
 			this.lblLogo.TabIndex = 21;
 			this.lblLogo.Text = "Logo :";
@@ -274,9 +274,9 @@ namespace Forms
 			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
 			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pbLogo.Location = new System.Drawing.Point(380, 45);
+			this.pbLogo.Location = new System.Drawing.Point(313, 10);
 			this.pbLogo.Name = "pbLogo";
-			this.pbLogo.Size = new System.Drawing.Size(120, 130);
+			this.pbLogo.Size = new System.Drawing.Size(110, 100);
 			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.pbLogo.TabIndex = 22;
 			this.pbLogo.TabStop = false;
@@ -284,9 +284,9 @@ namespace Forms
 			// btLogo
 			// 
 			this.btLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btLogo.Location = new System.Drawing.Point(380, 180);
+			this.btLogo.Location = new System.Drawing.Point(313, 115);
 			this.btLogo.Name = "btLogo";
-			this.btLogo.Size = new System.Drawing.Size(120, 25);
+			this.btLogo.Size = new System.Drawing.Size(110, 25);
 			this.btLogo.TabIndex = 23;
 			this.btLogo.Text = "Examinar...";
 			this.btLogo.UseVisualStyleBackColor = true;
@@ -296,7 +296,7 @@ namespace Forms
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(38, 339);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 279);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 24;
 			this.lblAceptar.Text = "Guardar :";
@@ -306,7 +306,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(108, 330);
+			this.btGuardar.Location = new System.Drawing.Point(75, 270);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 25;
@@ -317,7 +317,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(191, 338);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 278);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 26;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -327,7 +327,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(264, 330);
+			this.btDeshacer.Location = new System.Drawing.Point(218, 270);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 27;
@@ -338,7 +338,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(39, 391);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 279);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 28;
 			this.lblCancelar.Text = "Cancelar :";
@@ -349,7 +349,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(108, 382);
+			this.btCancelar.Location = new System.Drawing.Point(360, 270);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 29;
@@ -372,7 +372,7 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(530, 430);
+			this.ClientSize = new System.Drawing.Size(445, 320);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);

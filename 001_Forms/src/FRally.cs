@@ -124,7 +124,11 @@ namespace Forms
 			col.ColumnaMostrarRango("Nombre", "Tipo");
 			FDialogo f = new FDialogo(col);
 			if (f.ShowDialog() == DialogResult.OK && f.ExtraerEleccion() != null)
+			{
 				obj.EscuderiaOrganiza = f.ExtraerEleccion() as EEscuderia;
+				// Set from code, so the bound controls are refreshed by hand.
+				bind.ResetCurrentItem();
+			}
 		}
 
 		private void btLogo_Click(object sender, EventArgs e)
@@ -139,6 +143,7 @@ namespace Forms
 					// CentroImagenesE when the race is saved.
 					using (Image img = Image.FromFile(dg.FileName))
 						obj.Logo = new Bitmap(img);
+					bind.ResetCurrentItem();
 				}
 				catch (Exception ex)
 				{
@@ -168,6 +173,11 @@ namespace Forms
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ERally.");
 
+			// A date picker cannot show an unset date, so a race without dates starts today.
+			if (obj.FechaComienzo < DateTimePicker.MinimumDateTime)
+				obj.FechaComienzo = DateTime.Today;
+			if (obj.FechaFin < DateTimePicker.MinimumDateTime)
+				obj.FechaFin = DateTime.Today;
 			obj.PropertyChanged += new PropertyChangedEventHandler(obj_PropertyChanged);
 			bind.Add(obj);
 			chkActivo.Checked = obj.Activo;

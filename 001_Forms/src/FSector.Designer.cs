@@ -86,7 +86,7 @@ namespace Forms
             // dtpHoraIni
             // 
             this.dtpHoraIni.Cursor = System.Windows.Forms.Cursors.IBeam;
-            this.dtpHoraIni.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "HoraIni", true));
+            this.dtpHoraIni.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "HoraIni", true));
             this.dtpHoraIni.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpHoraIni.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.dtpHoraIni.Location = new System.Drawing.Point(115, 244);
@@ -172,7 +172,7 @@ namespace Forms
             // dtpHoraFin
             // 
             this.dtpHoraFin.Cursor = System.Windows.Forms.Cursors.IBeam;
-            this.dtpHoraFin.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "HoraFin", true));
+            this.dtpHoraFin.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "HoraFin", true));
             this.dtpHoraFin.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpHoraFin.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.dtpHoraFin.Location = new System.Drawing.Point(352, 242);

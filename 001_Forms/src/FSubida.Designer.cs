@@ -45,11 +45,11 @@ namespace Forms
 			this.txtLongitud = new System.Windows.Forms.TextBox();
 			this.lblNumeroFasesDeseado = new System.Windows.Forms.Label();
 			this.nudNumeroFasesDeseado = new System.Windows.Forms.NumericUpDown();
-			this.lblMangas = new System.Windows.Forms.Label();
-			this.dgvMangas = new System.Windows.Forms.DataGridView();
 			this.lblLogo = new System.Windows.Forms.Label();
 			this.pbLogo = new System.Windows.Forms.PictureBox();
 			this.btLogo = new System.Windows.Forms.Button();
+			this.lblMangas = new System.Windows.Forms.Label();
+			this.dgvMangas = new System.Windows.Forms.DataGridView();
 			this.lblAceptar = new System.Windows.Forms.Label();
 			this.btGuardar = new System.Windows.Forms.Button();
 			this.lblDeshacer = new System.Windows.Forms.Label();
@@ -59,8 +59,8 @@ namespace Forms
 			this.bind = new System.Windows.Forms.BindingSource(this.components);
 			this.errProv = new System.Windows.Forms.ErrorProvider(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.nudNumeroFasesDeseado)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.dgvMangas)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dgvMangas)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bind)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.errProv)).BeginInit();
 			this.SuspendLayout();
@@ -69,7 +69,7 @@ namespace Forms
 			// 
 			this.lblNombre.AutoSize = true;
 			this.lblNombre.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNombre.Location = new System.Drawing.Point(20, 20);
+			this.lblNombre.Location = new System.Drawing.Point(5, 10);
 			this.lblNombre.Name = "lblNombre";
 			this.lblNombre.TabIndex = 0;
 			this.lblNombre.Text = "Nombre :";
@@ -78,9 +78,9 @@ namespace Forms
 			// 
 			this.txtNombre.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
-			this.txtNombre.Location = new System.Drawing.Point(150, 20);
+			this.txtNombre.Location = new System.Drawing.Point(100, 10);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(180, 20);
+			this.txtNombre.Size = new System.Drawing.Size(122, 20);
 			this.txtNombre.TabIndex = 1;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -88,7 +88,7 @@ namespace Forms
 			// 
 			this.lblAlias.AutoSize = true;
 			this.lblAlias.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAlias.Location = new System.Drawing.Point(20, 50);
+			this.lblAlias.Location = new System.Drawing.Point(5, 35);
 			this.lblAlias.Name = "lblAlias";
 			this.lblAlias.TabIndex = 2;
 			this.lblAlias.Text = "Alias :";
@@ -97,9 +97,9 @@ namespace Forms
 			// 
 			this.txtAlias.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtAlias.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Alias", true));
-			this.txtAlias.Location = new System.Drawing.Point(150, 50);
+			this.txtAlias.Location = new System.Drawing.Point(100, 35);
 			this.txtAlias.Name = "txtAlias";
-			this.txtAlias.Size = new System.Drawing.Size(180, 20);
+			this.txtAlias.Size = new System.Drawing.Size(122, 20);
 			this.txtAlias.TabIndex = 3;
 			this.txtAlias.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -107,7 +107,7 @@ namespace Forms
 			// 
 			this.lblOrganizador.AutoSize = true;
 			this.lblOrganizador.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblOrganizador.Location = new System.Drawing.Point(20, 80);
+			this.lblOrganizador.Location = new System.Drawing.Point(5, 60);
 			this.lblOrganizador.Name = "lblOrganizador";
 			this.lblOrganizador.TabIndex = 4;
 			this.lblOrganizador.Text = "Organizador :";
@@ -116,9 +116,9 @@ namespace Forms
 			// 
 			this.txtOrganizador.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtOrganizador.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Organizador", true));
-			this.txtOrganizador.Location = new System.Drawing.Point(150, 80);
+			this.txtOrganizador.Location = new System.Drawing.Point(100, 60);
 			this.txtOrganizador.Name = "txtOrganizador";
-			this.txtOrganizador.Size = new System.Drawing.Size(180, 20);
+			this.txtOrganizador.Size = new System.Drawing.Size(122, 20);
 			this.txtOrganizador.TabIndex = 5;
 			this.txtOrganizador.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -126,7 +126,7 @@ namespace Forms
 			// 
 			this.lblEscuderiaOrganiza.AutoSize = true;
 			this.lblEscuderiaOrganiza.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(20, 110);
+			this.lblEscuderiaOrganiza.Location = new System.Drawing.Point(5, 85);
 			this.lblEscuderiaOrganiza.Name = "lblEscuderiaOrganiza";
 			this.lblEscuderiaOrganiza.TabIndex = 6;
 			this.lblEscuderiaOrganiza.Text = "Escudería :";
@@ -135,19 +135,19 @@ namespace Forms
 			// 
 			this.txtEscuderiaOrganiza.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtEscuderiaOrganiza.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "EscuderiaOrganiza", true));
-			this.txtEscuderiaOrganiza.Location = new System.Drawing.Point(150, 110);
+			this.txtEscuderiaOrganiza.Location = new System.Drawing.Point(100, 85);
 			this.txtEscuderiaOrganiza.ReadOnly = true;
 			this.txtEscuderiaOrganiza.Name = "txtEscuderiaOrganiza";
-			this.txtEscuderiaOrganiza.Size = new System.Drawing.Size(145, 20);
+			this.txtEscuderiaOrganiza.Size = new System.Drawing.Size(92, 20);
 			this.txtEscuderiaOrganiza.TabIndex = 7;
 			this.txtEscuderiaOrganiza.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// btEscuderia
 			// 
 			this.btEscuderia.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btEscuderia.Location = new System.Drawing.Point(300, 109);
+			this.btEscuderia.Location = new System.Drawing.Point(194, 84);
 			this.btEscuderia.Name = "btEscuderia";
-			this.btEscuderia.Size = new System.Drawing.Size(30, 22);
+			this.btEscuderia.Size = new System.Drawing.Size(28, 22);
 			this.btEscuderia.TabIndex = 8;
 			this.btEscuderia.Text = "...";
 			this.btEscuderia.UseVisualStyleBackColor = true;
@@ -157,7 +157,7 @@ namespace Forms
 			// 
 			this.lblLocalidad.AutoSize = true;
 			this.lblLocalidad.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLocalidad.Location = new System.Drawing.Point(20, 140);
+			this.lblLocalidad.Location = new System.Drawing.Point(5, 110);
 			this.lblLocalidad.Name = "lblLocalidad";
 			this.lblLocalidad.TabIndex = 9;
 			this.lblLocalidad.Text = "Localidad :";
@@ -166,9 +166,9 @@ namespace Forms
 			// 
 			this.txtLocalidad.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Localidad", true));
-			this.txtLocalidad.Location = new System.Drawing.Point(150, 140);
+			this.txtLocalidad.Location = new System.Drawing.Point(100, 110);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(180, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(122, 20);
 			this.txtLocalidad.TabIndex = 10;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -176,7 +176,7 @@ namespace Forms
 			// 
 			this.lblProvincia.AutoSize = true;
 			this.lblProvincia.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblProvincia.Location = new System.Drawing.Point(20, 170);
+			this.lblProvincia.Location = new System.Drawing.Point(5, 135);
 			this.lblProvincia.Name = "lblProvincia";
 			this.lblProvincia.TabIndex = 11;
 			this.lblProvincia.Text = "Provincia :";
@@ -185,9 +185,9 @@ namespace Forms
 			// 
 			this.txtProvincia.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Provincia", true));
-			this.txtProvincia.Location = new System.Drawing.Point(150, 170);
+			this.txtProvincia.Location = new System.Drawing.Point(100, 135);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(180, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(122, 20);
 			this.txtProvincia.TabIndex = 12;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -195,7 +195,7 @@ namespace Forms
 			// 
 			this.lblFechaComienzo.AutoSize = true;
 			this.lblFechaComienzo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaComienzo.Location = new System.Drawing.Point(20, 200);
+			this.lblFechaComienzo.Location = new System.Drawing.Point(5, 160);
 			this.lblFechaComienzo.Name = "lblFechaComienzo";
 			this.lblFechaComienzo.TabIndex = 13;
 			this.lblFechaComienzo.Text = "Comienzo :";
@@ -204,16 +204,16 @@ namespace Forms
 			// 
 			this.dtpFechaComienzo.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaComienzo", true));
 			this.dtpFechaComienzo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaComienzo.Location = new System.Drawing.Point(150, 200);
+			this.dtpFechaComienzo.Location = new System.Drawing.Point(100, 160);
 			this.dtpFechaComienzo.Name = "dtpFechaComienzo";
-			this.dtpFechaComienzo.Size = new System.Drawing.Size(120, 20);
+			this.dtpFechaComienzo.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaComienzo.TabIndex = 14;
 			// 
 			// lblFechaFin
 			// 
 			this.lblFechaFin.AutoSize = true;
 			this.lblFechaFin.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblFechaFin.Location = new System.Drawing.Point(20, 230);
+			this.lblFechaFin.Location = new System.Drawing.Point(5, 185);
 			this.lblFechaFin.Name = "lblFechaFin";
 			this.lblFechaFin.TabIndex = 15;
 			this.lblFechaFin.Text = "Fin :";
@@ -222,16 +222,16 @@ namespace Forms
 			// 
 			this.dtpFechaFin.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaFin", true));
 			this.dtpFechaFin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpFechaFin.Location = new System.Drawing.Point(150, 230);
+			this.dtpFechaFin.Location = new System.Drawing.Point(100, 185);
 			this.dtpFechaFin.Name = "dtpFechaFin";
-			this.dtpFechaFin.Size = new System.Drawing.Size(120, 20);
+			this.dtpFechaFin.Size = new System.Drawing.Size(122, 20);
 			this.dtpFechaFin.TabIndex = 16;
 			// 
 			// lblCoeficiente
 			// 
 			this.lblCoeficiente.AutoSize = true;
 			this.lblCoeficiente.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCoeficiente.Location = new System.Drawing.Point(20, 260);
+			this.lblCoeficiente.Location = new System.Drawing.Point(5, 210);
 			this.lblCoeficiente.Name = "lblCoeficiente";
 			this.lblCoeficiente.TabIndex = 17;
 			this.lblCoeficiente.Text = "Coeficiente :";
@@ -240,7 +240,7 @@ namespace Forms
 			// 
 			this.txtCoeficiente.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtCoeficiente.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Coeficiente", true));
-			this.txtCoeficiente.Location = new System.Drawing.Point(150, 260);
+			this.txtCoeficiente.Location = new System.Drawing.Point(100, 210);
 			this.txtCoeficiente.Name = "txtCoeficiente";
 			this.txtCoeficiente.Size = new System.Drawing.Size(60, 20);
 			this.txtCoeficiente.TabIndex = 18;
@@ -249,9 +249,9 @@ namespace Forms
 			// chkActivo
 			// 
 			this.chkActivo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.chkActivo.Location = new System.Drawing.Point(150, 290);
+			this.chkActivo.Location = new System.Drawing.Point(100, 235);
 			this.chkActivo.Name = "chkActivo";
-			this.chkActivo.Size = new System.Drawing.Size(80, 20);
+			this.chkActivo.Size = new System.Drawing.Size(60, 20);
 			this.chkActivo.TabIndex = 19;
 			this.chkActivo.Text = "Activa";
 			this.chkActivo.UseVisualStyleBackColor = true;
@@ -262,9 +262,9 @@ namespace Forms
 			this.chkEstaCerrada.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.chkEstaCerrada.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bind, "EstaCerrada", true));
 			this.chkEstaCerrada.Enabled = false;
-			this.chkEstaCerrada.Location = new System.Drawing.Point(240, 290);
+			this.chkEstaCerrada.Location = new System.Drawing.Point(162, 235);
 			this.chkEstaCerrada.Name = "chkEstaCerrada";
-			this.chkEstaCerrada.Size = new System.Drawing.Size(80, 20);
+			this.chkEstaCerrada.Size = new System.Drawing.Size(65, 20);
 			this.chkEstaCerrada.TabIndex = 20;
 			this.chkEstaCerrada.Text = "Cerrada";
 			this.chkEstaCerrada.UseVisualStyleBackColor = true;
@@ -273,9 +273,9 @@ namespace Forms
 			// 
 			this.chkHayEntrenosLibres.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.chkHayEntrenosLibres.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bind, "HayEntrenosLibres", true));
-			this.chkHayEntrenosLibres.Location = new System.Drawing.Point(480, 20);
+			this.chkHayEntrenosLibres.Location = new System.Drawing.Point(313, 10);
 			this.chkHayEntrenosLibres.Name = "chkHayEntrenosLibres";
-			this.chkHayEntrenosLibres.Size = new System.Drawing.Size(160, 20);
+			this.chkHayEntrenosLibres.Size = new System.Drawing.Size(127, 20);
 			this.chkHayEntrenosLibres.TabIndex = 21;
 			this.chkHayEntrenosLibres.Text = "Entrenamientos libres";
 			this.chkHayEntrenosLibres.UseVisualStyleBackColor = true;
@@ -284,7 +284,7 @@ namespace Forms
 			// 
 			this.lblLongitud.AutoSize = true;
 			this.lblLongitud.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLongitud.Location = new System.Drawing.Point(350, 50);
+			this.lblLongitud.Location = new System.Drawing.Point(228, 35);
 			this.lblLongitud.Name = "lblLongitud";
 			this.lblLongitud.TabIndex = 22;
 			this.lblLongitud.Text = "Longitud :";
@@ -293,9 +293,9 @@ namespace Forms
 			// 
 			this.txtLongitud.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtLongitud.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Longitud", true));
-			this.txtLongitud.Location = new System.Drawing.Point(480, 50);
+			this.txtLongitud.Location = new System.Drawing.Point(313, 35);
 			this.txtLongitud.Name = "txtLongitud";
-			this.txtLongitud.Size = new System.Drawing.Size(80, 20);
+			this.txtLongitud.Size = new System.Drawing.Size(60, 20);
 			this.txtLongitud.TabIndex = 23;
 			this.txtLongitud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -303,7 +303,7 @@ namespace Forms
 			// 
 			this.lblNumeroFasesDeseado.AutoSize = true;
 			this.lblNumeroFasesDeseado.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblNumeroFasesDeseado.Location = new System.Drawing.Point(350, 80);
+			this.lblNumeroFasesDeseado.Location = new System.Drawing.Point(228, 60);
 			this.lblNumeroFasesDeseado.Name = "lblNumeroFasesDeseado";
 			this.lblNumeroFasesDeseado.TabIndex = 24;
 			this.lblNumeroFasesDeseado.Text = "Nº de fases :";
@@ -316,18 +316,50 @@ namespace Forms
             0,
             0,
             0});
-			this.nudNumeroFasesDeseado.Location = new System.Drawing.Point(480, 80);
+			this.nudNumeroFasesDeseado.Location = new System.Drawing.Point(313, 60);
 			this.nudNumeroFasesDeseado.Name = "nudNumeroFasesDeseado";
-			this.nudNumeroFasesDeseado.Size = new System.Drawing.Size(60, 20);
+			this.nudNumeroFasesDeseado.Size = new System.Drawing.Size(50, 20);
 			this.nudNumeroFasesDeseado.TabIndex = 25;
+			// 
+			// lblLogo
+			// 
+			this.lblLogo.AutoSize = true;
+			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblLogo.Location = new System.Drawing.Point(228, 85);
+			this.lblLogo.Name = "lblLogo";
+			this.lblLogo.TabIndex = 26;
+			this.lblLogo.Text = "Logo :";
+			// 
+			// pbLogo
+			// 
+			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
+			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pbLogo.Location = new System.Drawing.Point(313, 85);
+			this.pbLogo.Name = "pbLogo";
+			this.pbLogo.Size = new System.Drawing.Size(110, 100);
+			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+			this.pbLogo.TabIndex = 27;
+			this.pbLogo.TabStop = false;
+			// 
+			// btLogo
+			// 
+			this.btLogo.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.btLogo.Location = new System.Drawing.Point(313, 190);
+			this.btLogo.Name = "btLogo";
+			this.btLogo.Size = new System.Drawing.Size(110, 25);
+			this.btLogo.TabIndex = 28;
+			this.btLogo.Text = "Examinar...";
+			this.btLogo.UseVisualStyleBackColor = true;
+			this.btLogo.Click += new System.EventHandler(this.btLogo_Click);
 			// 
 			// lblMangas
 			// 
 			this.lblMangas.AutoSize = true;
 			this.lblMangas.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblMangas.Location = new System.Drawing.Point(350, 110);
+			this.lblMangas.Location = new System.Drawing.Point(5, 262);
 			this.lblMangas.Name = "lblMangas";
-			this.lblMangas.TabIndex = 26;
+			this.lblMangas.TabIndex = 29;
 			this.lblMangas.Text = "Mangas :";
 			// 
 			// dgvMangas
@@ -339,48 +371,16 @@ namespace Forms
 			this.dgvMangas.ReadOnly = true;
 			this.dgvMangas.RowHeadersVisible = false;
 			this.dgvMangas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.dgvMangas.Location = new System.Drawing.Point(350, 135);
+			this.dgvMangas.Location = new System.Drawing.Point(5, 283);
 			this.dgvMangas.Name = "dgvMangas";
-			this.dgvMangas.Size = new System.Drawing.Size(280, 175);
-			this.dgvMangas.TabIndex = 27;
-			// 
-			// lblLogo
-			// 
-			this.lblLogo.AutoSize = true;
-			this.lblLogo.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblLogo.Location = new System.Drawing.Point(650, 20);
-			this.lblLogo.Name = "lblLogo";
-			this.lblLogo.TabIndex = 28;
-			this.lblLogo.Text = "Logo :";
-			// 
-			// pbLogo
-			// 
-			this.pbLogo.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.bind, "Logo", true, System.Windows.Forms.DataSourceUpdateMode.Never));
-			this.pbLogo.BackColor = System.Drawing.Color.LightSlateGray;
-			this.pbLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pbLogo.Location = new System.Drawing.Point(650, 45);
-			this.pbLogo.Name = "pbLogo";
-			this.pbLogo.Size = new System.Drawing.Size(120, 130);
-			this.pbLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.pbLogo.TabIndex = 29;
-			this.pbLogo.TabStop = false;
-			// 
-			// btLogo
-			// 
-			this.btLogo.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btLogo.Location = new System.Drawing.Point(650, 180);
-			this.btLogo.Name = "btLogo";
-			this.btLogo.Size = new System.Drawing.Size(120, 25);
-			this.btLogo.TabIndex = 30;
-			this.btLogo.Text = "Examinar...";
-			this.btLogo.UseVisualStyleBackColor = true;
-			this.btLogo.Click += new System.EventHandler(this.btLogo_Click);
+			this.dgvMangas.Size = new System.Drawing.Size(435, 105);
+			this.dgvMangas.TabIndex = 30;
 			// 
 			// lblAceptar
 			// 
 			this.lblAceptar.AutoSize = true;
 			this.lblAceptar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblAceptar.Location = new System.Drawing.Point(38, 339);
+			this.lblAceptar.Location = new System.Drawing.Point(5, 404);
 			this.lblAceptar.Name = "lblAceptar";
 			this.lblAceptar.TabIndex = 31;
 			this.lblAceptar.Text = "Guardar :";
@@ -390,7 +390,7 @@ namespace Forms
 			this.btGuardar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btGuardar.BackgroundImage")));
 			this.btGuardar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btGuardar.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btGuardar.Location = new System.Drawing.Point(108, 330);
+			this.btGuardar.Location = new System.Drawing.Point(75, 395);
 			this.btGuardar.Name = "btGuardar";
 			this.btGuardar.Size = new System.Drawing.Size(44, 36);
 			this.btGuardar.TabIndex = 32;
@@ -401,7 +401,7 @@ namespace Forms
 			// 
 			this.lblDeshacer.AutoSize = true;
 			this.lblDeshacer.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblDeshacer.Location = new System.Drawing.Point(191, 338);
+			this.lblDeshacer.Location = new System.Drawing.Point(145, 403);
 			this.lblDeshacer.Name = "lblDeshacer";
 			this.lblDeshacer.TabIndex = 33;
 			this.lblDeshacer.Text = "Deshacer :";
@@ -411,7 +411,7 @@ namespace Forms
 			this.btDeshacer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btDeshacer.BackgroundImage")));
 			this.btDeshacer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btDeshacer.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btDeshacer.Location = new System.Drawing.Point(264, 330);
+			this.btDeshacer.Location = new System.Drawing.Point(218, 395);
 			this.btDeshacer.Name = "btDeshacer";
 			this.btDeshacer.Size = new System.Drawing.Size(44, 36);
 			this.btDeshacer.TabIndex = 34;
@@ -422,7 +422,7 @@ namespace Forms
 			// 
 			this.lblCancelar.AutoSize = true;
 			this.lblCancelar.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblCancelar.Location = new System.Drawing.Point(39, 391);
+			this.lblCancelar.Location = new System.Drawing.Point(290, 404);
 			this.lblCancelar.Name = "lblCancelar";
 			this.lblCancelar.TabIndex = 35;
 			this.lblCancelar.Text = "Cancelar :";
@@ -433,7 +433,7 @@ namespace Forms
 			this.btCancelar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.btCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btCancelar.Location = new System.Drawing.Point(108, 382);
+			this.btCancelar.Location = new System.Drawing.Point(360, 395);
 			this.btCancelar.Name = "btCancelar";
 			this.btCancelar.Size = new System.Drawing.Size(44, 36);
 			this.btCancelar.TabIndex = 36;
@@ -456,18 +456,18 @@ namespace Forms
 			this.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-			this.ClientSize = new System.Drawing.Size(790, 430);
+			this.ClientSize = new System.Drawing.Size(445, 440);
 			this.Controls.Add(this.btCancelar);
 			this.Controls.Add(this.lblCancelar);
 			this.Controls.Add(this.btDeshacer);
 			this.Controls.Add(this.lblDeshacer);
 			this.Controls.Add(this.btGuardar);
 			this.Controls.Add(this.lblAceptar);
+			this.Controls.Add(this.dgvMangas);
+			this.Controls.Add(this.lblMangas);
 			this.Controls.Add(this.btLogo);
 			this.Controls.Add(this.pbLogo);
 			this.Controls.Add(this.lblLogo);
-			this.Controls.Add(this.dgvMangas);
-			this.Controls.Add(this.lblMangas);
 			this.Controls.Add(this.nudNumeroFasesDeseado);
 			this.Controls.Add(this.lblNumeroFasesDeseado);
 			this.Controls.Add(this.txtLongitud);
@@ -499,8 +499,8 @@ namespace Forms
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FSubida_FormClosed);
 			this.Load += new System.EventHandler(this.FSubida_Load);
 			((System.ComponentModel.ISupportInitialize)(this.nudNumeroFasesDeseado)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.dgvMangas)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbLogo)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dgvMangas)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.bind)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.errProv)).EndInit();
 			this.ResumeLayout(false);
@@ -536,11 +536,11 @@ namespace Forms
 		private System.Windows.Forms.TextBox txtLongitud;
 		private System.Windows.Forms.Label lblNumeroFasesDeseado;
 		private System.Windows.Forms.NumericUpDown nudNumeroFasesDeseado;
-		private System.Windows.Forms.Label lblMangas;
-		private System.Windows.Forms.DataGridView dgvMangas;
 		private System.Windows.Forms.Label lblLogo;
 		private System.Windows.Forms.PictureBox pbLogo;
 		private System.Windows.Forms.Button btLogo;
+		private System.Windows.Forms.Label lblMangas;
+		private System.Windows.Forms.DataGridView dgvMangas;
 		private System.Windows.Forms.Label lblAceptar;
 		private System.Windows.Forms.Button btGuardar;
 		private System.Windows.Forms.Label lblDeshacer;

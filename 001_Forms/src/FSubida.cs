@@ -121,7 +121,11 @@ namespace Forms
 			col.ColumnaMostrarRango("Nombre", "Tipo");
 			FDialogo f = new FDialogo(col);
 			if (f.ShowDialog() == DialogResult.OK && f.ExtraerEleccion() != null)
+			{
 				obj.EscuderiaOrganiza = f.ExtraerEleccion() as EEscuderia;
+				// Set from code, so the bound controls are refreshed by hand.
+				bind.ResetCurrentItem();
+			}
 		}
 
 		private void btLogo_Click(object sender, EventArgs e)
@@ -136,6 +140,7 @@ namespace Forms
 					// CentroImagenesE when the race is saved.
 					using (Image img = Image.FromFile(dg.FileName))
 						obj.Logo = new Bitmap(img);
+					bind.ResetCurrentItem();
 				}
 				catch (Exception ex)
 				{
@@ -169,6 +174,11 @@ namespace Forms
 			// only a change in the count adds or removes heats.
 			if (obj.NumeroFasesDeseado == 0)
 				obj.NumeroFasesDeseado = obj.NumeroFasesActual;
+			// A date picker cannot show an unset date, so a race without dates starts today.
+			if (obj.FechaComienzo < DateTimePicker.MinimumDateTime)
+				obj.FechaComienzo = DateTime.Today;
+			if (obj.FechaFin < DateTimePicker.MinimumDateTime)
+				obj.FechaFin = DateTime.Today;
 			obj.PropertyChanged += new PropertyChangedEventHandler(obj_PropertyChanged);
 			bind.Add(obj);
 			obj.Mangas.ColumnaMostrarRango(EManga.NPNombreFase, EManga.NPTipoManga, EManga.NPEstado);
