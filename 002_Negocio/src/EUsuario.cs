@@ -55,7 +55,6 @@ namespace Negocio
             base.InicializarObjetoNuevo();
             Email = null;
             Nick = null;
-            Actual = null;
             Nombre = null;
             Apellidos = null;
             Contrasenha = null;
@@ -83,7 +82,7 @@ namespace Negocio
                 }
 
                 EColeccion<EUsuario> col = GetCollection();
-                if(col.Count == 1 && col[0].Id == Id && Permisos.Count == 0)
+                if(col.Count == 1 && col[0].Equals(this) && Permisos.Count == 0)
                 {
                     EPermiso p = Permisos.AddNew();
                     p.Tipo = TipoPermiso.Administrador;
