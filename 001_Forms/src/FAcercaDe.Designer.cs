@@ -37,18 +37,18 @@ namespace Forms
             // 
             // lblDescripcion
             // 
-            this.lblDescripcion.Font = new System.Drawing.Font("Monotype Corsiva", 14.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDescripcion.Font = new System.Drawing.Font("Monotype Corsiva", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblDescripcion.ForeColor = System.Drawing.Color.Maroon;
             this.lblDescripcion.Location = new System.Drawing.Point(130, 20);
             this.lblDescripcion.Name = "lblDescripcion";
-            this.lblDescripcion.Size = new System.Drawing.Size(250, 70);
+            this.lblDescripcion.Size = new System.Drawing.Size(250, 80);
             this.lblDescripcion.TabIndex = 1;
             this.lblDescripcion.Text = "Gestión y cronometraje de competiciones de automovilismo: subidas y rallyes.";
             // 
             // lblVersion
             // 
             this.lblVersion.AutoSize = true;
-            this.lblVersion.Location = new System.Drawing.Point(130, 100);
+            this.lblVersion.Location = new System.Drawing.Point(130, 110);
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new System.Drawing.Size(50, 14);
             this.lblVersion.TabIndex = 2;
@@ -57,7 +57,7 @@ namespace Forms
             // btAceptar
             // 
             this.btAceptar.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btAceptar.Location = new System.Drawing.Point(290, 130);
+            this.btAceptar.Location = new System.Drawing.Point(290, 140);
             this.btAceptar.Name = "btAceptar";
             this.btAceptar.Size = new System.Drawing.Size(90, 28);
             this.btAceptar.TabIndex = 3;
@@ -72,7 +72,7 @@ namespace Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
             this.CancelButton = this.btAceptar;
-            this.ClientSize = new System.Drawing.Size(400, 175);
+            this.ClientSize = new System.Drawing.Size(400, 185);
             this.Controls.Add(this.btAceptar);
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblDescripcion);
