@@ -259,8 +259,9 @@ namespace Forms
                 IControlF f = c as IControlF;
                 if (f != null && tp.Tag != null && (!f.EstaCargado() || !colPestanhasCargadas.Contains(tp)))
                 {
-                    f.Cargar((ESinClaveBase)tp.Tag);
+                    // Se marca antes: al cargarse, una colección puede añadir pestañas y volver aquí.
                     colPestanhasCargadas.Add(tp);
+                    f.Cargar((ESinClaveBase)tp.Tag);
                 }
             }
         }
