@@ -127,7 +127,7 @@ namespace Forms
             // 
             // dtpHoraVerif
             // 
-            this.dtpHoraVerif.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "HoraVerificacion", true));
+            this.dtpHoraVerif.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "HoraVerificacion", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, System.DateTime.Today));
             this.dtpHoraVerif.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.dtpHoraVerif.Location = new System.Drawing.Point(25, 304);
             this.dtpHoraVerif.Name = "dtpHoraVerif";
