@@ -152,6 +152,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Piloto_LaPestanhaDeVehiculosAbreLaFichaDelPrimero()
+		{
+			EPiloto p = new EPiloto();
+			p.Nombre = "Ana";
+			p.Apellidos = "Sol";
+			p.Vehiculos.AddNew().Matricula = "1111AAA";
+			p.Guardar();
+			FListados fl = Listado(new FMantenimiento(), "btPilotos");
+
+			FVehiculo fv = Ficha<FVehiculo>(Pestanha(fl, 1));
+			Assert.Equal("1111AAA", C<TextBox>(fv, "txtMatricula").Text);
+		}
+
+		[Fact]
 		public void Escuderia_ConLogoYUnMiembroAgregado()
 		{
 			EPiloto p = new EPiloto();

@@ -164,6 +164,12 @@ namespace Forms
                 btNuevo.Location = new Point(btNuevo.Location.X, btNuevo.Location.Y + dgv.Height / 2);
                 lblNuevo.Location = new Point(lblNuevo.Location.X, lblNuevo.Location.Y + dgv.Height / 2);
             }
+            // A tab can be loaded (Cargar) before this form is shown, when no handler heard the
+            // grid select its first row; the editor for that row is built now.
+            if (tipoColeccion != TipoColeccion.Ninguno && dgv.DataSource != null)
+            {
+                dgv_SelectionChanged(null, null);
+            }
         }
         private void FColeccion_FormClosed(object sender, FormClosedEventArgs e)
         {            
