@@ -98,7 +98,7 @@ namespace Forms
 				if (obj.EstaSucio)
 				{
 					DialogResult opt = MessageBox.Show("¿Desea guardar los datos modificados?",
-									"Guardar Licencia Piloto",
+									"Guardar Licencia Escudería",
 									MessageBoxButtons.YesNo,
 									MessageBoxIcon.Question);
 
