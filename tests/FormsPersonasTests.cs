@@ -215,6 +215,7 @@ namespace Tests
 			FPermiso fp = Ficha<FPermiso>(permisos);
 			Elegir(fp, "cbPermiso", TipoPermiso.Cronometrador);
 			Pulsar(fp, "btAceptar");
+			Assert.False(C<Label>(fp, "lblCancelar").Visible);
 
 			EUsuario u = EUsuario.GetCollection(true).Cast<EUsuario>().Single(x => x.Nick == "crono");
 			Assert.Equal(u.ObtenerPass("clave2"), u.Contrasenha);

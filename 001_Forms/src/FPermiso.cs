@@ -61,7 +61,7 @@ namespace Forms
                         // offered.
                         if (btCancelar.Visible)
                         {
-                            btCancelar.Visible = false;
+                            btCancelar.Visible = lblCancelar.Visible = false;
                         }
                     }
                 }
