@@ -310,10 +310,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Rally_CronometrarTramoYVerClasificacion()
+		public void Rally_CronometrarTramoYSectorYVerClasificacion()
 		{
-			FCompeticion fc = Abrir(Rally(Campeonato()));
+			ERally r = Rally(Campeonato());
+			FCompeticion fc = Abrir(r);
 			Cronometrar(fc, Tramo, Llegada("5", "10"), Llegada("5", "20"));
+			// A sector is timed in FCronoSector; its time is kept per entry.
+			Cronometrar(fc, o => o is ECronometrable && ((ECronometrable)o).Tipo == TipoCronometrable.Sector, Llegada("59", "0"));
+			Assert.Equal(TimeSpan.FromMinutes(59), new EPilotoCarrera(r.PilotosCarrera[0].Id).TiemposPilotoSector[0].Tiempo);
 			// A rally entry shows its co-driver under the pilot.
 			Assert.Equal(new[] { "Ana, Prueba\nCopi Ana, Prueba", "Bea, Prueba\nCopi Bea, Prueba" }, Clasificacion(fc, Tramo));
 		}
