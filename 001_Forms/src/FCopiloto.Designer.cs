@@ -83,7 +83,7 @@ namespace Forms
 			this.txtNif.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nif", true));
 			this.txtNif.Location = new System.Drawing.Point(100, 10);
 			this.txtNif.Name = "txtNif";
-			this.txtNif.Size = new System.Drawing.Size(122, 20);
+			this.txtNif.Size = new System.Drawing.Size(110, 20);
 			this.txtNif.TabIndex = 1;
 			this.txtNif.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -102,7 +102,7 @@ namespace Forms
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
 			this.txtNombre.Location = new System.Drawing.Point(100, 35);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(122, 20);
+			this.txtNombre.Size = new System.Drawing.Size(110, 20);
 			this.txtNombre.TabIndex = 3;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -121,7 +121,7 @@ namespace Forms
 			this.txtApellidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Apellidos", true));
 			this.txtApellidos.Location = new System.Drawing.Point(100, 60);
 			this.txtApellidos.Name = "txtApellidos";
-			this.txtApellidos.Size = new System.Drawing.Size(122, 20);
+			this.txtApellidos.Size = new System.Drawing.Size(110, 20);
 			this.txtApellidos.TabIndex = 5;
 			this.txtApellidos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -140,7 +140,7 @@ namespace Forms
 			this.dtpFechaNacimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.dtpFechaNacimiento.Location = new System.Drawing.Point(100, 85);
 			this.dtpFechaNacimiento.Name = "dtpFechaNacimiento";
-			this.dtpFechaNacimiento.Size = new System.Drawing.Size(122, 20);
+			this.dtpFechaNacimiento.Size = new System.Drawing.Size(110, 20);
 			this.dtpFechaNacimiento.TabIndex = 7;
 			// 
 			// lblEmail
@@ -158,7 +158,7 @@ namespace Forms
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
 			this.txtEmail.Location = new System.Drawing.Point(100, 110);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(122, 20);
+			this.txtEmail.Size = new System.Drawing.Size(110, 20);
 			this.txtEmail.TabIndex = 9;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -178,14 +178,14 @@ namespace Forms
 			this.txtEscuderia.ReadOnly = true;
 			this.txtEscuderia.Location = new System.Drawing.Point(100, 135);
 			this.txtEscuderia.Name = "txtEscuderia";
-			this.txtEscuderia.Size = new System.Drawing.Size(95, 20);
+			this.txtEscuderia.Size = new System.Drawing.Size(83, 20);
 			this.txtEscuderia.TabIndex = 11;
 			this.txtEscuderia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// btEscuderia
 			// 
 			this.btEscuderia.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btEscuderia.Location = new System.Drawing.Point(197, 134);
+			this.btEscuderia.Location = new System.Drawing.Point(185, 134);
 			this.btEscuderia.Name = "btEscuderia";
 			this.btEscuderia.Size = new System.Drawing.Size(25, 22);
 			this.btEscuderia.TabIndex = 12;
@@ -219,7 +219,7 @@ namespace Forms
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
 			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(115, 20);
 			this.txtDomicilio.TabIndex = 15;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -238,7 +238,7 @@ namespace Forms
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
 			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(115, 20);
 			this.txtCodigoPostal.TabIndex = 17;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -257,7 +257,7 @@ namespace Forms
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
 			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(115, 20);
 			this.txtLocalidad.TabIndex = 19;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -276,7 +276,7 @@ namespace Forms
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
 			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(115, 20);
 			this.txtProvincia.TabIndex = 21;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -295,7 +295,7 @@ namespace Forms
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
 			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(127, 20);
+			this.txtPais.Size = new System.Drawing.Size(115, 20);
 			this.txtPais.TabIndex = 23;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -314,7 +314,7 @@ namespace Forms
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
 			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(115, 20);
 			this.txtTelefono.TabIndex = 25;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -333,7 +333,7 @@ namespace Forms
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
 			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(127, 20);
+			this.txtMovil.Size = new System.Drawing.Size(115, 20);
 			this.txtMovil.TabIndex = 27;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -352,7 +352,7 @@ namespace Forms
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
 			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(127, 20);
+			this.txtFax.Size = new System.Drawing.Size(115, 20);
 			this.txtFax.TabIndex = 29;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -371,7 +371,7 @@ namespace Forms
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
 			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(127, 20);
+			this.txtWeb.Size = new System.Drawing.Size(115, 20);
 			this.txtWeb.TabIndex = 31;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 

@@ -78,7 +78,7 @@ namespace Forms
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
 			this.txtNombre.Location = new System.Drawing.Point(100, 10);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(122, 20);
+			this.txtNombre.Size = new System.Drawing.Size(110, 20);
 			this.txtNombre.TabIndex = 1;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -99,7 +99,7 @@ namespace Forms
 			this.cbTipo.FormattingEnabled = true;
 			this.cbTipo.Location = new System.Drawing.Point(100, 35);
 			this.cbTipo.Name = "cbTipo";
-			this.cbTipo.Size = new System.Drawing.Size(122, 21);
+			this.cbTipo.Size = new System.Drawing.Size(110, 21);
 			this.cbTipo.TabIndex = 3;
 			// 
 			// lblNombreContacto
@@ -117,7 +117,7 @@ namespace Forms
 			this.txtNombreContacto.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "NombreContacto", true));
 			this.txtNombreContacto.Location = new System.Drawing.Point(100, 60);
 			this.txtNombreContacto.Name = "txtNombreContacto";
-			this.txtNombreContacto.Size = new System.Drawing.Size(122, 20);
+			this.txtNombreContacto.Size = new System.Drawing.Size(110, 20);
 			this.txtNombreContacto.TabIndex = 5;
 			this.txtNombreContacto.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -136,7 +136,7 @@ namespace Forms
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
 			this.txtEmail.Location = new System.Drawing.Point(100, 85);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(122, 20);
+			this.txtEmail.Size = new System.Drawing.Size(110, 20);
 			this.txtEmail.TabIndex = 7;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -166,7 +166,7 @@ namespace Forms
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
 			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(115, 20);
 			this.txtDomicilio.TabIndex = 10;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -185,7 +185,7 @@ namespace Forms
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
 			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(115, 20);
 			this.txtCodigoPostal.TabIndex = 12;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -204,7 +204,7 @@ namespace Forms
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
 			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(115, 20);
 			this.txtLocalidad.TabIndex = 14;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -223,7 +223,7 @@ namespace Forms
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
 			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(115, 20);
 			this.txtProvincia.TabIndex = 16;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -242,7 +242,7 @@ namespace Forms
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
 			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(127, 20);
+			this.txtPais.Size = new System.Drawing.Size(115, 20);
 			this.txtPais.TabIndex = 18;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -261,7 +261,7 @@ namespace Forms
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
 			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(115, 20);
 			this.txtTelefono.TabIndex = 20;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -280,7 +280,7 @@ namespace Forms
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
 			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(127, 20);
+			this.txtMovil.Size = new System.Drawing.Size(115, 20);
 			this.txtMovil.TabIndex = 22;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -299,7 +299,7 @@ namespace Forms
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
 			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(127, 20);
+			this.txtFax.Size = new System.Drawing.Size(115, 20);
 			this.txtFax.TabIndex = 24;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -318,7 +318,7 @@ namespace Forms
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
 			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(127, 20);
+			this.txtWeb.Size = new System.Drawing.Size(115, 20);
 			this.txtWeb.TabIndex = 26;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 

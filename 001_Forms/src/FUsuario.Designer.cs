@@ -84,7 +84,7 @@ namespace Forms
 			this.txtNick.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nick", true));
 			this.txtNick.Location = new System.Drawing.Point(100, 10);
 			this.txtNick.Name = "txtNick";
-			this.txtNick.Size = new System.Drawing.Size(122, 20);
+			this.txtNick.Size = new System.Drawing.Size(110, 20);
 			this.txtNick.TabIndex = 1;
 			this.txtNick.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -103,7 +103,7 @@ namespace Forms
 			this.txtContrasenha.PasswordChar = '*';
 			this.txtContrasenha.Location = new System.Drawing.Point(100, 35);
 			this.txtContrasenha.Name = "txtContrasenha";
-			this.txtContrasenha.Size = new System.Drawing.Size(122, 20);
+			this.txtContrasenha.Size = new System.Drawing.Size(110, 20);
 			this.txtContrasenha.TabIndex = 3;
 			this.txtContrasenha.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -122,7 +122,7 @@ namespace Forms
 			this.txtNif.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nif", true));
 			this.txtNif.Location = new System.Drawing.Point(100, 60);
 			this.txtNif.Name = "txtNif";
-			this.txtNif.Size = new System.Drawing.Size(122, 20);
+			this.txtNif.Size = new System.Drawing.Size(110, 20);
 			this.txtNif.TabIndex = 5;
 			this.txtNif.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -141,7 +141,7 @@ namespace Forms
 			this.txtNombre.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Nombre", true));
 			this.txtNombre.Location = new System.Drawing.Point(100, 85);
 			this.txtNombre.Name = "txtNombre";
-			this.txtNombre.Size = new System.Drawing.Size(122, 20);
+			this.txtNombre.Size = new System.Drawing.Size(110, 20);
 			this.txtNombre.TabIndex = 7;
 			this.txtNombre.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -160,7 +160,7 @@ namespace Forms
 			this.txtApellidos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Apellidos", true));
 			this.txtApellidos.Location = new System.Drawing.Point(100, 110);
 			this.txtApellidos.Name = "txtApellidos";
-			this.txtApellidos.Size = new System.Drawing.Size(122, 20);
+			this.txtApellidos.Size = new System.Drawing.Size(110, 20);
 			this.txtApellidos.TabIndex = 9;
 			this.txtApellidos.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -179,7 +179,7 @@ namespace Forms
 			this.dtpFechaNacimiento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.dtpFechaNacimiento.Location = new System.Drawing.Point(100, 135);
 			this.dtpFechaNacimiento.Name = "dtpFechaNacimiento";
-			this.dtpFechaNacimiento.Size = new System.Drawing.Size(122, 20);
+			this.dtpFechaNacimiento.Size = new System.Drawing.Size(110, 20);
 			this.dtpFechaNacimiento.TabIndex = 11;
 			// 
 			// lblEmail
@@ -197,7 +197,7 @@ namespace Forms
 			this.txtEmail.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Email", true));
 			this.txtEmail.Location = new System.Drawing.Point(100, 160);
 			this.txtEmail.Name = "txtEmail";
-			this.txtEmail.Size = new System.Drawing.Size(122, 20);
+			this.txtEmail.Size = new System.Drawing.Size(110, 20);
 			this.txtEmail.TabIndex = 13;
 			this.txtEmail.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -227,7 +227,7 @@ namespace Forms
 			this.txtDomicilio.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Domicilio", true));
 			this.txtDomicilio.Location = new System.Drawing.Point(313, 10);
 			this.txtDomicilio.Name = "txtDomicilio";
-			this.txtDomicilio.Size = new System.Drawing.Size(127, 20);
+			this.txtDomicilio.Size = new System.Drawing.Size(115, 20);
 			this.txtDomicilio.TabIndex = 16;
 			this.txtDomicilio.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -246,7 +246,7 @@ namespace Forms
 			this.txtCodigoPostal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "CodigoPostal", true));
 			this.txtCodigoPostal.Location = new System.Drawing.Point(313, 35);
 			this.txtCodigoPostal.Name = "txtCodigoPostal";
-			this.txtCodigoPostal.Size = new System.Drawing.Size(127, 20);
+			this.txtCodigoPostal.Size = new System.Drawing.Size(115, 20);
 			this.txtCodigoPostal.TabIndex = 18;
 			this.txtCodigoPostal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -265,7 +265,7 @@ namespace Forms
 			this.txtLocalidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Localidad", true));
 			this.txtLocalidad.Location = new System.Drawing.Point(313, 60);
 			this.txtLocalidad.Name = "txtLocalidad";
-			this.txtLocalidad.Size = new System.Drawing.Size(127, 20);
+			this.txtLocalidad.Size = new System.Drawing.Size(115, 20);
 			this.txtLocalidad.TabIndex = 20;
 			this.txtLocalidad.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -284,7 +284,7 @@ namespace Forms
 			this.txtProvincia.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Provincia", true));
 			this.txtProvincia.Location = new System.Drawing.Point(313, 85);
 			this.txtProvincia.Name = "txtProvincia";
-			this.txtProvincia.Size = new System.Drawing.Size(127, 20);
+			this.txtProvincia.Size = new System.Drawing.Size(115, 20);
 			this.txtProvincia.TabIndex = 22;
 			this.txtProvincia.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -303,7 +303,7 @@ namespace Forms
 			this.txtPais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Pais", true));
 			this.txtPais.Location = new System.Drawing.Point(313, 110);
 			this.txtPais.Name = "txtPais";
-			this.txtPais.Size = new System.Drawing.Size(127, 20);
+			this.txtPais.Size = new System.Drawing.Size(115, 20);
 			this.txtPais.TabIndex = 24;
 			this.txtPais.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -322,7 +322,7 @@ namespace Forms
 			this.txtTelefono.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Telefono", true));
 			this.txtTelefono.Location = new System.Drawing.Point(313, 135);
 			this.txtTelefono.Name = "txtTelefono";
-			this.txtTelefono.Size = new System.Drawing.Size(127, 20);
+			this.txtTelefono.Size = new System.Drawing.Size(115, 20);
 			this.txtTelefono.TabIndex = 26;
 			this.txtTelefono.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -341,7 +341,7 @@ namespace Forms
 			this.txtMovil.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Movil", true));
 			this.txtMovil.Location = new System.Drawing.Point(313, 160);
 			this.txtMovil.Name = "txtMovil";
-			this.txtMovil.Size = new System.Drawing.Size(127, 20);
+			this.txtMovil.Size = new System.Drawing.Size(115, 20);
 			this.txtMovil.TabIndex = 28;
 			this.txtMovil.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -360,7 +360,7 @@ namespace Forms
 			this.txtFax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Fax", true));
 			this.txtFax.Location = new System.Drawing.Point(313, 185);
 			this.txtFax.Name = "txtFax";
-			this.txtFax.Size = new System.Drawing.Size(127, 20);
+			this.txtFax.Size = new System.Drawing.Size(115, 20);
 			this.txtFax.TabIndex = 30;
 			this.txtFax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
@@ -379,7 +379,7 @@ namespace Forms
 			this.txtWeb.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindDireccion, "Web", true));
 			this.txtWeb.Location = new System.Drawing.Point(313, 210);
 			this.txtWeb.Name = "txtWeb";
-			this.txtWeb.Size = new System.Drawing.Size(127, 20);
+			this.txtWeb.Size = new System.Drawing.Size(115, 20);
 			this.txtWeb.TabIndex = 32;
 			this.txtWeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 

@@ -265,6 +265,9 @@ namespace Negocio
                 {
                     RemoveError(NPEmail);
                 }
+                // The base setter notified the change before this check, so it is notified again
+                // for those who show the error.
+                OnPropertyChanged(NPEmail);
             }
         }
         [Campo]
