@@ -207,6 +207,7 @@ namespace Tests
 			Pulsar(fl, "btNuevo");
 			FUsuario fu = Ficha<FUsuario>(fl);
 			Escribir(fu, "txtNick", "crono", "txtNombre", "Luis", "txtApellidos", "Gil", "txtEmail", "l@g.es");
+			Assert.Equal("", C<ErrorProvider>(fu, "errProv").GetError(C<TextBox>(fu, "txtEmail")));
 			C<TextBox>(fu, "txtContrasenha").Text = "clave2";
 			Pulsar(fu, "btFoto");
 			Pulsar(fu, "btGuardar");
