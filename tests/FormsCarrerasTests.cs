@@ -120,11 +120,11 @@ namespace Tests
 			return r;
 		}
 
-		static ESubida NuevaSubida(int fases)
+		static ESubida NuevaSubida(string alias, int fases)
 		{
 			ESubida s = new ESubida();
-			s.Nombre = "Subida al Puerto";
-			s.Alias = "SP";
+			s.Nombre = "Subida " + alias;
+			s.Alias = alias;
 			s.FechaComienzo = s.FechaFin = DateTime.Today;
 			s.NumeroFasesDeseado = fases;
 			s.Guardar();
@@ -256,7 +256,7 @@ namespace Tests
 		public void FichaDeCarreraDaSusPestanhasAConsultas()
 		{
 			Iniciar();
-			ESubida s = NuevaSubida(1);
+			ESubida s = NuevaSubida("SP", 1);
 			FConsultas fc = new FConsultas();
 			fc.Show();
 			FMuestraCarrera m = new FMuestraCarrera();
@@ -274,6 +274,11 @@ namespace Tests
 			entrar.Invoke(fc, new object[] { tc.TabPages[2], null });
 			Assert.True(((IControlF)p[1].Control).EstaCargado());
 			fc.Close();
+
+			// A hill climb with no heats yet still loads its classification.
+			FClasificacion vacia = new FClasificacion();
+			vacia.Cargar(NuevaSubida("SV", 0));
+			Assert.True(vacia.EstaCargado());
 		}
 	}
 }

@@ -546,9 +546,9 @@ namespace Forms
                         ESubida sub = obj as ESubida;
                         if (sub == null)
                             throw new InvalidCastException("La entidad no tiene los tipos adecuados.");
-                        // A hill climb is shown through its first heat. This assumes there is at
-                        // least one heat.
-                        mCronometrable = sub.Mangas[0];
+                        // A hill climb is shown through its first heat, if it has any yet.
+                        if (sub.Mangas.Count > 0)
+                            mCronometrable = sub.Mangas[0];
                     }
                 }
                 else
