@@ -223,7 +223,23 @@ namespace Tests
 		public void CadaTipoDeDocumentoSeGuarda()
 		{
 			Iniciar();
-			ERally r = NuevoRally();
+			ESubida r = NuevaSubida("SP", 0);
+			EPiloto p = new EPiloto();
+			p.Nif = "P1";
+			p.Nombre = "Eva";
+			p.Apellidos = "Luna";
+			p.Email = "e@a.es";
+			p.Guardar();
+			EVehiculo v = p.Vehiculos.AddNew();
+			v.Matricula = "1234-BCD";
+			v.Marca = "Seat";
+			v.Modelo = "Ibiza";
+			v.Guardar();
+			EPilotoCarrera inscrito = r.PilotosCarrera.AddNew();
+			inscrito.Piloto = p;
+			inscrito.Vehiculo = v;
+			inscrito.Dorsal = 1;
+			inscrito.Guardar();
 			int i = 0;
 			foreach (Type t in new[] { typeof(EDocListaBriefing), typeof(EDocInformeFinal), typeof(EDocListaAutorizados), typeof(EDocVerificacionTecnica) })
 			{
@@ -239,6 +255,13 @@ namespace Tests
 				Escribir(f, "txtCodigo", "D" + i++);
 				if (d is EDocInformeFinal)
 					Escribir(f, "txtNumeroEquiposSalidos", "12");
+				if (d is EDocListaBriefing)
+				{
+					// The entrant moves to the attendance list of the embedded FAsistenciaBriefing.
+					FAsistenciaBriefing fb = (FAsistenciaBriefing)Campo(f, "fBriefing");
+					((ListView)Campo(fb, "lvNoPresentados")).Items[0].Selected = true;
+					Pulsar(fb, "btAgregar_Click");
+				}
 				// Second receiver in the list: Director de Carrera.
 				((CheckedListBox)Campo(f, "clbReceptores")).SetItemChecked(1, true);
 				Pulsar(f, "btGuardar_Click");
@@ -249,6 +272,8 @@ namespace Tests
 				Assert.True(g.TieneReceptor(TipoCargoOficial.DCarrera));
 				if (g is EDocInformeFinal)
 					Assert.Equal(12, ((EDocInformeFinal)g).NumeroEquiposSalidos);
+				if (g is EDocListaBriefing)
+					Assert.Equal(inscrito.Id, ((EDocListaBriefing)g).AsistenciasBriefing[0].PilotoCarrera.Id);
 			}
 		}
 
