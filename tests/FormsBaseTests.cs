@@ -36,13 +36,20 @@ namespace Tests
 				}
 			};
 			mContestador.Start();
+			Application.ThreadException += Fallo;
+		}
+
+		void Fallo(object s, ThreadExceptionEventArgs e)
+		{
+			mMensajes.Add(e.Exception.ToString());
 		}
 
 		public void Dispose()
 		{
-			mContestador.Dispose();
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 				f.Dispose();
+			mContestador.Dispose();
+			Application.ThreadException -= Fallo;
 		}
 
 		static T C<T>(object f, string nombre) where T : class
@@ -182,6 +189,42 @@ namespace Tests
 			Esperar();
 			Assert.NotSame(ficha, C<FPiloto>(fl, "formHijo"));
 			Assert.Empty(tabs.TabPages);
+		}
+
+		[Fact]
+		public void Listados_LaPestanhaDeGruposAnhadeLaDeClasesDelGrupoElegido()
+		{
+			ECampeonato c = new ECampeonato();
+			c.Nombre = c.Alias = "Copa";
+			c.Guardar();
+			foreach (string n in new[] { "N", "A" })
+			{
+				ECampeonato g = c.GetGrupos().AddNew();
+				g.Nombre = n;
+				g.Guardar();
+				ECampeonato clase = g.GetClases().AddNew();
+				clase.Nombre = n + "1";
+				clase.CilindradaMaxima = 3000;
+				clase.Guardar();
+			}
+			FListados fl = new FListados(ECampeonato.GetCollection(true, 0, false));
+			fl.Show();
+			Esperar();
+			TabControl tabs = C<TabControl>(fl, "tabControlFicha");
+			Assert.Equal(new[] { "Grupos", "Clases" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+			DataGridView grupos = C<DataGridView>(tabs.TabPages[0].Controls[0], "dgv");
+			Assert.Equal(2, grupos.Rows.Count);
+
+			grupos.CurrentCell = grupos.Rows[1].Cells[0];
+			Esperar();
+			tabs.SelectedIndex = 1;
+			Esperar();
+			DataGridView clases = C<DataGridView>(tabs.TabPages[1].Controls[0], "dgv");
+			Assert.Equal(grupos.Rows[1].Cells["Nombre"].Value + "1", clases.Rows.Cast<DataGridViewRow>().Single().Cells["Nombre"].Value);
+
+			fl.Dispose();
+			Esperar();
+			Assert.Empty(mMensajes);
 		}
 
 		[Fact]

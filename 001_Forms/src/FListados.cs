@@ -159,7 +159,8 @@ namespace Forms
         /// </summary>
         public void AgregarPestanhas(Collection<Pestanha> coleccion, ESinClaveBase esb)
         {
-            if (coleccion == null)
+            // Al deshacerse del listado, las colecciones de sus pestañas aún avisan al perder su selección.
+            if (coleccion == null || Disposing)
             {
                 return;
             }
@@ -267,7 +268,8 @@ namespace Forms
         }
         private void tabControlFicha_SelectedIndexChanged(object sender, EventArgs e)
         {
-            tp_Enter(tabControlFicha.SelectedTab, e);
+            if (!Disposing)
+                tp_Enter(tabControlFicha.SelectedTab, e);
         }
         #endregion
     }
