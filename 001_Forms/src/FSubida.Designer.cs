@@ -277,7 +277,7 @@ namespace Forms
 			this.chkHayEntrenosLibres.Name = "chkHayEntrenosLibres";
 			this.chkHayEntrenosLibres.Size = new System.Drawing.Size(127, 20);
 			this.chkHayEntrenosLibres.TabIndex = 21;
-			this.chkHayEntrenosLibres.Text = "Entrenamientos libres";
+			this.chkHayEntrenosLibres.Text = "Entrenos libres";
 			this.chkHayEntrenosLibres.UseVisualStyleBackColor = true;
 			// 
 			// lblLongitud
