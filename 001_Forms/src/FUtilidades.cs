@@ -35,9 +35,6 @@ namespace Forms
         private void FUtilidades_Load(object sender, EventArgs e)
         {
             lblTemporada.Text = "TEMPORADA:\n" + ETemporada.Actual.Anho;
-            // Los usuarios y la temporada sólo los gestiona el administrador.
-            btUsuarios.Visible = lblUsuarios.Visible = btNuevaTemporada.Visible = lblNuevaTemporada.Visible =
-                EUsuario.Actual.GetMayorPermiso().PermisoIgualOSuperior(TipoPermiso.Administrador);
         }
 
         private void btSalir_Click(object sender, EventArgs e)
