@@ -305,5 +305,15 @@ namespace Tests
 			vacia.Cargar(NuevaSubida("SV", 0));
 			Assert.True(vacia.EstaCargado());
 		}
+
+		[Fact]
+		public void FichaDeLicenciaDePilotoAbiertaVaciaCreaUnaLicenciaDePiloto()
+		{
+			Iniciar();
+			FLicPiloto f = new FLicPiloto();
+			f.Show();
+			Assert.IsType<ELicenciaPiloto>(Campo(f, "obj"));
+			f.Close();
+		}
 	}
 }
