@@ -278,6 +278,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Busqueda_EnLosPilotosDeConsultas()
+		{
+			Piloto("2P", "Luis");
+			EPiloto p = Piloto("3P", "Eva");
+			p.Apellidos = "Sol";
+			p.Guardar();
+			EUsuario.Actual = Usuario();
+			FConsultas fc = new FConsultas();
+			fc.Show();
+			C<Button>(fc, "btPilotos").PerformClick();
+			Esperar();
+			FColeccion lista = Dentro<FColeccion>(C<SplitContainer>(fc, "panelSplit").Panel1);
+			CBusqueda cb = C<CBusqueda>(lista, "controlBusqueda");
+			DataGridView dgv = C<DataGridView>(lista, "dgv");
+			Assert.Equal(2, dgv.Rows.Count);
+			ComboBox buscarPor = C<ComboBox>(cb, "cbBuscarPor");
+			buscarPor.SelectedItem = buscarPor.Items.Cast<System.ComponentModel.PropertyDescriptor>().Single(x => x.Name == "Apellidos");
+			C<TextBox>(cb, "txtBusqueda").Text = "So";
+			Esperar();
+			Assert.Empty(mMensajes);
+			Assert.Equal(new object[] { "Eva" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nombre"].Value));
+		}
+
+		[Fact]
 		public void Utilidades_UsuariosConPermisosYNuevaTemporada()
 		{
 			EUsuario.Actual = Usuario();

@@ -263,6 +263,7 @@ namespace Negocio
       // The vacio and asincronamente parameters are not used; the pilot list is always loaded in
       // full.
       EColeccion<EParticipante> mColeccion = new EColeccion<EParticipante>("PARTICIPANTES (PILOTOS)");
+      mColeccion.UsarTipoEntidad(typeof(EPiloto), mColeccion.Filtros.Add(NPEsPiloto, true));
       EColeccion<EPiloto> mColPiloto = EPiloto.GetCollection();
       foreach (EPiloto mPil in mColPiloto)
       {
@@ -289,6 +290,7 @@ namespace Negocio
     public static EColeccion<EParticipante> GetCollectionCopilotos(bool vacio, bool asincronamente)
     {
       EColeccion<EParticipante> mColeccion = new EColeccion<EParticipante>("PARTICIPANTES (COPILOTOS)");
+      mColeccion.UsarTipoEntidad(typeof(ECopiloto), mColeccion.Filtros.Add(NPEsCopiloto, true));
       EColeccion<ECopiloto> mColCopiloto = ECopiloto.GetCollection();
       foreach (ECopiloto mCopiloto in mColCopiloto)
       {

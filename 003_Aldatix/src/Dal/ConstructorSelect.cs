@@ -488,7 +488,15 @@ namespace Aldatix.Dal
                 // Each persistent ancestor that is not already present joins on the previous
                 // level's alias and key, so the tables of one object are chained by a shared
                 // primary key.
-                if (BuscarTablaEntidad(ruta, te.NombreTablaConEsquema) == null)
+                TablaEntidad teMismaTabla = BuscarTablaEntidad(ruta, te.NombreTablaConEsquema);
+                // A special type sharing its ancestor's table (UsarTipoEntidad) narrows that table
+                // to itself, so the properties it declares are found there.
+                if (teMismaTabla != null && tipoEntidad.IsSubclassOf(teMismaTabla.TipoEntidad))
+                {
+                    teMismaTabla.TipoEntidad = tipoEntidad;
+                    teMismaTabla.Inspector = te.Inspector;
+                }
+                if (teMismaTabla == null)
                 {
                     if (aliasTablaEnlace != null)
                     {
