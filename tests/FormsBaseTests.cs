@@ -278,8 +278,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Busqueda_EnLosPilotosDeConsultas()
+		public void Consultas_BuscaEnLosPilotosYAbreLasCarreras()
 		{
+			ESubida s = new ESubida();
+			s.Nombre = s.Alias = "Subida sin mangas";
+			s.Guardar();
+			ERally r = new ERally();
+			r.Nombre = r.Alias = "Rally";
+			r.Guardar();
 			Piloto("2P", "Luis");
 			EPiloto p = Piloto("3P", "Eva");
 			p.Apellidos = "Sol";
@@ -298,7 +304,14 @@ namespace Tests
 			C<TextBox>(cb, "txtBusqueda").Text = "So";
 			Esperar();
 			Assert.Empty(mMensajes);
-			Assert.Equal(new object[] { "Eva" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nombre"].Value));
+			Assert.Equal(new object[] { "Eva" }, dgv.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["Nombre"].Value));
+
+			// The first race's classification tab loads on opening (a hill climb with no heats
+			// showed "Index was out of range").
+			C<Button>(fc, "btCarreras").PerformClick();
+			Esperar();
+			Assert.Empty(mMensajes);
+			Assert.Equal(2, C<DataGridView>(Dentro<FColeccion>(C<SplitContainer>(fc, "panelSplit").Panel1), "dgv").Rows.Count);
 		}
 
 		[Fact]
