@@ -111,6 +111,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Arranque_GuardaCadaAjusteConSuValor()
+		{
+			string ruta = BaseDatos.Nueva();
+			// The settings file goes to a folder of the test's own (Mono reads it when the settings are first used).
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", ruta + ".ajustes");
+			System.Configuration.ApplicationSettingsBase ajustes = (System.Configuration.ApplicationSettingsBase)typeof(FAcceso).Assembly.GetType("Forms.Properties.Settings").GetProperty("Default").GetValue(null);
+			string conexion = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta;
+			ajustes["RutaConexion"] = conexion;
+			ajustes["RutaImagenes"] = Aldatix.Dal.CentroImagenesE.Actual.RutaCarpeta;
+			// Main runs until its login window is closed, then saves the settings.
+			using (System.Windows.Forms.Timer cierre = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				cierre.Tick += delegate { foreach (FAcceso fa in Application.OpenForms.OfType<FAcceso>().ToList()) fa.Close(); };
+				cierre.Start();
+				typeof(FAcceso).Assembly.EntryPoint.Invoke(null, null);
+			}
+
+			ajustes.Reload();
+			Assert.Equal(conexion, ajustes["RutaConexion"]);
+			Assert.Equal(@"\Manual.pdf", ajustes["RutaManual"]);
+			Assert.Empty(mMensajes);
+		}
+
+		[Fact]
 		public void Acceso_PrimerUsuarioPorFUsuarioEsAdministrador()
 		{
 			EColeccion<EUsuario> usuarios = EUsuario.GetCollection(true);

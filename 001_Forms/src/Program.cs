@@ -178,7 +178,10 @@ namespace Forms
                 finally
                 {
                     // Settings are saved on every pass, success or failure, so a chosen or reset
-                    // path is both used by the next retry and kept for the next launch.
+                    // path is both used by the next retry and kept for the next launch. Each value is
+                    // assigned again first: Mono writes a setting not assigned in this run as empty.
+                    foreach (System.Configuration.SettingsPropertyValue valor in Properties.Settings.Default.PropertyValues)
+                        valor.PropertyValue = valor.PropertyValue;
                     Properties.Settings.Default.Save();
                 }
                 #endregion
