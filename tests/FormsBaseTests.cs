@@ -278,7 +278,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Consultas_BuscaEnLosPilotosYAbreLasCarreras()
+		public void Consultas_MuestraElHistorialDeUnPilotoBuscaYAbreLasCarreras()
 		{
 			ESubida s = new ESubida();
 			s.Nombre = s.Alias = "Subida sin mangas";
@@ -299,6 +299,14 @@ namespace Tests
 			CBusqueda cb = C<CBusqueda>(lista, "controlBusqueda");
 			DataGridView dgv = C<DataGridView>(lista, "dgv");
 			Assert.Equal(2, dgv.Rows.Count);
+			// Another pilot picked while the focus is in the first one's history gets its own tabs.
+			TabControl tc = C<TabControl>(fc, "tabControlFicha");
+			Dentro<DataGridView>(tc.SelectedTab).Focus();
+			dgv.CurrentCell = dgv.Rows[1].Cells["Nombre"];
+			Esperar();
+			Assert.Empty(mMensajes);
+			Assert.Equal(new[] { ">>>>", "Carreras Participadas" }, tc.TabPages.Cast<TabPage>().Select(x => x.Text));
+			Assert.IsType<FColeccion>(tc.SelectedTab.Controls[0]);
 			ComboBox buscarPor = C<ComboBox>(cb, "cbBuscarPor");
 			buscarPor.SelectedItem = buscarPor.Items.Cast<System.ComponentModel.PropertyDescriptor>().Single(x => x.Name == "Apellidos");
 			C<TextBox>(cb, "txtBusqueda").Text = "So";

@@ -92,6 +92,9 @@ namespace Forms {
             // Stored before the tabs are rebuilt so every later Cargar on tab entry loads the
             // sheets for this record.
             this.obj = esb;
+            // No page stays selected while they are removed: under Mono, removing the page that holds
+            // the focus lets the tab control read its old selection.
+            tabControlFicha.SelectedIndex = -1;
             tabControlFicha.TabPages.Clear();
             colPestanhasCargadas.Clear();
 
