@@ -182,7 +182,7 @@ namespace Forms
         {            
             try
             {
-                if (dgv.CurrentRow != null && mostrarForm)
+                if (dgv.CurrentRow != null && dgv.CurrentRow.DataBoundItem != null && mostrarForm)
                 {
                     obj = (ESinClaveBase)dgv.CurrentRow.DataBoundItem;
 
