@@ -146,8 +146,8 @@ namespace Forms {
 
             #region Eventos
                 /// <summary>
-                /// Reads the title and collection from objCarrera again, so Cargar is expected to
-                /// run before the form is shown. Only the Publico permission type changes the layout:
+                /// Reads the title and collection from objCarrera again when Cargar ran before the
+                /// form was shown; Cargar sets the title too. Only the Publico permission type changes the layout:
                 /// the panel fills the form and every editing control is hidden. Any other type
                 /// keeps the designer layout.
                 /// </summary>
@@ -184,6 +184,7 @@ namespace Forms {
                 if(objCarrera == null) {
                     throw new InvalidCastException("La entidad debe ser de tipo ECarrera.");
                 }
+                lblTitulo.Text = "IMÁGENES DE " + objCarrera.Nombre;
                 mColeccionImagenes = objCarrera.Imagenes;
                 pFlowCImagen.Controls.Clear();
                 if(mColeccionImagenes != null) {
