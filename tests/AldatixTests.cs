@@ -10,14 +10,19 @@ namespace Tests
 	/// </summary>
 	public class AldatixTests
 	{
-		static EVehiculo NuevoVehiculo(EPiloto piloto)
+		static EVehiculo NuevoVehiculo()
 		{
+			EPiloto p = new EPiloto();
+			p.Nif = "11111111H";
+			p.Nombre = "Ana";
+			p.Apellidos = "Sol";
+			p.Guardar();
 			EVehiculo v = new EVehiculo();
 			v.Matricula = "1234-BCD";
 			v.Marca = "Seat";
 			v.Modelo = "Ibiza";
 			v.Cilindrada = 1600;
-			v.Piloto = piloto;
+			v.Piloto = p;
 			return v;
 		}
 
@@ -25,12 +30,7 @@ namespace Tests
 		public void GuardarCargarEditarDeshacerEliminar()
 		{
 			BaseDatos.Nueva();
-			EPiloto p = new EPiloto();
-			p.Nif = "11111111H";
-			p.Nombre = "Ana";
-			p.Apellidos = "Sol";
-			p.Guardar();
-			EVehiculo v = NuevoVehiculo(p);
+			EVehiculo v = NuevoVehiculo();
 			Assert.True(v.EsNuevo && v.EstaSucio);
 			v.Guardar();
 			Assert.False(v.EsNuevo || v.EstaSucio);
@@ -61,7 +61,7 @@ namespace Tests
 		public void ErrorDeValidacionFilaQueFaltaYTransaccionDeshecha()
 		{
 			BaseDatos.Nueva();
-			EVehiculo v = NuevoVehiculo(null);
+			EVehiculo v = NuevoVehiculo();
 			v.Cilindrada = -1;
 			Assert.NotNull(v.ErrorDePropiedad(EVehiculo.NPCilindrada));
 			Assert.Throws<EntidadNoValidaException>(() => v.Guardar());
@@ -81,7 +81,7 @@ namespace Tests
 		public void ClearYGuardarEliminaLosGuardados()
 		{
 			BaseDatos.Nueva();
-			NuevoVehiculo(null).Guardar();
+			NuevoVehiculo().Guardar();
 			EColeccion<EVehiculo> col = new EColeccion<EVehiculo>();
 			col.Cargar();
 			Assert.Single(col);

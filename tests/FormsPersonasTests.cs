@@ -139,7 +139,7 @@ namespace Tests
 			Pulsar(flp, "btGuardar");
 			FColeccion veh = Pestanha(fl, 1);
 			Pulsar(veh, "btNuevo");
-			Escribir(Ficha<FVehiculo>(veh), "txtMatricula", "1234ABC", "txtMarca", "Seat", "txtCilindrada", "1600");
+			Escribir(Ficha<FVehiculo>(veh), "txtMatricula", "1234ABC", "txtMarca", "Seat", "txtModelo", "Ibiza", "txtCilindrada", "1600");
 			Pulsar(Ficha<FVehiculo>(veh), "btGuardar");
 
 			EPiloto p = EPiloto.GetCollection(true).Cast<EPiloto>().Single();
@@ -157,7 +157,10 @@ namespace Tests
 			EPiloto p = new EPiloto();
 			p.Nombre = "Ana";
 			p.Apellidos = "Sol";
-			p.Vehiculos.AddNew().Matricula = "1111AAA";
+			EVehiculo v = p.Vehiculos.AddNew();
+			v.Matricula = "1111AAA";
+			v.Marca = "Seat";
+			v.Modelo = "Ibiza";
 			p.Guardar();
 			FListados fl = Listado(new FMantenimiento(), "btPilotos");
 

@@ -19,6 +19,10 @@ namespace Tests
 			p.Nombre = nombre;
 			p.Apellidos = "Prueba";
 			p.Email = nombre + "@a.es";
+			EVehiculo v = p.Vehiculos.AddNew();
+			v.Matricula = p.Nif;
+			v.Marca = "Seat";
+			v.Modelo = "Ibiza";
 			p.Guardar();
 			return p;
 		}
@@ -164,7 +168,11 @@ namespace Tests
 				inscritos[n].Guardar();
 			}
 			for (int n = 0; n < 3; n++)
-				r.Sectores.AddNew().NumeroSeccion = 1;
+			{
+				ESector sec = r.Sectores.AddNew();
+				sec.NumeroSeccion = 1;
+				sec.CHIni = "CH" + n;
+			}
 			r.Guardar();
 			return r;
 		}
@@ -201,6 +209,8 @@ namespace Tests
 			p.Guardar();
 			EVehiculo v = p.Vehiculos.AddNew();
 			v.Matricula = "1234-BCD";
+			v.Marca = "Seat";
+			v.Modelo = "Ibiza";
 			ELicenciaPiloto lp = p.LicenciasPiloto.AddNew();
 			lp.Numero = "N1";
 			lp.Licencia = NuevaLicencia("PIL", TipoDirigido.Pilotos);

@@ -261,6 +261,9 @@ namespace Aldatix.Negocio
         {
             if (!EsValido)
                 throw new EntidadNoValidaException(this, AlgunError);
+            foreach (PropertyInfo pi in GetType().GetProperties())
+                if (InspectorDeAtributos.EsRequeridaPropiedad(pi) && (pi.GetValue(this, null) == null || "".Equals(pi.GetValue(this, null))))
+                    throw new RequeridoPropertyException(pi.Name, this);
             AmbitoTransa exterior = AmbitoTransa.Actual;
             bool eraNuevo = mEsNuevo, estabaCargado = mEstaCargado;
             try
