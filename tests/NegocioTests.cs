@@ -342,6 +342,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void InscritoSinVehiculoNoSeGuarda()
+		{
+			BaseDatos.Nueva();
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			EPilotoCarrera i = Inscribir(s, NuevoPiloto("Ana"), 1);
+			i.Vehiculo = null;
+			Assert.Throws<RequeridoPropertyException>(() => i.Guardar());
+			Assert.Empty(new ESubida(s.Id).PilotosCarrera);
+		}
+
+		[Fact]
 		public void DocumentosDeLaCarrera()
 		{
 			BaseDatos.Nueva();
