@@ -444,6 +444,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void QuienAbandonaNoTienePuestoNiPuntosEnLaClase()
+		{
+			BaseDatos.Nueva();
+			ECampeonato clase;
+			EPilotoCarrera[] inscritos;
+			EManga m = SubidaCronometrada(out clase, out inscritos);
+			EManga r = new EManga(m.Id);
+			r.GetClasificacion(inscritos[0]).Abandono = true;
+			r.Guardar();
+			// Ana withdrew: Eva and Luz take places 1 and 2, coefficient 10 x 3 vehicles / place.
+			int[] puestos = new int[3], puntos = new int[3];
+			foreach (EClasificacionCarreraCampeonatoConPuntos c in EClasificacionCarreraCampeonatoConPuntos.GetCollection(clase, new EManga(m.Id)))
+			{
+				int n = Array.IndexOf(inscritos, c.ClasificacionCarrera.PilotoCarrera);
+				puestos[n] = c.Puesto;
+				puntos[n] = c.Puntos;
+			}
+			Assert.Equal(new[] { 0, 1, 2 }, puestos);
+			Assert.Equal(new[] { 0, 30, 15 }, puntos);
+		}
+
+		[Fact]
 		public void ClasificacionDelCampeonatoCierreYNuevaTemporada()
 		{
 			BaseDatos.Nueva();

@@ -221,26 +221,34 @@ namespace Negocio
                 col.ApplySort(NPTiempo, ListSortDirection.Ascending);
 
                 int i = 0;
+                int puesto = 1;
                 EClasificacionCarreraCampeonatoConPuntos cls1 = null;
+                EClasificacionCarreraCampeonatoConPuntos anterior = null;
                 EClasificacionCarreraCampeonatoConPuntos cls;
                 while (i < col.Count)
                 {
-                    cls = col[i];
+                    cls = col[i++];
+
+                    // A withdrawn or hidden row gets place 0 and no points, as in the base class;
+                    // the others are numbered after the row placed before them.
+                    if (cls.HaAbandonado() || !cls.EsMostrable())
+                    {
+                        cls.Puesto = 0;
+                        cls.Puntos = 0;
+                        continue;
+                    }
 
                     //Asignar al primero
-                    if (i == 0)
+                    if (anterior == null)
                     {
                         cls1 = cls;
                     }
 
                     //Asignar la diferencia con el anterior
-                    if (i > 0)
-                    {
-                        cls.TiempoAnterior = col[i - 1].Tiempo;
-                    }
+                    cls.TiempoAnterior = anterior == null ? (TimeSpan?)null : anterior.Tiempo;
 
                     //Corregir el puesto
-                    cls.Puesto = i + 1;
+                    cls.Puesto = puesto++;
                     
 
                     //La diferencia con el primero
@@ -258,18 +266,18 @@ namespace Negocio
                     }
 
                     //Diferencias
-                    if (i == 0)
+                    if (anterior == null)
                     {
                         cls.PuntosAnterior = null;
 
                     }
                     else
                     {
-                        cls.PuntosAnterior = col[i - 1].Puntos;
+                        cls.PuntosAnterior = anterior.Puntos;
                     }
                     cls.PuntosPrimero = cls1.Puntos;
 
-                    i++;
+                    anterior = cls;
                 }
                 
             }

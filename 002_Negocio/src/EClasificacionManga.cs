@@ -294,12 +294,13 @@ namespace Negocio
       if (mManga.Existe && mManga.TipoManga == TipoManga.MOfcial) // si es manga normal
       {
         EColeccion<EClasificacionCarreraCampeonatoConPuntos> mColeccion = EClasificacionCarreraCampeonatoConPuntos.GetCollection(campeonato, mManga);
-        if (puesto > 0 && puesto <= mColeccion.Count)
+        // The row holding that position is looked up, as withdrawn rows have position 0.
+        foreach (EClasificacionCarreraCampeonatoConPuntos mClasif in mColeccion)
         {
-          // Sorted by position so that index puesto - 1 matches the position, e.g. position 3
-          // reads the third entry, even if the stored positions have gaps.
-          mColeccion.ApplySort(NPPuesto, ListSortDirection.Ascending);
-          return mColeccion[puesto - 1].Puntos;
+          if (puesto > 0 && mClasif.Puesto == puesto)
+          {
+            return mClasif.Puntos;
+          }
         }
       }
 

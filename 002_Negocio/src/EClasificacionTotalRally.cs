@@ -283,12 +283,11 @@ namespace Negocio
         public override int GetPuntos(int puesto, ECampeonato campeonato)
         {
             EColeccion<EClasificacionCarreraCampeonatoConPuntos> ec = EClasificacionCarreraCampeonatoConPuntos.GetCollection(campeonato, this.Rally);
-            // Returns -1 when the position is outside 1..Count. The list is sorted by position so
-            // that index puesto-1 matches that position.
-            if (puesto > 0 && puesto <= ec.Count)
+            // Returns -1 when no row holds the position; withdrawn rows have position 0.
+            foreach (EClasificacionCarreraCampeonatoConPuntos c in ec)
             {
-                ec.ApplySort(NPPuesto, ListSortDirection.Ascending);
-                return ec[puesto - 1].Puntos;
+                if (puesto > 0 && c.Puesto == puesto)
+                    return c.Puntos;
             }
             return -1;
         }
