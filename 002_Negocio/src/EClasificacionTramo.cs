@@ -223,7 +223,8 @@ namespace Negocio
             set
             {
                 // Setting true appends this stage's name to the rally retirement reason,
-                // comma-separated. Setting false removes that name but leaves any separator.
+                // comma-separated, unless it is already there. Setting false removes that name but
+                // leaves any separator.
                 base.Abandono = value;
                 ClasificacionRally.Abandono = value;
                 if (value)
@@ -232,7 +233,7 @@ namespace Negocio
                     {
                         ClasificacionRally.MotivoAbandono = Cronometrable.ToString();
                     }
-                    else
+                    else if (!ClasificacionRally.MotivoAbandono.Contains(Cronometrable.ToString()))
                     {
                         ClasificacionRally.MotivoAbandono += ", " + Cronometrable.ToString();
                     }
