@@ -323,6 +323,41 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Rally_SancionEnUnTramoTrasCronometrarOtroDejaBienElTotal()
+		{
+			ERally r = Rally(Campeonato());
+			ESector s = r.Sectores.AddNew();
+			s.NumeroSeccion = 1;
+			s.Numero = 2;
+			s.CHIni = "CH2";
+			s.HoraIni = DateTime.Today.AddHours(10);
+			s.HoraFin = DateTime.Today.AddHours(11);
+			r.Guardar();
+			ETramo t = new ETramo(s);
+			t.Nombre = "TC2";
+			t.Guardar();
+			FCompeticion fc = Abrir(new ERally(r.Id));
+			Cronometrar(fc, o => o.ToString().Contains("Tramo: TC1"), Llegada("5", "10"), Llegada("5", "20"));
+			Cronometrar(fc, o => o.ToString().Contains("Tramo: TC2"), Llegada("6", "0"), Llegada("5", "50"));
+			// 15 s on Ana in TC1, given in FSancion of her entry.
+			Cuando<FDialogo>(fd => Pulsar(fd, "btOK"));
+			Pulsar(fc, "btSanciones");
+			FColeccion lista = (FColeccion)C<Form>(fc, "formActual");
+			Pulsar(lista, "btNuevo");
+			FSancion fs = (FSancion)C<Form>(lista, "formHijo");
+			ComboBox tipo = C<ComboBox>(fs, "cbTipoSancion"), crono = C<ComboBox>(fs, "cbCronometrable");
+			tipo.SelectedValue = TipoSancion.Temporal;
+			tipo.DataBindings[0].WriteValue();
+			crono.SelectedItem = crono.Items.Cast<object>().First(o => o.ToString().Contains("Tramo: TC1"));
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(crono, new object[] { EventArgs.Empty });
+			Escribir(fs, "txtHora", "0", "txtMinutos", "0", "txtSegundos", "15", "txtMilesimas", "0", "txtMotivo", "Salida anticipada");
+			Pulsar(fs, "btGuardar");
+			// Ana 5:10 + 6:00 + 0:15, Bea 5:20 + 5:50.
+			Assert.Equal(new[] { new TimeSpan(0, 11, 25), new TimeSpan(0, 11, 10) },
+				new ERally(r.Id).ClasificacionesRally.Cast<EClasificacionTotalRally>().OrderBy(c => c.PilotoCarrera.Dorsal).Select(c => c.TiempoEfectivo));
+		}
+
+		[Fact]
 		public void CerrarCarrera_PasaLosPuntosALaClasificacionDelCampeonato()
 		{
 			ECampeonato c = Campeonato();

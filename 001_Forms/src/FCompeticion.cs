@@ -42,11 +42,22 @@ namespace Forms
         }
 
         /// <summary>
+        /// Each part works on the race as stored now, its stages, entries and standings read
+        /// afresh, so a part opened after another sees what that part saved.
+        /// </summary>
+        private ECarrera Recargar()
+        {
+            carrera = (ECarrera)Activator.CreateInstance(carrera.GetType(), carrera.Id);
+            return carrera;
+        }
+
+        /// <summary>
         /// Only one embedded form exists at a time; it is loaded with the race (or entry) it shows.
         /// </summary>
         private void MostrarForm(Form f, ESinClaveBase obj)
         {
             if (formActual != null) formActual.Close();
+            if (obj is ECarrera) obj = Recargar();
             lblTitulo.Visible = false;
             formActual = f;
             f.FormClosed += formActual_FormClosed;
@@ -75,7 +86,7 @@ namespace Forms
 
         private void btSanciones_Click(object sender, EventArgs e)
         {
-            EColeccion<EPilotoCarrera> inscritos = carrera.PilotosCarrera;
+            EColeccion<EPilotoCarrera> inscritos = Recargar().PilotosCarrera;
             FDialogo fDialogo = new FDialogo(inscritos);
             if (fDialogo.ShowDialog() == DialogResult.OK)
             {
@@ -107,7 +118,7 @@ namespace Forms
 
         private void btCronometrar_Click(object sender, EventArgs e)
         {
-            FElegir fElegir = new FElegir(carrera);
+            FElegir fElegir = new FElegir(Recargar());
             if (fElegir.ShowDialog() == DialogResult.OK)
             {
                 ECronometrable cronometrable = fElegir.Devolver() as ECronometrable;
@@ -132,7 +143,7 @@ namespace Forms
             {
                 try
                 {
-                    carrera.Cerrar();
+                    Recargar().Cerrar();
                     MessageBox.Show("La carrera se ha cerrado.", "Cerrar Carrera", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
