@@ -166,6 +166,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LicenciaDePiloto_GuardadaSeCargaConSuFecha()
+		{
+			ELicencia l = new ELicencia();
+			l.Codigo = "PR";
+			l.Nombre = "Piloto Regional";
+			l.TipoDirigido = TipoDirigido.Pilotos;
+			l.Guardar();
+			EPiloto p = new EPiloto();
+			p.Nombre = "Ana";
+			p.Apellidos = "Sol";
+			ELicenciaPiloto lp = p.LicenciasPiloto.AddNew();
+			lp.Licencia = l;
+			lp.Numero = "L-1";
+			lp.FechaCaducidad = new DateTime(2030, 6, 30);
+			p.Guardar();
+			FListados fl = Listado(new FMantenimiento(), "btPilotos");
+
+			FLicPiloto flp = Ficha<FLicPiloto>(Pestanha(fl, 0));
+			Assert.Equal(new DateTime(2030, 6, 30), C<DateTimePicker>(flp, "dtpFechaCaducidad").Value);
+			Assert.Empty(mMensajes);
+		}
+
+		[Fact]
 		public void Escuderia_ConLogoYUnMiembroAgregado()
 		{
 			EPiloto p = new EPiloto();

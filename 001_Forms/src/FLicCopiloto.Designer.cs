@@ -45,7 +45,7 @@ namespace Forms
             this.dtpFechaCaducidad.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)));
             this.dtpFechaCaducidad.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "FechaCaducidad", true));
+            this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaCaducidad", true));
             this.dtpFechaCaducidad.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpFechaCaducidad.Location = new System.Drawing.Point(64, 191);
             this.dtpFechaCaducidad.Name = "dtpFechaCaducidad";

@@ -108,7 +108,7 @@ namespace Forms
 			this.dtpFechaCaducidad.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left)));
 			this.dtpFechaCaducidad.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "FechaCaducidad", true));
+			this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaCaducidad", true));
 			this.dtpFechaCaducidad.Location = new System.Drawing.Point(62, 175);
 			this.dtpFechaCaducidad.Name = "dtpFechaCaducidad";
 			this.dtpFechaCaducidad.Size = new System.Drawing.Size(204, 20);

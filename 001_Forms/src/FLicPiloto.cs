@@ -274,7 +274,7 @@ namespace Forms
                         | System.Windows.Forms.AnchorStyles.Left)));
             this.dtpFechaCaducidad.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpFechaCaducidad.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "FechaCaducidad", true));
+            this.dtpFechaCaducidad.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bind, "FechaCaducidad", true));
             this.dtpFechaCaducidad.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpFechaCaducidad.Location = new System.Drawing.Point(61, 191);
             this.dtpFechaCaducidad.Name = "dtpFechaCaducidad";

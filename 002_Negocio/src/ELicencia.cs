@@ -421,13 +421,14 @@ namespace Negocio
         #region InicializarObjetoNuevo
 
         /// <summary>
-        /// Clears only the number and the licence, so FechaCaducidad keeps the default DateTime
-        /// value.
+        /// Clears the number and the licence; the expiry date starts today, a date the editors'
+        /// pickers can show.
         /// </summary>
         protected override void InicializarObjetoNuevo()
         {
             this.Numero = null;
             this.Licencia = null;
+            this.FechaCaducidad = DateTime.Today;
         }
 
         #endregion InicializarObjetoNuevo
@@ -576,10 +577,11 @@ namespace Negocio
         #region InicializarObjetoNuevo
 
         /// <summary>
-        /// Sets only Escuderia to null.
+        /// Initialises the numbered licence and sets Escuderia to null.
         /// </summary>
         protected override void InicializarObjetoNuevo()
         {
+            base.InicializarObjetoNuevo();
             this.Escuderia = null;
         }
 
