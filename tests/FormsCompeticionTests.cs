@@ -302,6 +302,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Puntuable_ConTablaFijaTomaUnaFilaYSeCierra()
+		{
+			FCompeticion fc = Abrir(Subida(Campeonato()));
+			Pulsar(fc, "btPuntuables");
+			FCampeonatoPuntuable fcp = C<FCampeonatoPuntuable>(C<FColeccion>(fc, "formActual"), "formHijo");
+			ComboBox cb = C<ComboBox>(fcp, "cbTipoCalculoPuntos");
+			// "Tabla Fija" picked in the list, as the user commits it.
+			cb.Select();
+			cb.SelectedValue = TipoCalculoPuntos.TFija;
+			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cb, new object[] { EventArgs.Empty });
+			C<NumericUpDown>(fcp, "nudPuntos").Value = 25;
+			Pulsar(fcp, "btAgregar");
+			Assert.Equal(1, C<ListBox>(fcp, "lbTabla").Items.Count);
+			Pulsar(fc, "btSalir");
+			Assert.False(fc.Visible);
+		}
+
+		[Fact]
 		public void Subida_CronometrarMangaYVerClasificacion()
 		{
 			FCompeticion fc = Abrir(Subida(Campeonato()));

@@ -185,7 +185,7 @@ namespace Forms
             // 
             this.cbTipoCalculoPuntos.Cursor = System.Windows.Forms.Cursors.Hand;
             this.cbTipoCalculoPuntos.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "TipoCalculoPuntos", true));
-            this.cbTipoCalculoPuntos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "TipoCalculoPuntos", true));
+            this.cbTipoCalculoPuntos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "TipoCalculoPuntos", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.cbTipoCalculoPuntos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTipoCalculoPuntos.FormattingEnabled = true;
             this.cbTipoCalculoPuntos.Location = new System.Drawing.Point(188, 70);
@@ -615,6 +615,8 @@ namespace Forms
                     if (Campeonato != null)
                     {
                         this.obj.Campeonato = Campeonato;
+                        // Set from code, so the bound controls are refreshed by hand.
+                        this.bind.ResetBindings(false);
                     }
                     else
                     {

@@ -64,7 +64,7 @@ namespace Forms
 			// cbCodigo
 			// 
 			this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "Licencia", true));
-			this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Licencia", true));
+			this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Licencia", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.cbCodigo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbCodigo.FormattingEnabled = true;
 			this.cbCodigo.Location = new System.Drawing.Point(123, 43);

@@ -516,7 +516,7 @@ namespace Forms
       // cbCodigo
       // 
       this.cbCodigo.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Licencia", true));
+      this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "Licencia", true, System.Windows.Forms.DataSourceUpdateMode.Never));
       this.cbCodigo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bind, "Licencia", true));
       this.cbCodigo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cbCodigo.FormattingEnabled = true;

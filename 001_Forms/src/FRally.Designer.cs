@@ -125,7 +125,7 @@ namespace Forms
 			// txtEscuderiaOrganiza
 			// 
 			this.txtEscuderiaOrganiza.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtEscuderiaOrganiza.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "EscuderiaOrganiza", true));
+			this.txtEscuderiaOrganiza.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bind, "EscuderiaOrganiza", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 			this.txtEscuderiaOrganiza.Location = new System.Drawing.Point(100, 85);
 			this.txtEscuderiaOrganiza.ReadOnly = true;
 			this.txtEscuderiaOrganiza.Name = "txtEscuderiaOrganiza";

@@ -127,7 +127,7 @@ namespace Forms
 			{
 				obj.EscuderiaOrganiza = f.ExtraerEleccion() as EEscuderia;
 				// Set from code, so the bound controls are refreshed by hand.
-				bind.ResetCurrentItem();
+				bind.ResetBindings(false);
 			}
 		}
 
