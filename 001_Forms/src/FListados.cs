@@ -215,7 +215,10 @@ namespace Forms
                 Form f = formHijo;
                 formHijo = null;
                 this.Controls.Remove(f);
+                // Al cerrarse, la ficha deshace lo no guardado y la rejilla se refresca; eso no carga otra ficha.
+                dgv.SelectionChanged -= dgv_SelectionChanged;
                 f.Close();
+                dgv.SelectionChanged += dgv_SelectionChanged;
             }
             pFicha.Visible = true;
         }

@@ -37,6 +37,10 @@ namespace Aldatix.Negocio
         private string[] mNombresClave;
         private FabrDBase mFabricaD;
         private List<PropertyException> mErrores = new List<PropertyException>();
+        /// <summary>
+        /// La propiedad que se está asignando y su valor anterior, para no ensuciar si no cambia.
+        /// </summary>
+        private KeyValuePair<string, object> mValorAnterior;
         private static Dictionary<Type, string> mNombresEntidad = new Dictionary<Type, string>();
         #endregion
 
@@ -154,12 +158,16 @@ namespace Aldatix.Negocio
             CargarSiHaceFalta(np);
             if (!Modificable(np))
                 throw new ReadOnlyPropertyException(np, this);
+            mValorAnterior = new KeyValuePair<string, object>(np, GetPropertyValue(np));
         }
 
         protected void OnPropertyChanged(string np)
         {
             if (mCargando || mInicializando) return;
-            mSucio = true;
+            // Volver a escribir el mismo valor (un control enlazado al validarse) no ensucia.
+            if (mValorAnterior.Key != np || !Equals(mValorAnterior.Value ?? "", GetPropertyValue(np) ?? ""))
+                mSucio = true;
+            mValorAnterior = new KeyValuePair<string, object>();
             NotificarCambio(np);
         }
 
