@@ -208,6 +208,7 @@ namespace Tests
 			Esperar();
 			Assert.Equal(1, dgv.Rows.Count);
 			Assert.False(new EPiloto(luis.Id).Existe);
+			Assert.Equal(new[] { "¿Está seguro de que quiere eliminar el registro seleccionado?", "Se ha eliminado correctamente." }, mMensajes);
 
 			C<Button>(fl, "btNuevo").PerformClick();
 			Esperar();

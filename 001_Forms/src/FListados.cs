@@ -44,7 +44,7 @@ namespace Forms
         {
             try
             {
-                if (dgv.CurrentRow != null && !bFormDeNuevo)
+                if (dgv.CurrentRow != null && dgv.CurrentRow.DataBoundItem != null && !bFormDeNuevo)
                 {
                     obj = (ESinClaveBase)dgv.CurrentRow.DataBoundItem;
                     if (formHijo != null)
