@@ -128,6 +128,12 @@ namespace Tests
 			FPiloto fp = Ficha<FPiloto>(fl);
 			Escribir(fp, "txtNif", "1H", "txtNombre", "Carlos", "txtApellidos", "Sainz", "txtLocalidad", "Madrid");
 			Pulsar(fp, "btFoto");
+			EEscuderia e = new EEscuderia();
+			e.Nombre = "Bidasoa";
+			e.Guardar();
+			fp.BeginInvoke((Action)delegate { C<Button>(Application.OpenForms.OfType<FDialogo>().Single(), "btOK").PerformClick(); });
+			Pulsar(fp, "btEscuderia");
+			Assert.Equal(e.ToString(), C<TextBox>(fp, "txtEscuderia").Text);
 			Pulsar(fp, "btGuardar");
 			Assert.Equal(new[] { "Licencias", "Vehículos" }, C<TabControl>(fl, "tabControlFicha").TabPages.Cast<TabPage>().Select(t => t.Text));
 
@@ -143,7 +149,7 @@ namespace Tests
 			Pulsar(Ficha<FVehiculo>(veh), "btGuardar");
 
 			EPiloto p = EPiloto.GetCollection(true).Cast<EPiloto>().Single();
-			Assert.Equal(new object[] { "Sainz", "Madrid", new Size(8, 6) }, new object[] { p.Apellidos, p.Direccion.Localidad, p.Foto.Size });
+			Assert.Equal(new object[] { "Sainz", "Madrid", new Size(8, 6), e.Id }, new object[] { p.Apellidos, p.Direccion.Localidad, p.Foto.Size, p.Escuderia.Id });
 			ELicenciaPiloto lp = p.LicenciasPiloto.Cast<ELicenciaPiloto>().Single();
 			EVehiculo v = p.Vehiculos.Cast<EVehiculo>().Single();
 			Assert.Equal("L-77 PR", lp.Numero + " " + lp.Licencia.Codigo);

@@ -142,7 +142,11 @@ namespace Forms
 					// No choice keeps the current team.
 					EEscuderia elegida = f.ExtraerEleccion() as EEscuderia;
 					if (elegida != null)
+					{
 						obj.Escuderia = elegida;
+						// Set from code, so the bound controls are refreshed by hand.
+						bind.ResetBindings(false);
+					}
 				}
 			}
 			catch (Exception ex)
