@@ -169,19 +169,25 @@ namespace Tests
 		static ERally Rally(ECampeonato campeonato)
 		{
 			ERally r = Carrera(new ERally(), campeonato);
-			ESector s = r.Sectores.AddNew();
-			s.NumeroSeccion = 1;
-			s.Numero = 1;
-			s.CHIni = "CH1";
-			s.HoraIni = DateTime.Today.AddHours(9);
-			s.HoraFin = DateTime.Today.AddHours(10);
-			r.Guardar();
-			ETramo t = new ETramo(s);
-			t.Nombre = "TC1";
-			t.Guardar();
+			AgregarTramo(r, 1);
 			Inscribir(r, 1, "Ana");
 			Inscribir(r, 2, "Bea");
 			return r;
+		}
+
+		/// <summary>Sector n of the rally (n to n + 1 o'clock) with its stage "TCn".</summary>
+		static void AgregarTramo(ERally r, int n)
+		{
+			ESector s = r.Sectores.AddNew();
+			s.NumeroSeccion = 1;
+			s.Numero = n;
+			s.CHIni = "CH" + n;
+			s.HoraIni = DateTime.Today.AddHours(8 + n);
+			s.HoraFin = DateTime.Today.AddHours(9 + n);
+			r.Guardar();
+			ETramo t = new ETramo(s);
+			t.Nombre = "TC" + n;
+			t.Guardar();
 		}
 
 		static FCompeticion Abrir(ECarrera carrera)
@@ -344,16 +350,7 @@ namespace Tests
 		public void Rally_SancionEnUnTramoTrasCronometrarOtroDejaBienElTotal()
 		{
 			ERally r = Rally(Campeonato());
-			ESector s = r.Sectores.AddNew();
-			s.NumeroSeccion = 1;
-			s.Numero = 2;
-			s.CHIni = "CH2";
-			s.HoraIni = DateTime.Today.AddHours(10);
-			s.HoraFin = DateTime.Today.AddHours(11);
-			r.Guardar();
-			ETramo t = new ETramo(s);
-			t.Nombre = "TC2";
-			t.Guardar();
+			AgregarTramo(r, 2);
 			FCompeticion fc = Abrir(new ERally(r.Id));
 			Cronometrar(fc, o => o.ToString().Contains("Tramo: TC1"), Llegada("5", "10"), Llegada("5", "20"));
 			Cronometrar(fc, o => o.ToString().Contains("Tramo: TC2"), Llegada("6", "0"), Llegada("5", "50"));

@@ -115,14 +115,20 @@ namespace Tests
 			return host.Controls.Find("FListados", true).OfType<FListados>().Single();
 		}
 
-		[Fact]
-		public void Piloto_ConFotoLicenciaYVehiculo()
+		static ELicencia LicenciaDePiloto()
 		{
 			ELicencia l = new ELicencia();
 			l.Codigo = "PR";
 			l.Nombre = "Piloto Regional";
 			l.TipoDirigido = TipoDirigido.Pilotos;
 			l.Guardar();
+			return l;
+		}
+
+		[Fact]
+		public void Piloto_ConFotoLicenciaYVehiculo()
+		{
+			LicenciaDePiloto();
 			FListados fl = Listado(new FMantenimiento(), "btPilotos");
 			Pulsar(fl, "btNuevo");
 			FPiloto fp = Ficha<FPiloto>(fl);
@@ -177,11 +183,7 @@ namespace Tests
 		[Fact]
 		public void LicenciaDePiloto_GuardadaSeCargaConSuFecha()
 		{
-			ELicencia l = new ELicencia();
-			l.Codigo = "PR";
-			l.Nombre = "Piloto Regional";
-			l.TipoDirigido = TipoDirigido.Pilotos;
-			l.Guardar();
+			ELicencia l = LicenciaDePiloto();
 			EPiloto p = new EPiloto();
 			p.Nombre = "Ana";
 			p.Apellidos = "Sol";
