@@ -240,6 +240,8 @@ namespace Forms
                     }
                     
                     cbBuscarPor.DisplayMember = "DisplayName";
+                    if (cbBuscarPor.Items.Count > 0)
+                        cbBuscarPor.SelectedIndex = 0;
                     // si hay algo en el combo buscar por, establezco la columna que corresponde para la búsqueda
                     if (cbBuscarPor.SelectedItem != null)
                         EstablecerControl((PropertyDescriptor)cbBuscarPor.SelectedItem);
