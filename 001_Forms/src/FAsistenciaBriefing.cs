@@ -70,9 +70,8 @@ namespace Forms
         // Clic en boton "Quitar de presentados".
         private void btQuitar_Click(object sender, EventArgs e)
         {
-            // Indexes AsistenciasBriefing by row, which assumes every assistance has a
-            // PilotoCarrera; Cargar skips those without one, so a null entry would shift rows
-            // against the collection.
+            // Rows map to the assistances that have a PilotoCarrera, in collection order,
+            // since Cargar skips those without one.
             if (lvPresentados.SelectedIndices.Count > 0 && lvPresentados.SelectedIndices[0] >= 0 && lvPresentados.SelectedIndices[0] < obj.AsistenciasBriefing.Count)
             {
                 DialogResult dr = MessageBox.Show("¿Está seguro de quitar el inscrito de la lista de presentados?",
@@ -80,7 +79,7 @@ namespace Forms
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                 {
                     // Eliminar de la colección de presentados.
-                    EAsistenciaBriefing asisbrie = obj.AsistenciasBriefing[lvPresentados.SelectedIndices[0]];
+                    EAsistenciaBriefing asisbrie = AsistenciaDeFila(lvPresentados.SelectedIndices[0]);
                     
                     // Eliminar de la lista de presentados.
                     lvPresentados.Items.RemoveAt(lvPresentados.SelectedIndices[0]);
@@ -128,6 +127,19 @@ namespace Forms
             }
 
             lista.Items.Add(new ListViewItem(new string[] {Dorsal,Escuderia,NombrePiloto}));
+        }
+
+        // Devuelve la asistencia mostrada en la fila indicada de lvPresentados.
+        private EAsistenciaBriefing AsistenciaDeFila(int fila)
+        {
+            foreach (EAsistenciaBriefing asis in obj.AsistenciasBriefing)
+            {
+                if (asis.PilotoCarrera != null && fila-- == 0)
+                {
+                    return asis;
+                }
+            }
+            return null;
         }
 
         #endregion
