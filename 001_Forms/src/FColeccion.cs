@@ -248,7 +248,8 @@ namespace Forms
                             }
                             else
                             {
-                                formHijo = FabrFBase.Actual.ObtenerF(mColeccion, mColeccion.IndexOf(obj)) as Form;
+                                IEColeccion colFicha = mColeccionContieneEntidadVerdadera ?? mColeccion;
+                                formHijo = FabrFBase.Actual.ObtenerF(colFicha, colFicha.IndexOf(obj)) as Form;
                             }
                         }
                         if (formHijo != null)
@@ -392,6 +393,7 @@ namespace Forms
                     if (r == DialogResult.Yes)
                     {
                         eliminado = (ESinClaveBase)dgv.CurrentRow.DataBoundItem;
+                        indice = mColeccion.IndexOf(eliminado);
                         IQuitar iq = eliminado as IQuitar;
                         // Entities that implement IQuitar are detached and saved rather than
                         // deleted. All others are deleted outright.
