@@ -452,6 +452,7 @@ namespace Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "ERROR GUARDANDO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 
