@@ -199,7 +199,7 @@ namespace Forms {
             this.btOK.BackgroundImage = ((Image)(resources.GetObject("btOK.BackgroundImage")));
             this.btOK.BackgroundImageLayout = ImageLayout.Stretch;
             this.btOK.Cursor = Cursors.Hand;
-            this.btOK.DialogResult = DialogResult.OK;
+            this.btOK.DialogResult = DialogResult.None;
             this.btOK.Location = new Point(381, 83);
             this.btOK.Name = "btOK";
             this.btOK.Size = new Size(46, 45);
