@@ -181,10 +181,8 @@ namespace Forms
 
             // A closed race cannot be changed, so save, undo and cancel are all disabled. Exit
             // stays available.
-            if (obj.PilotoCarrera != null && obj.PilotoCarrera.Carrera.EstaCerrada)
-            {
-                btCancelar.Enabled = btGuardar.Enabled = btDeshacer.Enabled = false;
-            }
+            btCancelar.Enabled = btGuardar.Enabled = btDeshacer.Enabled =
+                !(obj.PilotoCarrera != null && obj.PilotoCarrera.Carrera.EstaCerrada);
 
             // These calls are made with a null sender so error icons show for the loaded values
             // before the user edits anything.
