@@ -450,8 +450,11 @@ namespace Negocio
                         {
                             EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(c, rally);
                             EClasificacionCarreraCampeonatoConPuntos clasif = GetClasificacionConPuntos(PilotoCarrera, col);
-                            col.Remove(clasif);
-                            clasif.Eliminar();
+                            if (clasif != null)
+                            {
+                                col.Remove(clasif);
+                                clasif.Eliminar();
+                            }
                             EClasificacionCarreraCampeonatoConPuntos.ActualizarClasificacion(col);
                             col.Guardar();
                         }
@@ -459,8 +462,11 @@ namespace Negocio
                         {
                             EColeccion<EClasificacionCarreraCampeonato> col = EClasificacionCarreraCampeonato.GetCollection(c, rally);
                             EClasificacionCarreraCampeonato clasif = GetClasificacion(PilotoCarrera, col);
-                            col.Remove(clasif);
-                            clasif.Eliminar();
+                            if (clasif != null)
+                            {
+                                col.Remove(clasif);
+                                clasif.Eliminar();
+                            }
                             EClasificacionCarreraCampeonato.ActualizarClasificacion(col);
                             col.Guardar();
                         }
@@ -484,8 +490,11 @@ namespace Negocio
                             {
                                 EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(campeon, manga);
                                 EClasificacionCarreraCampeonatoConPuntos clasif = GetClasificacionConPuntos(PilotoCarrera, col);
-                                col.Remove(clasif);
-                                clasif.Eliminar();                                
+                                if (clasif != null)
+                                {
+                                    col.Remove(clasif);
+                                    clasif.Eliminar();
+                                }
                                 EClasificacionCarreraCampeonatoConPuntos.ActualizarClasificacion(col);
                                 col.Guardar();
                                 guardado = true;
