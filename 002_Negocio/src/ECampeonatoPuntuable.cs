@@ -59,7 +59,7 @@ namespace Negocio {
                 base.GuardarCore();
                 if (mTipoCalculoPuntos == Negocio.TipoCalculoPuntos.TFija) {
                     CalculadorTablaFija calculadorTabla =
-                        this.mCalculadorPuntos as CalculadorTablaFija;
+                        this.CalculadorPuntos as CalculadorTablaFija;
                     if (calculadorTabla == null ||
                         calculadorTabla.Tabla.Count == 0) {
                         // The throw happens before Commit, so base.GuardarCore is rolled back with
