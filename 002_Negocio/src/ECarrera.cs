@@ -218,6 +218,8 @@ namespace Negocio
 			// Pending child edits in them are discarded.
 			mCronometrables = null;
 			mOficialesCarrera = null;
+			mPilotosCarrera = null;
+			mCampeonatosPuntuables = null;
 			mLogoCargada = false;
 			mDocumentos = null;
 			base.Deshacer();
