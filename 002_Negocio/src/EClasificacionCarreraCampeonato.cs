@@ -339,6 +339,7 @@ namespace Negocio
             {
                 col.ApplySort(NPTiempo, ListSortDirection.Ascending);
                 EClasificacionCarreraCampeonato carreraPrimero = null;
+                EClasificacionCarreraCampeonato carreraAnterior = null;
                 int puesto = 1;
                 for ( int i = 0; i < col.Count; i++)
                 {
@@ -356,14 +357,14 @@ namespace Negocio
                         }
                         else 
                         {
-                            // Uses the row just before this one in sorted order, which may be a
-                            // retired or hidden row rather than the previous placed row.
-                            clasificacionCarrera.TiempoAnterior = col[i - 1].Tiempo;
+                            // Uses the previous placed row, skipping retired or hidden rows.
+                            clasificacionCarrera.TiempoAnterior = carreraAnterior.Tiempo;
                         }
                         clasificacionCarrera.Puesto = puesto;
                         // carreraPrimero is set on the first placed row, so it is never null when
                         // this line runs.
                         clasificacionCarrera.TiempoPrimero = carreraPrimero.Tiempo;
+                        carreraAnterior = clasificacionCarrera;
                         puesto++;
                     }
                 }
