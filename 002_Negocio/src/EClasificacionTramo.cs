@@ -135,7 +135,7 @@ namespace Negocio
                 mClasificacionRally = value;
                 if (EsNuevo && mClasificacionRally.Abandono)
                 {
-                    Abandono = mClasificacionRally.Abandono;
+                    base.Abandono = mClasificacionRally.Abandono;
                     MotivoAbandono = mClasificacionRally.MotivoAbandono;
                 }
                 OnPropertyChanged(NPClasificacionRally);
