@@ -621,8 +621,8 @@ namespace Negocio
         #region Métodos Privados
 
         /// <summary>
-        /// True when the driver or co-driver is entered in another race whose date range contains
-        /// this race's start or end date.
+        /// True when the driver or co-driver is entered in another race whose date range overlaps
+        /// this race's dates.
         /// </summary>
         private bool EstaInscritoEnMismaFecha(ESinClaveBase esb)
         {
@@ -636,6 +636,7 @@ namespace Negocio
                 // The race being edited is excluded, or the entry would always clash with itself.
                 if(!c.Equals(mCarrera))                                 // Descarto la misma carrera.
                     if (FechaEntre(mCarrera.FechaComienzo, c.FechaComienzo, c.FechaFin) ||
+                        FechaEntre(c.FechaComienzo, mCarrera.FechaComienzo, mCarrera.FechaFin) ||
                         FechaEntre(mCarrera.FechaFin, c.FechaComienzo, c.FechaFin))             // Si la fecha de inicio y fin de esta carrera se encuentra 
                                                                                                 // entre la del objeto con el que estamos comparando
                         if((piloto != null && c.EstaInscrito(piloto))
@@ -679,6 +680,10 @@ namespace Negocio
                     clasRally.PilotoCarrera = this;
                     clasRally.Guardar();
                 }
+                else
+                {
+                    clasRally = GetClasificacion(rally) as EClasificacionTotalRally;
+                }
             }
             
             foreach(var cron in Carrera.Cronometrables)
@@ -719,8 +724,6 @@ namespace Negocio
         /// </summary>
         private void ActualizarClasificaciones(bool cargar)
         {
-            EClasificacionTotalRally clasRally = null;
-
             var rally = new ERally(Carrera.Id);
             if(rally.Existe && rally.Tipo == TipoCarrera.Rally)
             {
@@ -744,7 +747,7 @@ namespace Negocio
 
                     cron.ActualizarClasificacion();
                     cron.ClasificacionesManga.Guardar();
-                }else if(cron.Tipo == TipoCronometrable.Tramo && clasRally != null)
+                }else if(cron.Tipo == TipoCronometrable.Tramo && rally.Existe && rally.Tipo == TipoCarrera.Rally)
                 {
                     if(cargar)
                     {
