@@ -95,6 +95,7 @@ namespace Negocio
             // Dropping the cached sectors makes the next read of Sectores reload them from the
             // database, which discards unsaved edits.
             mSectores = null;
+            mNumeroSectores = 0;
             base.Deshacer();
         }
 
@@ -334,6 +335,7 @@ namespace Negocio
                 // and the gap to the car ahead would not follow time order.
                 clasificaciones.ApplySort("TiempoEfectivo", ListSortDirection.Ascending);
                 EClasificacionCarrera ecLider = null;
+                EClasificacionCarrera ecAnterior = null;
                 int puesto = 1;
                 for (int i = 0; i < clasificaciones.Count; i++)
                 {
@@ -350,13 +352,14 @@ namespace Negocio
                     }
                     else
                     {
-                        // This reads entry i-1 even when that entry was skipped (position 0), so
-                        // the time taken is from the entry just before in the list.
-                        ec.TiempoAnterior = clasificaciones[i - 1].TiempoEfectivo;
+                        // Skipped entries (position 0) are passed over, so the time taken is from
+                        // the previous ranked entry.
+                        ec.TiempoAnterior = ecAnterior.TiempoEfectivo;
                     }
                     ec.Puesto = puesto;
                     ec.TiempoPrimero = ecLider.TiempoEfectivo;
                     puesto++;
+                    ecAnterior = ec;
                 }
             }
         }
