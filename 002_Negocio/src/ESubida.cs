@@ -235,6 +235,7 @@ namespace Negocio {
 		private void CrearMangas(string nombreFase) {
 			Mangas.Add(new EManga(TipoManga.EOficiales, nombreFase, this));
 			Mangas.Add(new EManga(TipoManga.MOfcial, nombreFase, this));
+			if (HayEntrenosLibres && TieneEntrenosLibres()) Mangas.Add(new EManga(TipoManga.ELibres, nombreFase, this));
 		}
 		/// <summary>
 		/// Free-practice heats, one per phase, are added or removed to match HayEntrenosLibres.
@@ -286,7 +287,7 @@ namespace Negocio {
 			get {
 				// A mismatch between the desired and current phase counts also counts as unsaved,
 				// so a save goes ahead and applies it.
-				return base.EstaSucio || (mMangas != null && mMangas.EstaSucio) || NumeroFasesActual != NumeroFasesDeseado;
+				return base.EstaSucio || (mMangas != null && mMangas.EstaSucio) || (mNumeroFasesDeseado != 0 && NumeroFasesActual != mNumeroFasesDeseado);
 			}
 		}
 		#endregion
