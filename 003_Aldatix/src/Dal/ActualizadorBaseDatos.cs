@@ -113,7 +113,7 @@ namespace Aldatix.Dal
 			}
 
 			/* Ejecutar los comandos recibidos. */
-			string[] consultas = System.Text.RegularExpressions.Regex.Split(strConsulta, "GO");
+			string[] consultas = System.Text.RegularExpressions.Regex.Split(strConsulta, @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline);
 			DbTransaction trans = null;
 			try
 			{
