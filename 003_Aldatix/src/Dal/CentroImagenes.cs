@@ -105,12 +105,13 @@ namespace Aldatix.Dal {
                 // Image.FromFile keeps the file locked while the image is alive. Returning a
                 // Bitmap copy keeps that lock from reaching the caller, so the stored file can
                 // still be replaced or deleted.
-                Image imagen = Image.FromFile(ruta);
-                Bitacora.Anotar("CentroImagenes: Cargada imagen de {0}.", 
-                    ruta);
-                // Debemos hacer una copia del bitmap porque por defecto
-                // se deja bloqueado el fichero
-                return new Bitmap(imagen);
+                using (Image imagen = Image.FromFile(ruta)) {
+                    Bitacora.Anotar("CentroImagenes: Cargada imagen de {0}.", 
+                        ruta);
+                    // Debemos hacer una copia del bitmap porque por defecto
+                    // se deja bloqueado el fichero
+                    return new Bitmap(imagen);
+                }
             }
             else {
                 return null;
