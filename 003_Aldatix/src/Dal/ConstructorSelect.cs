@@ -346,6 +346,11 @@ namespace Aldatix.Dal
                         continue;
                     }
                     TablaEntidad te = AgregarTablaPrivado(ruta, avanzaMiPD);
+                    if (te == null)
+                    {
+                        miPD = null;
+                        continue;
+                    }
                     ruta = te.Ruta;
                     pd = miPD.Interno;
                     miPD = pd as PropertyDescriptorInterior;
