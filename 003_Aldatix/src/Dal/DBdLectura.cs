@@ -144,6 +144,8 @@ namespace Aldatix.Dal
             {
                 // A null command means the failure happened while obtaining or opening the
                 // connection, so it is reported as a connection error instead of a command error.
+                if (cn == null)
+                    throw new ConexionDalException(null, e);
                 if (cmd == null)
                     throw new ConexionDalException(cn.ConnectionString, e);
                 else
@@ -153,7 +155,7 @@ namespace Aldatix.Dal
             {
                 // The connection is closed only when the factory reported that it must not be kept
                 // open; an open connection owned by a transaction is left alone.
-                if (!cerrarConnect)
+                if (!cerrarConnect && cn != null)
                     cn.Close();
             }
 
@@ -496,6 +498,8 @@ namespace Aldatix.Dal
             }
             catch (Exception e)
             {
+                if (cn == null)
+                    throw new ConexionDalException(null, e);
                 if (cmd == null)
                     throw new ConexionDalException(cn.ConnectionString, e);
                 else
@@ -503,7 +507,7 @@ namespace Aldatix.Dal
             }
             finally
             {
-                if (!cerrarConnect)
+                if (!cerrarConnect && cn != null)
                     cn.Close();
             }
             #endregion Captura excepciones
@@ -623,7 +627,7 @@ namespace Aldatix.Dal
             {
                 if (reader != null)
                     reader.Dispose();
-                if (!cerrarConnect)
+                if (!cerrarConnect && cn != null)
                     cn.Close();
             }
             #endregion Captura excepciones
