@@ -552,7 +552,8 @@ namespace Aldatix.Dal
                 tabla, ia.NombreCampoDeProp(propertyInfo));
             cmd.Parameters.AddWithValue("@valorNuevo", valorNuevo ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@valorAntiguo", valorAntiguo ?? DBNull.Value);
-            return cmd.ExecuteNonQuery();
+            try { return cmd.ExecuteNonQuery(); }
+            finally { cmd.Dispose(); if (!hayQueMantenerlaAbierta) cx.Close(); }
         }
 
         public override int DuplicarEntidad(Type tipo, object claveNueva, object claveVieja)
@@ -587,7 +588,8 @@ AND NOT EXISTS(SELECT {1} FROM {0} WHERE {1} = @claveNueva)",
                 tabla, ia.NombreCampoClave, ia.NombreCampoClave, sbCampos);
             cmd.Parameters.AddWithValue("@claveNueva", claveNueva ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@claveVieja", claveVieja ?? DBNull.Value);
-            return cmd.ExecuteNonQuery();
+            try { return cmd.ExecuteNonQuery(); }
+            finally { cmd.Dispose(); if (!hayQueMantenerlaAbierta) cx.Close(); }
         }
     }
 
@@ -644,7 +646,8 @@ AND NOT EXISTS(SELECT {1} FROM {0} WHERE {1} = @claveNueva)",
             if (cx.State == System.Data.ConnectionState.Closed)
                 cx.Open();
 
-            return cmd.ExecuteNonQuery();
+            try { return cmd.ExecuteNonQuery(); }
+            finally { cmd.Dispose(); if (!hayQueMantenerlaAbierta) cx.Close(); }
         }
 
         public override int DuplicarEntidad(Type tipo, object claveNueva, object claveVieja)
@@ -654,16 +657,27 @@ AND NOT EXISTS(SELECT {1} FROM {0} WHERE {1} = @claveNueva)",
             InspectorDeAtributos ia = InspectorDeAtributos.CrearInspector(tipo);
             OleDbCommand cmd = cx.CreateCommand();
             string tabla = ComponerNombreTabla(ia.TablaAttribute);
-            // SELECT * copies every column, the key included, still holding claveVieja. The
-            // parameter order must match the "?" markers: first the old key, then the new key.
-            cmd.CommandText = string.Format("INSERT INTO {0} SELECT * FROM {0} WHERE {1} = ? AND NOT EXISTS(SELECT {1} FROM {0} WHERE {1} = ?)",
-                tabla, ia.NombreCampoClave);
-            cmd.Parameters.AddWithValue("@claveVieja", claveVieja ?? DBNull.Value);
+            System.Text.StringBuilder sbCampos = new System.Text.StringBuilder();
+            foreach (PropertyInfo pi in ia.PropiedadesControlConcurrencia)
+            {
+                sbCampos.Append(',').Append(ia.NombreCampoDeProp(pi));
+            }
+            foreach (string campoEspecial in ia.CamposEstaTabla.Keys)
+            {
+                sbCampos.Append(',').Append(campoEspecial);
+            }
+            // The key column takes the new key; the other columns are copied from the old row. The
+            // parameter order must match the "?" markers: new key, old key, then new key again.
+            cmd.CommandText = string.Format("INSERT INTO {0} ({1}{2}) SELECT ?{2} FROM {0} WHERE {1} = ? AND NOT EXISTS(SELECT {1} FROM {0} WHERE {1} = ?)",
+                tabla, ia.NombreCampoClave, sbCampos);
             cmd.Parameters.AddWithValue("@claveNueva", claveNueva ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@claveVieja", claveVieja ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@claveNueva2", claveNueva ?? DBNull.Value);
             if (cx.State == System.Data.ConnectionState.Closed)
                 cx.Open();
 
-            return cmd.ExecuteNonQuery();
+            try { return cmd.ExecuteNonQuery(); }
+            finally { cmd.Dispose(); if (!hayQueMantenerlaAbierta) cx.Close(); }
         }
     }
 }
