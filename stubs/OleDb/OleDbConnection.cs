@@ -75,6 +75,30 @@ namespace System.Data.OleDb
             return CreateCommand();
         }
 
+        // The tables the database holds, one row each (TABLE_NAME, TABLE_TYPE), narrowed by the
+        // restrictions catalog, schema, name and type as Jet takes them; only Tables is asked for.
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            DataTable tablas = new DataTable("Tables");
+            tablas.Columns.Add("TABLE_NAME", typeof(string));
+            tablas.Columns.Add("TABLE_TYPE", typeof(string));
+            using (SqliteCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, CASE type WHEN 'view' THEN 'VIEW' ELSE 'TABLE' END FROM sqlite_master WHERE type IN ('table', 'view')";
+                using (SqliteDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        if (Cumple(restrictions, 2, dr.GetString(0)) && Cumple(restrictions, 3, dr.GetString(1)))
+                            tablas.Rows.Add(dr.GetString(0), dr.GetString(1));
+            }
+            return tablas;
+        }
+
+        private static bool Cumple(object[] restricciones, int i, string valor)
+        {
+            return restricciones == null || restricciones.Length <= i || restricciones[i] == null ||
+                string.Equals((string)restricciones[i], valor, StringComparison.OrdinalIgnoreCase);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && cn != null)

@@ -40,12 +40,12 @@ namespace Aldatix.Dal
                 // Returns null when no row has that name.
                 return (string)cmd.ExecuteScalar();
             }
-            catch (SqlException ex)
+            catch (DbException ex)
             {
                 // On a missing table the connection is closed before creating the table, because
                 // CrearTablaParametros opens it again; the read is then retried once the table
                 // exists.
-                if (ex.Number == ErrTablaNoExiste)
+                if (FaltaTablaParametros(ex))
                 {
                     mConexion.Close();
                     CrearTablaParametros();
@@ -99,13 +99,13 @@ namespace Aldatix.Dal
                     cmd.ExecuteNonQuery();
                 }
             }
-            catch (SqlException ex)
+            catch (DbException ex)
             {
-                if (ex.Number == ErrTablaNoExiste)
+                if (transa == null && FaltaTablaParametros(ex))
                 {
                     mConexion.Close();
                     CrearTablaParametros();
-                    // The retry runs without the caller's transaction, on its own opened
+                    // The retry only happens without a caller's transaction, on its own opened
                     // connection.
                     Escribir(nombre, valorSerializado, descripcion);
                     return;
@@ -157,6 +157,20 @@ namespace Aldatix.Dal
             {
                 mConexion.Close();
             }
+        }
+
+        private bool FaltaTablaParametros(DbException ex)
+        {
+            SqlException exSql = ex as SqlException;
+            if (exSql != null)
+                return exSql.Number == ErrTablaNoExiste;
+            OleDbConnection cnOle = mConexion as OleDbConnection;
+            if (cnOle != null && cnOle.State == ConnectionState.Open)
+            {
+                DataTable tablas = cnOle.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, "Parametros", "TABLE" });
+                return tablas != null && tablas.Rows.Count == 0;
+            }
+            return false;
         }
 
         private string Marcador(string nombre)

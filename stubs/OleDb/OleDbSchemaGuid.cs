@@ -1,0 +1,9 @@
+// Stands in for the Jet OLE DB provider (Microsoft.Jet.OLEDB.4.0), System.Data.OleDb: the schema
+// OleDbConnection.GetOleDbSchemaTable is asked for.
+namespace System.Data.OleDb
+{
+    public sealed class OleDbSchemaGuid
+    {
+        public static readonly Guid Tables = new Guid("c8b52229-5cf3-11ce-ade5-00aa0044773d");
+    }
+}
