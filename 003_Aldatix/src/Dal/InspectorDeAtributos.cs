@@ -57,15 +57,18 @@ namespace Aldatix.Dal
 		{
 			// The cache is static and shared by every caller. When the class is not persistent,
 			// the constructor throws, so nothing is stored for it.
-			if (mCache.ContainsKey(claseNegocio))
+			lock (mCache)
 			{
-				return mCache[claseNegocio];
-			}
-			else
-			{
-				InspectorDeAtributos i = new InspectorDeAtributos(claseNegocio);
-				mCache[claseNegocio] = i;
-				return i;
+				if (mCache.ContainsKey(claseNegocio))
+				{
+					return mCache[claseNegocio];
+				}
+				else
+				{
+					InspectorDeAtributos i = new InspectorDeAtributos(claseNegocio);
+					mCache[claseNegocio] = i;
+					return i;
+				}
 			}
 		}
 
