@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 using Aldatix.Negocio;
@@ -320,13 +321,13 @@ namespace Aldatix.Dal
                 case FiltroSimple.TipoOperador.Entre:
                     // Entre is the only operator that reads Valor2; both bounds are inclusive
                     // under BETWEEN.
-                    return strCampo + " BETWEEN " + oFiltro.Valor.ToString() + " AND " +
-                        oFiltro.Valor2.ToString();
+                    return strCampo + " BETWEEN " + Convert.ToString(oFiltro.Valor, CultureInfo.InvariantCulture) + " AND " +
+                        Convert.ToString(oFiltro.Valor2, CultureInfo.InvariantCulture);
             }
 
             // Any operator not listed leaves strOp null, so the result is the field followed
             // directly by the value with no operator between them.
-            return strCampo + strOp + oFiltro.Valor.ToString();
+            return strCampo + strOp + Convert.ToString(oFiltro.Valor, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
