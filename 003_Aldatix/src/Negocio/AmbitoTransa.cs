@@ -7,15 +7,16 @@ namespace Aldatix.Negocio
 {
 	/// <summary>
 	/// Ambient transaction scope that keeps a static stack of nested scopes through
-	/// mAmbitoExterior. Actual is shared by all threads.
+	/// mAmbitoExterior. Actual is kept separately for each thread.
 	/// </summary>
 	public class AmbitoTransa : IDisposable
     {
         #region Base
         /// <summary>
-        /// This is a static field, not per thread, so concurrent scopes on different threads
-        /// overwrite one another.
+        /// This is a per-thread static field, so concurrent scopes on different threads
+        /// do not overwrite one another.
         /// </summary>
+        [ThreadStatic]
         private static AmbitoTransa mAmbitoTransaActual = null;
         private AmbitoTransa mAmbitoExterior;
         #endregion
