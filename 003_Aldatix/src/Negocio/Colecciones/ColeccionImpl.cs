@@ -149,6 +149,7 @@ namespace Aldatix.Negocio.Colecciones
 			finally
 			{
 				mCambiandoColumnasEnLote = false;
+				OnColumnasVisiblesChanged();
 			}
 		}
 
@@ -356,6 +357,10 @@ namespace Aldatix.Negocio.Colecciones
 
 		public object CalcularTotalDeColumna()
 		{
+			if (this.ColumnaTotalizar == null)
+			{
+				return null;
+			}
 			return CalcularTotalDeColumna(this.ColumnaTotalizar);
 		}
 
