@@ -267,9 +267,9 @@ namespace Aldatix.Negocio
 		}
 		void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// A cancelled load is reported through CargaFallida, and buffered items are not moved
+			// A cancelled or failed load is reported through CargaFallida, and buffered items are not moved
 			// into the list. Only a completed load fires CargaCompletada.
-			if (e.Cancelled)
+			if (e.Error != null || e.Cancelled)
 				OnCargaFallida(e.Error);
 			else
 			{
