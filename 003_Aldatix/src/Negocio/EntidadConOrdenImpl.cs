@@ -79,6 +79,7 @@ namespace Aldatix.Negocio
 	
 			/* Recorrer la colección y recorrer las posiciones. */
 			IEntidadConOrden lIAuxiliar = eco;
+			int lIntOrdenOriginal = eco.Orden;
 			// This only moves an item toward the front (nuevaPosicion <= current index). Each item
 			// in the range takes the order of the item it pushes down, and the last one displaced
 			// is eco itself, put back at its old index. Example: moving index 3 to index 1 shifts
@@ -87,7 +88,7 @@ namespace Aldatix.Negocio
 			{
 				IEntidadConOrden lIActual = (IEntidadConOrden)(eco.Hermanas[i]); 
 
-				lIAuxiliar.Orden = lIActual.Orden;
+				lIAuxiliar.Orden = (i == lIntDesde) ? lIntOrdenOriginal : lIActual.Orden;
 				eco.Hermanas[i] = lIAuxiliar;
 
 				lIAuxiliar = lIActual;
