@@ -233,9 +233,9 @@ namespace Aldatix.Negocio
 		private void DesdeHastaAnyo( int anyo )
 		{
 			mFechaDesde = new System.DateTime( anyo, 1, 1 );
-			// The end is midnight on 31 December, so a value later that same day, such as 31/12
-			// 10:00, is outside the range.
-			mFechaHasta = new System.DateTime( anyo, 12, 31 );
+			// The end is the last instant of 31 December, so a value later that same day, such as
+			// 31/12 10:00, is inside the range.
+			mFechaHasta = new System.DateTime( anyo, 12, 31 ).AddDays( 1 ).AddTicks( -1 );
 		}
 		/// <summary>
 		/// Calcula las fechas en la que hay que filtrar para que devuelva todos los días del mes y año indicado.
@@ -247,7 +247,7 @@ namespace Aldatix.Negocio
 			mFechaDesde = new System.DateTime( anyo, mes, 1 );
 			// Example: mes 2 of 2024 gives 1/2/2024 to 29/2/2024. Note that the month comes before
 			// the year in the arguments.
-			mFechaHasta = new System.DateTime( anyo, mes, System.DateTime.DaysInMonth( anyo, mes ) );
+			mFechaHasta = new System.DateTime( anyo, mes, System.DateTime.DaysInMonth( anyo, mes ) ).AddDays( 1 ).AddTicks( -1 );
 		}
 		/// <summary>
 		/// Calcula las fechas en la que hay que filtrar para que devuelva todos los días del trimestre y año indicados
@@ -259,7 +259,7 @@ namespace Aldatix.Negocio
 			// A quarter spans months 3q-2 to 3q; for q = 2 that is 1 April to 30 June. A value of
 			// q outside 1..4 throws from DateTime.
 			mFechaDesde = new System.DateTime( anyo, trimestre * 3 - 2, 1 );
-			mFechaHasta = new System.DateTime( anyo, trimestre * 3, System.DateTime.DaysInMonth( anyo, trimestre * 3 ) );
+			mFechaHasta = new System.DateTime( anyo, trimestre * 3, System.DateTime.DaysInMonth( anyo, trimestre * 3 ) ).AddDays( 1 ).AddTicks( -1 );
 		}
 		/// <summary>
 		/// Calcula las fechas en la que hay que filtrar para que devuelva todos los días de la quincena, mes y año indicados.
@@ -276,7 +276,7 @@ namespace Aldatix.Negocio
 			// The first half runs from day 1 to 15 and the second from day 16 to the end of the
 			// month; 2/2/2024 gives 16/2 to 29/2.
 			mFechaDesde = new System.DateTime( anyo, mes, quincena == 1 ? 1 : 16 );
-			mFechaHasta = new System.DateTime( anyo, mes, quincena == 1 ? 15 : System.DateTime.DaysInMonth( anyo, mes ) );
+			mFechaHasta = new System.DateTime( anyo, mes, quincena == 1 ? 15 : System.DateTime.DaysInMonth( anyo, mes ) ).AddDays( 1 ).AddTicks( -1 );
 		}
 		/// <summary>
 		/// Calcula las fechas en la que hay que filtrar para que devuelva los siete días de la semana indicada.
@@ -291,9 +291,9 @@ namespace Aldatix.Negocio
 			System.DateTime primerDiaDelMes = new System.DateTime( anyo, mes, ( semana - 1 ) * 7 + 1 );
 			// The offset goes back to the Monday: pos = -(DayOfWeek - 1). A Wednesday (3) gives
 			// -2, and a Sunday (0) gives +1, moving forward to the next Monday.
-			int pos = primerDiaDelMes.Day - ( (int)( primerDiaDelMes.DayOfWeek ) - 1 ) - 1;
+			int pos = -( (int)( primerDiaDelMes.DayOfWeek ) - 1 );
 			mFechaDesde = primerDiaDelMes.AddDays( pos );
-			mFechaHasta = mFechaDesde.AddDays( 6 );
+			mFechaHasta = mFechaDesde.AddDays( 7 ).AddTicks( -1 );
 		}
 		#endregion
 		#region Métodos Públicos
