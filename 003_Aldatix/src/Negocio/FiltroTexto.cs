@@ -127,13 +127,15 @@ namespace Aldatix.Negocio
 					return valorStr != null && RegexDeLike.IsMatch(valorStr);
 				case TipoOperador.NoComo:
 					return valorStr == null || !RegexDeLike.IsMatch(valorStr);
+				case TipoOperador.Entre:
+					return valorStr != null && string.CompareOrdinal(valorStr, Valor) >= 0 && string.CompareOrdinal(valorStr, Valor2) <= 0;
 					// No estoy de acuerdo con evaluar si es mayor que el Valor, cadenas tipo LIKE 'ZZZ%'
 					// recogerían cosas sin final. Si el usuario se pasa por esperar una cadena más pequeña,
 					// el problema es que se arrastra. No vamos a consumir más recursos.
 			}
 
-			// Entre and any other operator that passes the constructor check reach this line and
-			// reject every value.
+			// Any other operator that passes the constructor check reaches this line and
+			// rejects every value.
 			return false; // Cualquier otro operador no es válido, no lo acepta.
 		} // EvaluarValor.
 
