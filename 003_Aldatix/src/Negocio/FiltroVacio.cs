@@ -53,9 +53,9 @@ namespace Aldatix.Negocio
         public override string ToString()
         {
             StringBuilder cond = new StringBuilder();
-            // Appending null adds nothing, e.g. EstaVacio false gives "Campo esta vacío" and true
+            // Appending null adds nothing, e.g. EstaVacio true gives "Campo esta vacío" and false
             // gives "Campo no esta vacío".
-            cond.Append(NombrePropiedad).Append(EstaVacio ? " no" : null).Append(" esta vacío");
+            cond.Append(NombrePropiedad).Append(EstaVacio ? null : " no").Append(" esta vacío");
             return cond.ToString();
         }
 
