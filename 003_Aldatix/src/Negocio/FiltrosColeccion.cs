@@ -39,8 +39,9 @@ namespace Aldatix.Negocio
         public object Clone()
         {
             // The new collection holds the same filter instances rather than copies. ActuaComoOr
-            // is not carried over, so the copy combines with AND.
+            // is carried over, so the copy combines the same way.
             FiltrosColeccion res = new FiltrosColeccion(TipoComponentes);
+            res.ActuaComoOr = ActuaComoOr;
             foreach (IFiltro f in this)
             {
                 res.Add(f);
@@ -147,6 +148,7 @@ namespace Aldatix.Negocio
         private FiltroSimple ComponerFiltroSimple(PropertyDescriptor pd, FiltroSimple.TipoOperador vOper, object vValor, object vValor2, object vValor3)
         {
             FiltroSimple res = null;
+            Type tipo = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
 
             // A null value is checked before the property type, so null becomes an emptiness test
             // for any type.
@@ -164,7 +166,7 @@ namespace Aldatix.Negocio
                         throw new ArgumentException("Sólo puede compararse null con los operadores Igual y Distinto.", "vOper");
                 }
             }
-            else if (pd.PropertyType == typeof(bool))
+            else if (tipo == typeof(bool))
             {
                 // The bool filter ignores vOper and checks only for the given value. vValor must
                 // be a boxed bool, or the cast throws.
@@ -178,8 +180,9 @@ namespace Aldatix.Negocio
                 res = new FiltroTexto(pd, vOper, (string)vValor, (string)vValor2);
 
             }
-            else if (pd.PropertyType == typeof(int) || pd.PropertyType == typeof(decimal) ||
-                pd.PropertyType == typeof(float) || pd.PropertyType.IsSubclassOf(typeof(Enum)))
+            else if (tipo == typeof(int) || tipo == typeof(decimal) ||
+                tipo == typeof(float) || tipo == typeof(double) || tipo == typeof(long) ||
+                tipo == typeof(short) || tipo == typeof(byte) || tipo.IsSubclassOf(typeof(Enum)))
             {
                 if (vOper == FiltroSimple.TipoOperador.Entre)
                 {
@@ -190,7 +193,7 @@ namespace Aldatix.Negocio
                     res = new FiltroNumero(pd, vOper, Convert.ToDouble(vValor));
                 }
             }
-            else if (pd.PropertyType == typeof(DateTime))
+            else if (tipo == typeof(DateTime))
             {
                 switch (vOper)
                 {
