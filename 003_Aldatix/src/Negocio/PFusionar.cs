@@ -180,11 +180,12 @@ namespace Aldatix.Negocio
                                             foreach (Dependencia dependencia in dependencias)
                                             {
                                                 // An overriding property that carries a uniqueness
-                                                // constraint moves earlier dependencies, declared on
-                                                // an ancestor, to this more specific type and its
-                                                // unique key, so the conflict check queries the
-                                                // right class.
-                                                if (dependencia.TipoPersistente.IsAssignableFrom(pi.DeclaringType))
+                                                // constraint moves the earlier dependency of the
+                                                // property it overrides, declared on an ancestor, to
+                                                // this more specific type and its unique key, so the
+                                                // conflict check queries the right class.
+                                                if (dependencia.TipoPersistente.IsAssignableFrom(pi.DeclaringType)
+                                                    && dependencia.Propiedad.Name == npSobreescrita)
                                                 {
                                                     dependencia.TipoPersistente = tipo;
                                                     dependencia.PropiedadesUnicidad = npsUnicidad;
@@ -226,17 +227,20 @@ namespace Aldatix.Negocio
 
             InspectorDeAtributos.TablaAttributeDeEntidad(tipo);
             Type tBase;
+            Type tActual = tipo;
             TablaAttribute ta;
-            // This climbs to the highest ancestor still found in the registered assemblies; that
-            // ancestor becomes the type whose dependencies, children and base row are processed.
-            while ((tBase = tipo.BaseType) != null)
+            // This climbs through the ancestors still found in the registered assemblies; the
+            // highest persistent one becomes the type whose dependencies, children and base row
+            // are processed.
+            while ((tBase = tActual.BaseType) != null)
             {
                 if (!ComprobarTipoDisponible(tBase))
                     break;
-                tipo = tBase;
-                ta = InspectorDeAtributos.TablaAttributeDeEntidad(tipo);
+                tActual = tBase;
+                ta = InspectorDeAtributos.TablaAttributeDeEntidad(tActual);
                 if (ta == null)
                     continue;
+                tipo = tActual;
             }
 
             // Para saber las dependencias.
