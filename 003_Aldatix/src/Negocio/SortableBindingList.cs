@@ -62,6 +62,7 @@ namespace Aldatix.Negocio
             {
                 list.Sort(new Comparison<T>(PropertyComparison));
                 mIsSorted = true;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
             else mIsSorted = false;
         }
