@@ -74,7 +74,7 @@ namespace Aldatix.Negocio.Vistas {
         /// still grant access to it.
         /// </summary>
         public static bool ComprobarPermisos(Vista vista) {
-            if (vista.Usuario == mUsuarioActual) {    //Me la ha asignado a mi
+            if (vista.Usuario != null && vista.Usuario == mUsuarioActual) {    //Me la ha asignado a mi
                 return true;
             }
             else if ((vista.Usuario == null) && (vista.Permisos.Count == 0)) { //Es de todos
