@@ -57,9 +57,9 @@ namespace Aldatix.Negocio.Vistas {
             Almacenar(vista, rutacompleta);
         }
         private void Almacenar(Vista vista, string rutacompleta) {
-            // The file is written with ASCII encoding and indented, and an existing file at this
+            // The file is written with UTF-8 encoding and indented, and an existing file at this
             // path is replaced.
-            XmlTextWriter escritor = new XmlTextWriter(rutacompleta, new ASCIIEncoding());
+            XmlTextWriter escritor = new XmlTextWriter(rutacompleta, new UTF8Encoding(false));
 
             escritor.Formatting = Formatting.Indented;
             escritor.WriteStartDocument();
@@ -203,16 +203,21 @@ namespace Aldatix.Negocio.Vistas {
             // Setting XmlResolver to null stops the reader from resolving external DTDs or
             // entities while it parses the view file.
             lector.XmlResolver = null;
-            // The reader scans forward to the first element named Vista. If the document never
-            // contains one, the result is null.
-            while (!lector.EOF) {
-                lector.Read();
-                switch (lector.LocalName) {
-                    case "Vista":
-                        return LeerBloqueVista(lector);
+            try {
+                // The reader scans forward to the first element named Vista. If the document never
+                // contains one, the result is null.
+                while (!lector.EOF) {
+                    lector.Read();
+                    switch (lector.LocalName) {
+                        case "Vista":
+                            return LeerBloqueVista(lector);
+                    }
                 }
+                return null;
             }
-            return null;
+            finally {
+                lector.Close();
+            }
         }
 
         private void CrearDirectorioPorDefecto(DirectoryInfo directorio) {
@@ -429,7 +434,8 @@ namespace Aldatix.Negocio.Vistas {
                         filtro =
                             new FiltroSiNo(des, bool.Parse(valor));
                     }
-                    vistaAux.Filtros.Add(filtro);
+                    if (filtro != null)
+                        vistaAux.Filtros.Add(filtro);
                     columna = null;
                     valor = null;
                 }
