@@ -291,6 +291,8 @@ namespace Aldatix.Negocio.Vistas
                 }
 
                 mBindingListView = value as IBindingListView;
+
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
         }
 
@@ -1199,7 +1201,7 @@ namespace Aldatix.Negocio.Vistas
         {
             foreach (ListSortDescription desc in lsdc)
             {
-                if (desc.PropertyDescriptor == pd)
+                if (desc.PropertyDescriptor.Name == pd.Name)
                 {
                     return desc;
                 }
