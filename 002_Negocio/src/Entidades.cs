@@ -475,12 +475,13 @@ namespace Negocio
             {
                 mListaClasificaciones.ApplySort("TiempoEfectivo", ListSortDirection.Ascending);
                 EClasificacionCarrera primero = null;
+                EClasificacionCarrera anterior = null;
                 int puestoActual = 1;
                 for (int i = 0; i < mListaClasificaciones.Count; i++)
                 {
                     EClasificacionCarrera actual = mListaClasificaciones[i] as EClasificacionCarrera;
-                    // Entries with Puesto 0 still keep their place in the sorted list and still
-                    // count for the previous-time lookup below.
+                    // Entries with Puesto 0 still keep their place in the sorted list, but are
+                    // skipped by the previous-time lookup below.
                     if (actual.HaAbandonado() || !actual.EsMostrable())
                     {
                         actual.Puesto = 0;
@@ -494,16 +495,15 @@ namespace Negocio
                         }
                         else
                         {
-                            // This reads the element just before in sorted order, not the last
-                            // ranked one. If a retired or hidden entry sits between two ranked
-                            // entries, its time is the one used. Example: times 1:00, 1:05
-                            // (hidden), 1:10 give the third entry a previous time of 1:05.
-                            actual.TiempoAnterior = (mListaClasificaciones[i-1] as EClasificacionCarrera).TiempoEfectivo;
+                            // Uses the last ranked entry: times 1:00, 1:05 (hidden), 1:10 give the
+                            // third entry a previous time of 1:00.
+                            actual.TiempoAnterior = anterior.TiempoEfectivo;
                         }
                         actual.Puesto = puestoActual;
                         // Every ranked entry stores the leader's effective time, so gaps to the
                         // leader can be worked out from the entry alone.
                         actual.TiempoPrimero = primero.TiempoEfectivo;
+                        anterior = actual;
                         puestoActual++;
                     }
                 }
