@@ -387,6 +387,8 @@ namespace Aldatix.Dal
             }
             catch (Exception e)
             {
+                if (cn == null)
+                    throw new ConexionDalException(null, e);
                 if(cmd == null)
                     throw new ConexionDalException(cn.ConnectionString, e);
                 else
@@ -394,7 +396,7 @@ namespace Aldatix.Dal
             }
             finally
             {
-                if (!cerrarConnect)
+                if (!cerrarConnect && cn != null)
                     cn.Close();
             }
             #endregion Captura excepciones
@@ -532,6 +534,8 @@ namespace Aldatix.Dal
             #region Captura excepciones
             catch (Exception e)
             {
+                if (cn == null)
+                    throw new ConexionDalException(null, e);
                 if (cmd == null)
                     throw new ConexionDalException(cn.ConnectionString, e);
                 else
@@ -539,7 +543,7 @@ namespace Aldatix.Dal
             }
             finally
             {
-                if (!cerrarConnect)
+                if (!cerrarConnect && cn != null)
                     cn.Close();
             }
             #endregion Captura excepciones
