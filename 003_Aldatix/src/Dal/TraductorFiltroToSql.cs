@@ -254,7 +254,7 @@ namespace Aldatix.Dal
                 throw new DalException(string.Format(Aldatix.Negocio.Properties.Cadenas.ErrFiltroPropSinCampo, 
                     oFiltro.NombrePropiedad, claseActual.Name));
 
-            // Only these four operators apply to text; any other returns null.
+            // Only these five operators apply to text; any other returns null.
             switch (oFiltro.Operador)
             {
                 case FiltroSimple.TipoOperador.Igual:
@@ -268,6 +268,9 @@ namespace Aldatix.Dal
 
                 case FiltroSimple.TipoOperador.NoComo:
                     return strCampo + " NOT LIKE '%" + EscaparLiteral(oFiltro.Valor) + "%'";
+
+                case FiltroSimple.TipoOperador.Entre:
+                    return strCampo + " BETWEEN '" + EscaparLiteral(oFiltro.Valor) + "' AND '" + EscaparLiteral(oFiltro.Valor2) + "'";
 
                 default:
                     return null;
