@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Aldatix.Dal;
 using Aldatix.Negocio;
 using Negocio;
@@ -89,6 +91,29 @@ namespace Tests
 			col.Guardar();
 			col.Cargar();
 			Assert.Empty(col);
+		}
+
+		[Fact]
+		public void FiltroSobreDecimalesEnCulturaEspanhola()
+		{
+			BaseDatos.Nueva();
+			EVehiculo v = NuevoVehiculo();
+			v.Cilindrada = 1600.5;
+			v.Guardar();
+			CultureInfo antes = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+			try
+			{
+				// As CBusqueda searches a double column.
+				EColeccion<EVehiculo> col = new EColeccion<EVehiculo>();
+				col.Filtros.Add(EVehiculo.NPCilindrada, FiltroSimple.TipoOperador.MayorIgual, 1600.5);
+				col.Cargar();
+				Assert.Single(col);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = antes;
+			}
 		}
 	}
 }

@@ -290,6 +290,10 @@ namespace Tests
 			FColeccion lista = Dentro<FColeccion>(fc);
 			CBusqueda cb = C<CBusqueda>(lista, "controlBusqueda");
 			DataGridView dgv = C<DataGridView>(lista, "dgv");
+			// Text typed before a field is chosen searches by the first one.
+			C<TextBox>(cb, "txtBusqueda").Text = "Co";
+			Esperar();
+			Assert.Empty(mMensajes);
 			ComboBox buscarPor = C<ComboBox>(cb, "cbBuscarPor");
 			buscarPor.SelectedItem = buscarPor.Items.Cast<System.ComponentModel.PropertyDescriptor>().Single(p => p.Name == "Nombre");
 			C<TextBox>(cb, "txtBusqueda").Text = "Lu";

@@ -334,6 +334,36 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Cronometrar_SinFilaElegidaOSinPoderGuardarNoCierra()
+		{
+			FCompeticion fc = Abrir(Subida(Campeonato()));
+			bool abierta = false;
+			DialogResult sinFila = DialogResult.OK;
+			Cuando<FElegir>(fe =>
+			{
+				// OK with no row chosen warns and does not close.
+				Pulsar(fe, "btOK");
+				sinFila = fe.DialogResult;
+				ListBox lb = C<ListBox>(fe, "lbLista");
+				lb.SelectedItem = lb.Items.Cast<object>().First(MangaOficial);
+				Pulsar(fe, "btOK");
+			});
+			Cuando<FCronometrar>(fcr =>
+			{
+				// Hour 25 cannot be saved: leaving keeps the form open with the times typed.
+				Escribir(C<Form>(fcr, "f"), "txtHoraSalida", "25");
+				Pulsar(fcr, "btSalir");
+				abierta = fcr.Visible;
+				Escribir(C<Form>(fcr, "f"), Llegada("2", "40"));
+				Pulsar(fcr, "btSalir");
+			});
+			Pulsar(fc, "btCronometrar");
+			Assert.True(abierta);
+			Assert.Equal(DialogResult.None, sinFila);
+			Assert.Equal("Debe elegir una fila.", mMensajes[0]);
+		}
+
+		[Fact]
 		public void Rally_CronometrarTramoYSectorYVerClasificacion()
 		{
 			ERally r = Rally(Campeonato());

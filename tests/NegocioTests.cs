@@ -319,6 +319,11 @@ namespace Tests
 			Assert.NotNull(Inscribir(s1, ana, 2).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
 			Assert.NotNull(Inscribir(new ESubida(s2.Id), ana, 1).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
 			Assert.Null(Inscribir(s2, NuevoPiloto("Eva"), 1).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
+			// So is a longer race whose dates hold the other one's.
+			ESubida larga = NuevaSubida("S3", dia.AddDays(-1));
+			larga.FechaFin = dia.AddDays(1);
+			larga.Guardar();
+			Assert.NotNull(Inscribir(new ESubida(larga.Id), ana, 1).ErrorDePropiedad(EPilotoCarrera.NPPiloto));
 			Assert.True(new ESubida(s1.Id).EstaInscrito(ana));
 
 			// A rally needs a copilot, who cannot be the pilot, and its bib numbers are unique.
@@ -392,12 +397,18 @@ namespace Tests
 			ESubida c = new ESubida(s.Id);
 			Assert.Equal(6, c.Mangas.Count);
 			Assert.Equal(2, c.NumeroFasesActual);
+			Assert.False(c.EstaSucio);
 			EManga m = Manga(c, TipoManga.MOfcial, "B");
 			Assert.NotNull(m.GetClasificacion(c.PilotosCarrera[0]));
 			c.EliminarFase("B");
 			c.Guardar();
 			Assert.Equal(3, new ESubida(s.Id).Mangas.Count);
 			Assert.False(new EManga(m.Id).Existe);
+			// Phases added later get their free practice too.
+			c = new ESubida(s.Id);
+			c.NumeroFasesDeseado = 3;
+			c.Guardar();
+			Assert.Equal(9, new ESubida(s.Id).Mangas.Count);
 		}
 
 		[Fact]
@@ -659,6 +670,60 @@ namespace Tests
 			Assert.Equal(TimeSpan.FromSeconds(3700), Total(r, ins[0]).TiempoReal);
 			new ETramo(t1.Id).Eliminar();
 			Assert.Equal(TimeSpan.FromSeconds(3600), Total(r, ins[0]).TiempoReal);
+		}
+
+		[Fact]
+		public void DeshacerLaCarreraDescartaLosInscritosEditados()
+		{
+			BaseDatos.Nueva();
+			ESubida s = NuevaSubida("S1", new DateTime(2030, 5, 1));
+			Inscribir(s, NuevoPiloto("Ana"), 1).Guardar();
+			ECarrera c = new ECarrera(s.Id);
+			c.PilotosCarrera[0].Dorsal = 9;
+			c.Deshacer();
+			c.Guardar();
+			Assert.Equal(1, new ECarrera(s.Id).PilotosCarrera[0].Dorsal);
+		}
+
+		[Fact]
+		public void DiferenciaConElAnteriorSaltaAQuienAbandona()
+		{
+			BaseDatos.Nueva();
+			ECampeonato clase;
+			EPilotoCarrera[] inscritos;
+			EManga m = SubidaCronometrada(out clase, out inscritos);
+			EManga r = new EManga(m.Id);
+			r.GetClasificacion(inscritos[1]).Abandono = true;
+			r.Guardar();
+			// Eva (100 s) withdrew: Luz (110 s) is second, behind Ana (90 s), in the run and in the class.
+			Assert.Equal(TimeSpan.FromSeconds(90), r.GetClasificacion(inscritos[2]).TiempoAnterior);
+			foreach (EClasificacionCarreraCampeonato c in EClasificacionCarreraCampeonato.GetCollection(clase.Campeonato, r))
+				if (c.ClasificacionCarrera.PilotoCarrera.Equals(inscritos[2]))
+					Assert.Equal(TimeSpan.FromSeconds(90), c.TiempoAnterior);
+		}
+
+		[Fact]
+		public void RallyAbandonoYEliminarUnInscrito()
+		{
+			BaseDatos.Nueva();
+			EPilotoCarrera[] ins;
+			ERally r = NuevoRally(out ins);
+			ETramo t = NuevoTramo(r, r.Sectores[0], "Tramo 1");
+			Cronometrar(t.GetClasificacion(ins[0]), 100);
+			Cronometrar(t.GetClasificacion(ins[1]), 110);
+			t.Guardar();
+			// Deleting a crew ranks the stages again.
+			new EPilotoCarrera(ins[0].Id).Eliminar();
+			t = new ETramo(t.Id);
+			Assert.Equal(1, t.GetClasificacion(ins[1]).Puesto);
+
+			// A stage added later leaves the withdrawal reason as it was.
+			t.GetClasificacion(ins[1]).Abandono = true;
+			t.Guardar();
+			string motivo = Total(r, ins[1]).MotivoAbandono;
+			r = new ERally(r.Id);
+			NuevoTramo(r, r.Sectores[1], "Tramo 2");
+			Assert.Equal(motivo, Total(r, ins[1]).MotivoAbandono);
 		}
 	}
 }
