@@ -30,31 +30,31 @@ namespace Forms
                     #region Parte Motor SQL Access
 
 
-                    // "Source=" is 7 characters long, so li + 7 is where the database path starts
+                    // "Source=" is 7 characters long, so i + 7 is where the database path starts
                     // inside the connection string.
-                    string xyz = Properties.Settings.Default.RutaConexion;
-                    int li = xyz.IndexOf("Source=");
-                    string lr = "";
+                    string cadenaConexion = Properties.Settings.Default.RutaConexion;
+                    int i = cadenaConexion.IndexOf("Source=");
+                    string conexion = "";
                     // A stored path of exactly "\AutomovilismoB.mdb" is treated as relative to the
                     // executable. For example, "...Data Source=\AutomovilismoB.mdb" with the
                     // program in C:\App becomes "...Data Source=C:\App\AutomovilismoB.mdb". Any
                     // other path is used unchanged. Replace swaps every occurrence of that
                     // substring, not just the last one.
-                    if (xyz.Substring(li + 7).Equals(@"\AutomovilismoB.mdb"))
+                    if (cadenaConexion.Substring(i + 7).Equals(@"\AutomovilismoB.mdb"))
                     {
-                        lr = xyz.Replace(xyz.Substring(li + 7), Application.StartupPath + @"\AutomovilismoB.mdb");
+                        conexion = cadenaConexion.Replace(cadenaConexion.Substring(i + 7), Application.StartupPath + @"\AutomovilismoB.mdb");
                     }
                     else
                     {
-                        lr = xyz;
+                        conexion = cadenaConexion;
                     }
-                    FabrDBase.Actual = FabrDBase.CrearFabrD(lr);
+                    FabrDBase.Actual = FabrDBase.CrearFabrD(conexion);
                     // The default images setting "\imgs" is appended to StartupPath; a folder picked
                     // below is stored as an absolute path and used unchanged.
                     string rutaImagenes = Properties.Settings.Default.RutaImagenes;
                     CentroImagenesE.Actual = new CentroImagenesE(rutaImagenes.Equals(@"\imgs") ? Application.StartupPath + rutaImagenes : rutaImagenes);
                     FabrFBase.Actual = new FabrFAutomovilismo();
-                    EColeccion<EUsuario> t = EUsuario.GetCollection(true);
+                    EColeccion<EUsuario> usuarios = EUsuario.GetCollection(true);
                     #endregion
 
                     #region Temporada
@@ -64,7 +64,7 @@ namespace Forms
 
                     // Run blocks until the login window closes. If it returns normally, exito
                     // stays true and the loop ends.
-                    Application.Run(new FAcceso(t));
+                    Application.Run(new FAcceso(usuarios));
                 }
                 catch (System.IO.DirectoryNotFoundException ex)
                 {
@@ -115,8 +115,7 @@ namespace Forms
                                 int i = cadenaConexion.IndexOf("Source=");
                                 //Reemplazar desde el protocolo de la cadena + 7 de la cadena por la ruta
 
-                                string index = cadenaConexion.Replace(cadenaConexion.Substring(i + 7), dg.FileName);
-                                Properties.Settings.Default.RutaConexion = index;
+                                Properties.Settings.Default.RutaConexion = cadenaConexion.Replace(cadenaConexion.Substring(i + 7), dg.FileName);
                                 MessageBox.Show("Se ha cambiado la ruta.", "Cambio Directorio", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             else
@@ -154,8 +153,7 @@ namespace Forms
                                 int i = cadenaConexion.IndexOf("Source=");
                                 //Reemplazar desde el protocolo de la cadena + 7 de la cadena por la ruta
 
-                                string index = cadenaConexion.Replace(cadenaConexion.Substring(i + 7), dg.FileName);
-                                Properties.Settings.Default.RutaConexion = index;
+                                Properties.Settings.Default.RutaConexion = cadenaConexion.Replace(cadenaConexion.Substring(i + 7), dg.FileName);
                                 MessageBox.Show("Se ha cambiado la ruta.", "Cambio Directorio", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             else
