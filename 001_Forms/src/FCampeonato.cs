@@ -147,9 +147,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Campeonato");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -157,7 +157,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ECampeonato;
+			obj = entidad as ECampeonato;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ECampeonato.");
 

@@ -163,10 +163,10 @@ namespace Forms
 		/// <summary>
 		/// Cargar los datos de un Clase.
 		/// </summary>
-		/// <param name="var">Entidad Clase para cargar datos.</param>
-		public void Cargar(object var)
+		/// <param name="entidad">Entidad Clase para cargar datos.</param>
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Clase");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -174,7 +174,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ECampeonato;
+			obj = entidad as ECampeonato;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ECampeonato(clase).");
 

@@ -182,9 +182,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Copiloto");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -193,7 +193,7 @@ namespace Forms
 				bindDireccion.Clear();
 				errProv.Clear();
 			}
-			obj = var as ECopiloto;
+			obj = entidad as ECopiloto;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ECopiloto.");
 

@@ -157,9 +157,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Documento");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -168,7 +168,7 @@ namespace Forms
 				bindInforme.Clear();
 				errProv.Clear();
 			}
-			obj = var as EDocumento;
+			obj = entidad as EDocumento;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo EDocumento.");
 

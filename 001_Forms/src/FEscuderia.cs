@@ -157,9 +157,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Escudería");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -168,7 +168,7 @@ namespace Forms
 				bindDireccion.Clear();
 				errProv.Clear();
 			}
-			obj = var as EEscuderia;
+			obj = entidad as EEscuderia;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo EEscuderia.");
 

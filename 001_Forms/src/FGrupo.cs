@@ -133,9 +133,9 @@ namespace Forms
 		/// <summary>
 		/// Cargar los datos de un grupo.
 		/// </summary>
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Grupo");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -143,7 +143,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ECampeonato;
+			obj = entidad as ECampeonato;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ECampeonato(grupo).");
 

@@ -114,16 +114,16 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Imagen");
 			if (obj != null)
 			{
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as EImagen;
+			obj = entidad as EImagen;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo EImagen.");
 

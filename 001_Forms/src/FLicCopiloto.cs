@@ -183,9 +183,9 @@ namespace Forms
         #endregion
 
         #region MANEJADORES PARA EL BINDING
-        public void Cargar(object var)
+        public void Cargar(object entidad)
         {
-            if (var == null)
+            if (entidad == null)
                 throw new ArgumentNullException("Licencia Copiloto");
 
             // The binding and error icons are cleared only when an entity is replaced, so old
@@ -196,7 +196,7 @@ namespace Forms
                 errProv.Clear();
 
             }
-            obj = var as ELicenciaCopiloto;
+            obj = entidad as ELicenciaCopiloto;
 
             if (obj == null)
                 throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaCopiloto.");

@@ -204,10 +204,10 @@ namespace Forms
 		/// <summary>
 		/// Carga la entidad del Formulario.
 		/// </summary>
-		/// <param name="var">ELicenciaEscuderia</param>
-		public void Cargar(object var)
+		/// <param name="entidad">ELicenciaEscuderia</param>
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new System.ArgumentNullException("Licencia Escuderia");
 
 			//Es cargada antes por tanto se limpian los datos actuales.
@@ -220,7 +220,7 @@ namespace Forms
 			}
 
 			//Si el tipo es incorrecto hay que lanzar excepción.
-			obj = var as ELicenciaEscuderia;
+			obj = entidad as ELicenciaEscuderia;
 			if (obj == null)
 				throw new System.InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaEscuderia.");
 

@@ -257,10 +257,10 @@ namespace Forms
         /// <summary>
         /// Configura el formulario para la entidad indicada.
         /// </summary>
-        /// <param name="var"><see cref="ELicenciaOficial"/></param>
-        public void Cargar(object var)
+        /// <param name="entidad"><see cref="ELicenciaOficial"/></param>
+        public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Licencia Oficial");
 			// Bindings and error marks of the previous entity are cleared before switching, so the
 			// old one is not left displayed or flagged.
@@ -269,7 +269,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ELicenciaOficial;
+			obj = entidad as ELicenciaOficial;
 			if (obj == null)
 			{
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaOficial.");

@@ -470,9 +470,9 @@ namespace Forms
         /// <summary>
         /// Binds the form to an ELicenciaPiloto. A null argument or any other type throws.
         /// </summary>
-        public void Cargar(object var)
+        public void Cargar(object entidad)
         {
-            if (var == null)
+            if (entidad == null)
                 throw new ArgumentNullException("Licencia Piloto");
 
             // Clears the previous entity's binding and error marks before binding the new one.
@@ -482,7 +482,7 @@ namespace Forms
                 errProv.Clear();
             }
 
-            obj = var as ELicenciaPiloto;
+            obj = entidad as ELicenciaPiloto;
             if (obj == null)
                 throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaPiloto.");
 

@@ -461,9 +461,9 @@ namespace Forms
         /// <summary>
         /// Throws when the argument is null or is not an ELicencia.
         /// </summary>
-        public void Cargar(Object var)
+        public void Cargar(Object entidad)
         {
-            if (var == null)
+            if (entidad == null)
             {
                 throw new ArgumentNullException("Licencia");
             }
@@ -476,7 +476,7 @@ namespace Forms
                 this.errProv.Clear();
             }
 
-            this.obj = var as Negocio.ELicencia;
+            this.obj = entidad as Negocio.ELicencia;
 
             if (this.obj == null)
             {

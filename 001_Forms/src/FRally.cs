@@ -159,9 +159,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Rally");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -169,7 +169,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ERally;
+			obj = entidad as ERally;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ERally.");
 

@@ -215,12 +215,12 @@ namespace Forms
         /// <summary>
         /// Carga el objeto en el formulario para ser editado.
         /// </summary>
-        /// <param name="var">Acepta que se le pase cualquier tipo de objeto, pero lo comprobará.</param>
-        public void Cargar(object var)
+        /// <param name="entidad">Acepta que se le pase cualquier tipo de objeto, pero lo comprobará.</param>
+        public void Cargar(object entidad)
         {
             // Null and wrong types are rejected before obj is replaced, so a failed call keeps the
             // previous sector loaded.
-            if (var == null)
+            if (entidad == null)
             {
                 throw new ArgumentNullException("Sector");
             }
@@ -232,7 +232,7 @@ namespace Forms
                 bind.Clear();
                 errProv.Clear();
             }
-            obj = var as ESector;
+            obj = entidad as ESector;
             if (obj == null)
             {
                 throw new InvalidCastException("La entidad de este formulario debe ser de tipo ESector.");

@@ -156,9 +156,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Subida");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -166,7 +166,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ESubida;
+			obj = entidad as ESubida;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ESubida.");
 

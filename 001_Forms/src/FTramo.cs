@@ -90,16 +90,16 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Tramo");
 			if (obj != null)
 			{
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ETramo;
+			obj = entidad as ETramo;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ETramo.");
 

@@ -162,9 +162,9 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Usuario");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -173,7 +173,7 @@ namespace Forms
 				bindDireccion.Clear();
 				errProv.Clear();
 			}
-			obj = var as EUsuario;
+			obj = entidad as EUsuario;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo EUsuario.");
 

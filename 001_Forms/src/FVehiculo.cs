@@ -121,16 +121,16 @@ namespace Forms
 		#endregion
 
 		#region IFichaEntidad
-		public void Cargar(object var)
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Vehículo");
 			if (obj != null)
 			{
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as EVehiculo;
+			obj = entidad as EVehiculo;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo EVehiculo.");
 
