@@ -208,14 +208,14 @@ namespace Forms
                 Collection<Collection<KeyValuePair<ELicencia, string>>> colecciones = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
                 
                 Collection<KeyValuePair<ELicencia, string>> copiloto = ELicencia.GetCollectionCombo(TipoDirigido.Copilotos);
-                Collection<KeyValuePair<ELicencia, string>> oficial = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
-                Collection<KeyValuePair<ELicencia, string>> vehiculo = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+                Collection<KeyValuePair<ELicencia, string>> participante = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
                 colecciones.Add(copiloto);
-                colecciones.Add(oficial);
-                colecciones.Add(vehiculo);
+                colecciones.Add(participante);
+                colecciones.Add(otros);
 
-                // The three lists are flattened in a fixed order, co-driver first, then junior
-                // official, then vehicle, because the combo takes a single flat source.
+                // The three lists are flattened in a fixed order, co-driver first, then
+                // participant, then others, because the combo takes a single flat source.
                 Collection<KeyValuePair<ELicencia, string>> unidos = new Collection<KeyValuePair<ELicencia, string>>();
                 foreach (Collection<KeyValuePair<ELicencia, string>> col in colecciones)
                 {

@@ -229,14 +229,14 @@ namespace Forms
 			if ((obj.Licencia != null && obj.Licencia.Activo) || obj.Licencia == null)
 			{
 				Collection<Collection<KeyValuePair<ELicencia, string>>> cole;
-				Collection<KeyValuePair<ELicencia, string>> auto, mot, total;
+				Collection<KeyValuePair<ELicencia, string>> emc, otros, total;
 
 				//combo
 				cole = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-				auto = ELicencia.GetCollectionCombo(TipoDirigido.EMC);
-				mot = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
-				cole.Add(auto);
-				cole.Add(mot);
+				emc = ELicencia.GetCollectionCombo(TipoDirigido.EMC);
+				otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+				cole.Add(emc);
+				cole.Add(otros);
 
 				total = new Collection<KeyValuePair<ELicencia, string>>();
 				foreach (Collection<KeyValuePair<ELicencia, string>> tmp2 in cole)

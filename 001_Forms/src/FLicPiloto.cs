@@ -494,12 +494,12 @@ namespace Forms
                 // Items are joined in the order Participante, Pilotos, Otros into one flat list
                 // for the combo.
                 Collection<Collection<KeyValuePair<ELicencia, string>>> l1 = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-                Collection<KeyValuePair<ELicencia, string>> cc3 = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
-                Collection<KeyValuePair<ELicencia, string>> cc1 = ELicencia.GetCollectionCombo(TipoDirigido.Pilotos);
-                Collection<KeyValuePair<ELicencia, string>> cc2 = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
-                l1.Add(cc3);
-                l1.Add(cc1);
-                l1.Add(cc2);
+                Collection<KeyValuePair<ELicencia, string>> participante = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> pilotos = ELicencia.GetCollectionCombo(TipoDirigido.Pilotos);
+                Collection<KeyValuePair<ELicencia, string>> otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+                l1.Add(participante);
+                l1.Add(pilotos);
+                l1.Add(otros);
                 Collection<KeyValuePair<ELicencia, string>> cc = new Collection<KeyValuePair<ELicencia, string>>();
                 foreach (Collection<KeyValuePair<ELicencia, string>> item in l1)
                 {
