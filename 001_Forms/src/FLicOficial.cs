@@ -237,18 +237,18 @@ namespace Forms
 		/// </summary>
 		private void btDeshacer_Click(object sender, EventArgs e)
 		{
-			EOficial stmp = null;
+			EOficial oficial = null;
 			// Undoing a new entity would also clear its owning official, so the official is kept
 			// and put back after reloading.
 			if (obj.EsNuevo)
 			{
-				stmp = this.obj.Oficial;
+				oficial = this.obj.Oficial;
 			}
 			obj.Deshacer();
 			this.Cargar(obj);
 			if (obj.EsNuevo)
 			{
-				obj.Oficial = stmp;
+				obj.Oficial = oficial;
 			}
 		}
 		#endregion

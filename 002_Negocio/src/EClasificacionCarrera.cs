@@ -809,14 +809,14 @@ namespace Negocio
 				bool vSalir = false;
 				for (int i = 0; !vSalir && i < vSanciones.Count; i++) 
 				{
-					ESancion vSalida = (ESancion)vSanciones[i];
-					if (vSalida.TipoSancion == TipoSancion.Descalificacion )
+					ESancion vSancion = vSanciones[i];
+					if (vSancion.TipoSancion == TipoSancion.Descalificacion )
 					{
 						if (!string.IsNullOrEmpty(resultado))
 						{
 							resultado += "\n";
 						}
-						resultado += "Descalificación: " + vSalida.Motivo;
+						resultado += "Descalificación: " + vSancion.Motivo;
 						vSalir = true;
 					}
 				}
