@@ -219,7 +219,7 @@ namespace Forms
 			Cargar(new ECampeonato());
 			// A new entity made here is tagged as level 2, which distinguishes a class from a
 			// championship in the same type.
-			obj.Nivel = 2;
+			obj.Nivel = NivelCampeonato.Piloto;
 		}
 		/// <summary>
 		/// Asignar a que campeonato pertenece la clase.

@@ -645,10 +645,10 @@ namespace Negocio
 		/// </summary>
 		void mColeccionClases_AddingNew(object sender, AddingNewEventArgs e)
 		{
-			ECampeonato gru = new ECampeonato();
-			gru.Nivel = 2;
-			gru.Campeonato = this;
-			e.NewObject = gru;
+			ECampeonato clase = new ECampeonato();
+			clase.Nivel = NivelCampeonato.Piloto;
+			clase.Campeonato = this;
+			e.NewObject = clase;
 		}
 
 

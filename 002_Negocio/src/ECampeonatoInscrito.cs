@@ -446,7 +446,7 @@ namespace Negocio
                     // Level 2 holds the rows with points, other levels the plain rows.
                     for(ECampeonato c = Campeonato; c !=null;c=c.Campeonato)
                     {
-                        if (c.Nivel == 2)
+                        if (c.Nivel == NivelCampeonato.Piloto)
                         {
                             EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(c, rally);
                             EClasificacionCarreraCampeonatoConPuntos clasif = GetClasificacionConPuntos(PilotoCarrera, col);
@@ -483,7 +483,7 @@ namespace Negocio
                     for (ECampeonato campeon = Campeonato; campeon != null; campeon = campeon.Campeonato)
                     {
                         bool guardado = false;
-                        if (c.Tipo == TipoCronometrable.Manga && campeon.Nivel == 2)
+                        if (c.Tipo == TipoCronometrable.Manga && campeon.Nivel == NivelCampeonato.Piloto)
                         {
                             EManga manga = new EManga(c.Id);
                             if (manga.TipoManga == TipoManga.MOfcial)

@@ -247,7 +247,7 @@ namespace Negocio
                 if (mCampeonato != null)
                 {
                     string titulo = "";
-                    if (mCampeonato.Nivel == 2)
+                    if (mCampeonato.Nivel == NivelCampeonato.Piloto)
                     {
                         titulo = mCampeonato.Campeonato.Campeonato + " - Grupo " + mCampeonato.Campeonato + " - Clase " + mCampeonato;
                     }

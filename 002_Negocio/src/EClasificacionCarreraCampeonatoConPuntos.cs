@@ -34,7 +34,7 @@ namespace Negocio
         {
             using(AmbitoTransa t = CrearAmbitoTransa("Guardar clasificacion con puntos"))
             {
-                if(Campeonato == null || Campeonato.Nivel != 2)
+                if(Campeonato == null || Campeonato.Nivel != NivelCampeonato.Piloto)
                 {
                     throw new Exception("El campeonato asignado debe ser una clase.");
                 }
@@ -162,7 +162,7 @@ namespace Negocio
         /// <returns></returns>
         public static EColeccion<EClasificacionCarreraCampeonatoConPuntos> GetCollection(ECampeonato campeonato, ERally rally)
         {
-            if (campeonato == null || campeonato.Nivel != 2) return null;
+            if (campeonato == null || campeonato.Nivel != NivelCampeonato.Piloto) return null;
             EColeccion<EClasificacionTotalRally> cls = rally.ClasificacionesRally;
             EColeccion<EClasificacionCarreraCampeonatoConPuntos> res = new EColeccion<EClasificacionCarreraCampeonatoConPuntos>();
             foreach (EClasificacionTotalRally cr in cls)
@@ -189,7 +189,7 @@ namespace Negocio
             {
                 return null;
             }
-            if (campeonato != null && campeonato.Nivel == 2 && manga.TipoManga == TipoManga.MOfcial)
+            if (campeonato != null && campeonato.Nivel == NivelCampeonato.Piloto && manga.TipoManga == TipoManga.MOfcial)
             {
                 EColeccion<EClasificacionCarreraCampeonatoConPuntos> res = new EColeccion<EClasificacionCarreraCampeonatoConPuntos>();
                 EColeccion<EClasificacionManga> cls = cronometrable.ClasificacionesManga;

@@ -223,7 +223,7 @@ namespace Negocio
         {
             get
             {
-                if (Campeonato == null || Campeonato.Nivel != 2)
+                if (Campeonato == null || Campeonato.Nivel != NivelCampeonato.Piloto)
                     return "..........";
 
                  return Campeonato.Campeonato.Campeonato.Nombre + " - " +
