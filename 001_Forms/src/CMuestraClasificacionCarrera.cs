@@ -140,9 +140,8 @@ namespace Forms
             lblDorsal.Text = ePilotoCarrera.Dorsal.ToString();
             lblNombrePiloto.Text = ePilotoCarrera.Piloto.ToString();
             lblVehiculo.Text = ePilotoCarrera.Vehiculo.Marca + " " + ePilotoCarrera.Vehiculo.Modelo;
-            // The cast throws InvalidCastException if Piloto is not an EParticipante.
-            if (((Negocio.EParticipante)ePilotoCarrera.Piloto).Escuderia !=null)
-                lblEscuderia.Text = ((Negocio.EParticipante)ePilotoCarrera.Piloto).Escuderia.ToString();
+            if (ePilotoCarrera.Piloto.Escuderia !=null)
+                lblEscuderia.Text = ePilotoCarrera.Piloto.Escuderia.ToString();
             else
                 lblEscuderia.Text = "..........";
 

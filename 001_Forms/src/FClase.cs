@@ -53,7 +53,7 @@ namespace Forms
 		public FClase(IEColeccion col, int pos)
 			: this()
 		{
-			Cargar((IColeccionVista)col, pos);
+			Cargar(col, pos);
 		}
 		#endregion
 
@@ -124,7 +124,7 @@ namespace Forms
 					// CancelNew may or may not remove the item; if the count is unchanged the new
 					// entry is removed explicitly.
 					int i = mColeccion.Count;
-					((BindingList<ECampeonato>)mColeccion).CancelNew(mColeccion.IndexOf(obj));
+					mColeccion.CancelNew(mColeccion.IndexOf(obj));
 					if (i == mColeccion.Count) mColeccion.Remove(obj);
 				}
 			}

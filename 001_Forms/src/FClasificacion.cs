@@ -424,7 +424,7 @@ namespace Forms
             {
                 foreach (Panel ctrl in this.mColeccionPaneles)
                 {
-                    panel = ctrl as Panel;
+                    panel = ctrl;
                     this.Controls.Remove(panel);
                 }
                 this.mColeccionPaneles.Clear();
@@ -434,7 +434,7 @@ namespace Forms
             {
                 foreach (Panel ctrl in this.mColeccionPanelesAbandonos)
                 {
-                    panel = ctrl as Panel;
+                    panel = ctrl;
                     this.Controls.Remove(panel);
                 }
                 this.mColeccionPanelesAbandonos.Clear();

@@ -703,7 +703,7 @@ namespace Forms
                     if (tipoColeccion == TipoColeccion.Inscripciones)
                     {
                         EColeccion<EPilotoCarrera> col = carr.PilotosCarrera;
-                        ((SortableBindingList<EPilotoCarrera>)col).ApplySort("Dorsal", ListSortDirection.Ascending);                        
+                        col.ApplySort("Dorsal", ListSortDirection.Ascending);                        
                         mColeccion = col;
                         lblTitulo.Text = "INSCRITOS";
                         SeColorea = true;

@@ -233,7 +233,7 @@ namespace Forms {
                         // changed while the first loop walks them.
                         Collection<Control> lista_a_eliminar = new Collection<Control>();
                         foreach(Control item in pFlowCImagen.Controls) {
-                            Control control = item as Control;
+                            Control control = item;
 
                             CImagen c_imagen = control as CImagen;
                             if(c_imagen != null && c_imagen.EstaSeleccionado()) {
@@ -247,7 +247,7 @@ namespace Forms {
                             }
                         }
                         foreach(Control item in lista_a_eliminar) {
-                            Control control = item as Control;
+                            Control control = item;
                             pFlowCImagen.Controls.Remove(control);
                         }
                         MessageBox.Show("Se ha eliminado correctamente.", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Information);

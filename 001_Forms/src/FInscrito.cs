@@ -37,7 +37,7 @@ namespace Forms
         {
             // This constructor loads the entrant at the given position straight away, so Load only
             // resets the current item.
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
 
         #region VENTANA

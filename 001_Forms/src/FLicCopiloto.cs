@@ -36,7 +36,7 @@ namespace Forms
         public FLicCopiloto(IEColeccion col, int pos)
             : this()
         {
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
         #endregion
 

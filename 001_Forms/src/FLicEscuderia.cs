@@ -30,7 +30,7 @@ namespace Forms
 
 		public FLicEscuderia(IEColeccion col, int pos) : this()
 		{
-			Cargar(col as IColeccionVista, pos);
+			Cargar(col, pos);
 		}
 		#endregion
 

@@ -62,7 +62,7 @@ namespace Forms
         }
         public FLicOficial(IEColeccion col, int pos) : this()
         {
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
 
 		#region Acceso a Datos

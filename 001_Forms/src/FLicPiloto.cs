@@ -48,7 +48,7 @@ namespace Forms
         public FLicPiloto(IEColeccion col, int pos)
             : this()
         {
-            Cargar(col as Cls.IColeccionVista, pos);
+            Cargar(col, pos);
         }
         #endregion
 

@@ -312,7 +312,7 @@ namespace Forms
         public FLicencia(IEColeccion col, int pos)
             : this()
         {
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
 
         private void FLicencia_Load(object sender, EventArgs e)

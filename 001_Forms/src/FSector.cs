@@ -38,7 +38,7 @@ namespace Forms
 
         public FSector(IEColeccion col,int pos):this()
         {
-        	Cargar((IColeccionVista)col,pos);
+        	Cargar(col,pos);
         }
         #endregion
         
