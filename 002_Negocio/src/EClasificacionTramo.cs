@@ -261,8 +261,8 @@ namespace Negocio
                 if (mClasificacionesCarreraCampeonatos == null)
                 {
                     mClasificacionesCarreraCampeonatos = new EColeccion<EClasificacionCarreraCampeonato>();
-                    ((IColeccionVista)mClasificacionesCarreraCampeonatos).Filtros.Add("ClasificacionCarrera", this);
-                    ((IColeccionVista)mClasificacionesCarreraCampeonatos).Cargar();
+                    mClasificacionesCarreraCampeonatos.Filtros.Add("ClasificacionCarrera", this);
+                    mClasificacionesCarreraCampeonatos.Cargar();
                     mClasificacionesCarreraCampeonatos.AddingNew += new AddingNewEventHandler(mClasificacionesCarreraCampeonatos_AddingNew);
                 }
                 return mClasificacionesCarreraCampeonatos;

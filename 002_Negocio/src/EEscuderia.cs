@@ -223,11 +223,11 @@ namespace Negocio {
 					if (!this.EsNuevo) {
 						EColeccion<ELicenciaEscuderia> cLicEsc = new EColeccion<ELicenciaEscuderia>();
 						cLicEsc.Filtros.Add("Escuderia", this);
-						cLicEsc.Filtros.Add((PropertyDescriptor)ESinClaveBase.Profundizar(typeof(ELicenciaEscuderia), "Licencia", "TipoDirigido", (string)null), TipoDirigido.EMC);
+						cLicEsc.Filtros.Add(ESinClaveBase.Profundizar(typeof(ELicenciaEscuderia), "Licencia", "TipoDirigido", null), TipoDirigido.EMC);
 						cLicEsc.Cargar();
 						EColeccion<ELicenciaEscuderia> cLicEscOtros = new EColeccion<ELicenciaEscuderia>();
 						cLicEscOtros.Filtros.Add("Escuderia", this);
-						cLicEscOtros.Filtros.Add((PropertyDescriptor)ESinClaveBase.Profundizar(typeof(ELicenciaEscuderia), "Licencia", "TipoDirigido", (string)null), TipoDirigido.Otros);
+						cLicEscOtros.Filtros.Add(ESinClaveBase.Profundizar(typeof(ELicenciaEscuderia), "Licencia", "TipoDirigido", null), TipoDirigido.Otros);
 						cLicEscOtros.Cargar();
 						foreach (ELicenciaEscuderia licEsc in cLicEsc) mLicenciaEscuderia.Add(licEsc);
 						foreach (ELicenciaEscuderia licEsc in cLicEscOtros) mLicenciaEscuderia.Add(licEsc);

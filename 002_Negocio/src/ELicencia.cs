@@ -341,7 +341,7 @@ namespace Negocio
         /// </summary>
         public static System.Collections.ObjectModel.Collection<KeyValuePair<ELicencia, string>> GetCollectionCombo(TipoDirigido t)
         {
-            EColeccion<ELicencia> col = (EColeccion<ELicencia>)ELicencia.GetCollection(t);
+            EColeccion<ELicencia> col = ELicencia.GetCollection(t);
             System.Collections.ObjectModel.Collection<KeyValuePair<ELicencia, string>> colCombo = new System.Collections.ObjectModel.Collection<KeyValuePair<ELicencia, string>>();
             foreach (ELicencia l in col)
             {

@@ -725,7 +725,7 @@ namespace Aldatix.Dal
 			get
 			{
 				CargarPropiedadesPersistentes();
-				return (ICollection<PropertyInfo>)mPropiedadesPersistentes;
+				return mPropiedadesPersistentes;
 			}
 		}
 
@@ -734,7 +734,7 @@ namespace Aldatix.Dal
 			get
 			{
 				CargarPropiedadesPersistentes();
-				return (ICollection<PropertyInfo>)mPropiedadesControlConcurrencia;
+				return mPropiedadesControlConcurrencia;
 			}
 		}
 

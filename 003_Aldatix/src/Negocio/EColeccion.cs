@@ -547,7 +547,7 @@ namespace Aldatix.Negocio
 					{
 						// El componente emisario de la actual propiedad seguro que es "this", porque todavía
 						// no ha fallado ninguno por el camino.
-						if (!valProps.ContainsKey(((PropertyDescriptorInterior)pdiColumna).Puntero.Name))
+						if (!valProps.ContainsKey(pdiColumna.Puntero.Name))
 						{
 							// El problema: el tipo generado en interior puede contrastarse también con el usado en una FK.
 							ESinClaveBase creado = AgregarNuevaHija(reader, pdiColumna, asignaciones, null, nuevo);
@@ -645,7 +645,7 @@ namespace Aldatix.Negocio
 				}
 			}
 			#endregion
-			return (ESinClaveBase)nuevo;
+			return nuevo;
 		}
 		/// <summary>
 		/// Usado para la propiedad pd que es una entidad de negocio formando parte de la fila actual de un reader, que ha de devolverse

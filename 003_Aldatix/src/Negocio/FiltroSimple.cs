@@ -171,13 +171,13 @@ namespace Aldatix.Negocio
             // The boxed value must be exactly an int; unboxing straight to double would throw,
             // hence the double cast.
             if (p.PropertyType == typeof(int))
-                return new FiltroNumero(p.Name, TipoOperador.Igual, (double)(int)valor);
+                return new FiltroNumero(p.Name, TipoOperador.Igual, (int)valor);
             if (p.PropertyType == typeof(DateTime))
                 return new FiltroFecha(p.Name, TipoOperador.Igual, (DateTime)valor);
             // Enums are unboxed as int, so an enum whose underlying type is not int throws an
             // InvalidCastException here.
             if (p.PropertyType.IsEnum)
-                return new FiltroNumero(p.Name, TipoOperador.Igual, (double)(int)valor);
+                return new FiltroNumero(p.Name, TipoOperador.Igual, (int)valor);
             // Only strict subclasses of ESinClaveBase match; a property declared as ESinClaveBase
             // itself falls through to the text filter.
             if (p.PropertyType.IsSubclassOf(typeof(ESinClaveBase)))

@@ -53,7 +53,7 @@ namespace Aldatix.Negocio.Vistas
 			// EColeccion<T> needs a public parameterless constructor, and T must satisfy its
 			// constraints, or CreateInstance throws.
 			coleccion = (IEColeccion)Activator.CreateInstance( tipoCol );
-			((Aldatix.Negocio.Colecciones.IColeccionVista)coleccion).Cargar();
+			coleccion.Cargar();
 			return coleccion;
 		}
 		public override ICollection FiltrarColeccionEnMemoria( ICollection col, FiltrosColeccion filtros )

@@ -223,7 +223,7 @@ namespace Aldatix.Negocio.Vistas
 
             foreach (IFiltro f in Filtros)
             {
-                ((Collection<IFiltro>)v.Filtros).Add(f);
+                v.Filtros.Add(f);
             }
 
             foreach (ListSortDescription desc in Agrupaciones)
