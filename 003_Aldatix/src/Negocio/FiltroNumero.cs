@@ -59,10 +59,10 @@ namespace Aldatix.Negocio
         {
             mValor = vValor;
             mValor2 = vValor2;
-            // Operator codes above 9 are rejected, so only the lower part of TipoOperador is valid
+            // Operators after Entre are rejected, so only the lower part of TipoOperador is valid
             // for numbers. The fields are assigned before the check, but the exception discards
             // the object.
-            if ((int)vOper > 9)
+            if ((int)vOper > (int)TipoOperador.Entre)
             {
                 throw new ArgumentOutOfRangeException("vOper", Cadenas.ErrFiltroNumeroOpNoValido);
             }
