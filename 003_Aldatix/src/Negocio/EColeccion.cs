@@ -825,19 +825,17 @@ namespace Aldatix.Negocio
 		/// </summary>
 		public void Guardar()
 		{
-			ESinClaveBase it;
 			// Saving stops with EntidadNoValidaException at the first dirty entity that is not
 			// valid. Entities before it are already saved, and no queued deletion runs in that
 			// case.
-			foreach (ESinClaveBase i in this)
+			foreach (ESinClaveBase entidad in this)
 			{
-				it = i;
-				if (it.EstaSucio)
+				if (entidad.EstaSucio)
 				{
-					if (it.EsValido)
-						it.Guardar();
+					if (entidad.EsValido)
+						entidad.Guardar();
 					else
-						throw new EntidadNoValidaException(it, it.AlgunError);
+						throw new EntidadNoValidaException(entidad, entidad.AlgunError);
 				}
 			}
 

@@ -75,7 +75,6 @@ namespace Aldatix.Negocio
         protected override PropertyDescriptor SortPropertyCore { get { return mSortPropertyCore; } }
         protected override ListSortDirection SortDirectionCore { get { return mSortDirectionCore;} }
         #endregion
-        #region DodoSortoso
         #region Para ordenar en la grilla agregando un item de a poco
         /// <summary>
         /// Inserts an item at its sorted position so the grid stays ordered without a full re-sort.
@@ -106,7 +105,6 @@ namespace Aldatix.Negocio
             }
             else Add(item);
         }
-        #endregion
         #endregion
 
         #endregion
