@@ -715,11 +715,11 @@ namespace Negocio
 						mDocumentos.Add(documento);
 					}
 
-					EColeccion<EDocInformeFinal> coleDocInformeCarreta = new EColeccion<EDocInformeFinal>();
-					coleDocInformeCarreta.Filtros.Add("TipoDocumento", TipoDocumento.InformeFinal);
-					coleDocInformeCarreta.Filtros.Add("Carrera", this);
-					coleDocInformeCarreta.Cargar();
-					foreach (EDocInformeFinal documento in coleDocInformeCarreta)
+					EColeccion<EDocInformeFinal> coleDocInformeFinal = new EColeccion<EDocInformeFinal>();
+					coleDocInformeFinal.Filtros.Add("TipoDocumento", TipoDocumento.InformeFinal);
+					coleDocInformeFinal.Filtros.Add("Carrera", this);
+					coleDocInformeFinal.Cargar();
+					foreach (EDocInformeFinal documento in coleDocInformeFinal)
 					{
 						mDocumentos.Add(documento);
 					}
