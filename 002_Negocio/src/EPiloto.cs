@@ -339,8 +339,7 @@ namespace Negocio
         {
             get
             {
-                EColeccion<EPilotoCarrera> col = PilotoCarreras;
-                return col;
+                return PilotoCarreras;
             }
         }
 
