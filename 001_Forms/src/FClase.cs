@@ -53,7 +53,7 @@ namespace Forms
 		public FClase(IEColeccion col, int pos)
 			: this()
 		{
-			Cargar((IColeccionVista)col, pos);
+			Cargar(col, pos);
 		}
 		#endregion
 
@@ -124,7 +124,7 @@ namespace Forms
 					// CancelNew may or may not remove the item; if the count is unchanged the new
 					// entry is removed explicitly.
 					int i = mColeccion.Count;
-					((BindingList<ECampeonato>)mColeccion).CancelNew(mColeccion.IndexOf(obj));
+					mColeccion.CancelNew(mColeccion.IndexOf(obj));
 					if (i == mColeccion.Count) mColeccion.Remove(obj);
 				}
 			}
@@ -163,10 +163,10 @@ namespace Forms
 		/// <summary>
 		/// Cargar los datos de un Clase.
 		/// </summary>
-		/// <param name="var">Entidad Clase para cargar datos.</param>
-		public void Cargar(object var)
+		/// <param name="entidad">Entidad Clase para cargar datos.</param>
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Clase");
 			// When switching entities, the old binding and error marks are cleared first.
 			if (obj != null)
@@ -174,7 +174,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ECampeonato;
+			obj = entidad as ECampeonato;
 			if (obj == null)
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ECampeonato(clase).");
 
@@ -219,7 +219,7 @@ namespace Forms
 			Cargar(new ECampeonato());
 			// A new entity made here is tagged as level 2, which distinguishes a class from a
 			// championship in the same type.
-			obj.Nivel = 2;
+			obj.Nivel = NivelCampeonato.Piloto;
 		}
 		/// <summary>
 		/// Asignar a que campeonato pertenece la clase.

@@ -36,7 +36,7 @@ namespace Forms
         public FLicCopiloto(IEColeccion col, int pos)
             : this()
         {
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
         #endregion
 
@@ -183,9 +183,9 @@ namespace Forms
         #endregion
 
         #region MANEJADORES PARA EL BINDING
-        public void Cargar(object var)
+        public void Cargar(object entidad)
         {
-            if (var == null)
+            if (entidad == null)
                 throw new ArgumentNullException("Licencia Copiloto");
 
             // The binding and error icons are cleared only when an entity is replaced, so old
@@ -196,7 +196,7 @@ namespace Forms
                 errProv.Clear();
 
             }
-            obj = var as ELicenciaCopiloto;
+            obj = entidad as ELicenciaCopiloto;
 
             if (obj == null)
                 throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaCopiloto.");
@@ -208,14 +208,14 @@ namespace Forms
                 Collection<Collection<KeyValuePair<ELicencia, string>>> colecciones = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
                 
                 Collection<KeyValuePair<ELicencia, string>> copiloto = ELicencia.GetCollectionCombo(TipoDirigido.Copilotos);
-                Collection<KeyValuePair<ELicencia, string>> oficial = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
-                Collection<KeyValuePair<ELicencia, string>> vehiculo = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+                Collection<KeyValuePair<ELicencia, string>> participante = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
                 colecciones.Add(copiloto);
-                colecciones.Add(oficial);
-                colecciones.Add(vehiculo);
+                colecciones.Add(participante);
+                colecciones.Add(otros);
 
-                // The three lists are flattened in a fixed order, co-driver first, then junior
-                // official, then vehicle, because the combo takes a single flat source.
+                // The three lists are flattened in a fixed order, co-driver first, then
+                // participant, then others, because the combo takes a single flat source.
                 Collection<KeyValuePair<ELicencia, string>> unidos = new Collection<KeyValuePair<ELicencia, string>>();
                 foreach (Collection<KeyValuePair<ELicencia, string>> col in colecciones)
                 {

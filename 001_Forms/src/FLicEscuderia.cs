@@ -30,7 +30,7 @@ namespace Forms
 
 		public FLicEscuderia(IEColeccion col, int pos) : this()
 		{
-			Cargar(col as IColeccionVista, pos);
+			Cargar(col, pos);
 		}
 		#endregion
 
@@ -204,10 +204,10 @@ namespace Forms
 		/// <summary>
 		/// Carga la entidad del Formulario.
 		/// </summary>
-		/// <param name="var">ELicenciaEscuderia</param>
-		public void Cargar(object var)
+		/// <param name="entidad">ELicenciaEscuderia</param>
+		public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new System.ArgumentNullException("Licencia Escuderia");
 
 			//Es cargada antes por tanto se limpian los datos actuales.
@@ -220,7 +220,7 @@ namespace Forms
 			}
 
 			//Si el tipo es incorrecto hay que lanzar excepción.
-			obj = var as ELicenciaEscuderia;
+			obj = entidad as ELicenciaEscuderia;
 			if (obj == null)
 				throw new System.InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaEscuderia.");
 
@@ -229,14 +229,14 @@ namespace Forms
 			if ((obj.Licencia != null && obj.Licencia.Activo) || obj.Licencia == null)
 			{
 				Collection<Collection<KeyValuePair<ELicencia, string>>> cole;
-				Collection<KeyValuePair<ELicencia, string>> auto, mot, total;
+				Collection<KeyValuePair<ELicencia, string>> emc, otros, total;
 
 				//combo
 				cole = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-				auto = ELicencia.GetCollectionCombo(TipoDirigido.EMC);
-				mot = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
-				cole.Add(auto);
-				cole.Add(mot);
+				emc = ELicencia.GetCollectionCombo(TipoDirigido.EMC);
+				otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+				cole.Add(emc);
+				cole.Add(otros);
 
 				total = new Collection<KeyValuePair<ELicencia, string>>();
 				foreach (Collection<KeyValuePair<ELicencia, string>> tmp2 in cole)

@@ -62,7 +62,7 @@ namespace Forms
         }
         public FLicOficial(IEColeccion col, int pos) : this()
         {
-            this.Cargar((IColeccionVista)col, pos);
+            this.Cargar(col, pos);
         }
 
 		#region Acceso a Datos
@@ -237,18 +237,18 @@ namespace Forms
 		/// </summary>
 		private void btDeshacer_Click(object sender, EventArgs e)
 		{
-			EOficial stmp = null;
+			EOficial oficial = null;
 			// Undoing a new entity would also clear its owning official, so the official is kept
 			// and put back after reloading.
 			if (obj.EsNuevo)
 			{
-				stmp = this.obj.Oficial;
+				oficial = this.obj.Oficial;
 			}
 			obj.Deshacer();
 			this.Cargar(obj);
 			if (obj.EsNuevo)
 			{
-				obj.Oficial = stmp;
+				obj.Oficial = oficial;
 			}
 		}
 		#endregion
@@ -257,10 +257,10 @@ namespace Forms
         /// <summary>
         /// Configura el formulario para la entidad indicada.
         /// </summary>
-        /// <param name="var"><see cref="ELicenciaOficial"/></param>
-        public void Cargar(object var)
+        /// <param name="entidad"><see cref="ELicenciaOficial"/></param>
+        public void Cargar(object entidad)
 		{
-			if (var == null)
+			if (entidad == null)
 				throw new ArgumentNullException("Licencia Oficial");
 			// Bindings and error marks of the previous entity are cleared before switching, so the
 			// old one is not left displayed or flagged.
@@ -269,7 +269,7 @@ namespace Forms
 				bind.Clear();
 				errProv.Clear();
 			}
-			obj = var as ELicenciaOficial;
+			obj = entidad as ELicenciaOficial;
 			if (obj == null)
 			{
 				throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaOficial.");

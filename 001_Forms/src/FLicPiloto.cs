@@ -48,7 +48,7 @@ namespace Forms
         public FLicPiloto(IEColeccion col, int pos)
             : this()
         {
-            Cargar(col as Cls.IColeccionVista, pos);
+            Cargar(col, pos);
         }
         #endregion
 
@@ -470,9 +470,9 @@ namespace Forms
         /// <summary>
         /// Binds the form to an ELicenciaPiloto. A null argument or any other type throws.
         /// </summary>
-        public void Cargar(object var)
+        public void Cargar(object entidad)
         {
-            if (var == null)
+            if (entidad == null)
                 throw new ArgumentNullException("Licencia Piloto");
 
             // Clears the previous entity's binding and error marks before binding the new one.
@@ -482,7 +482,7 @@ namespace Forms
                 errProv.Clear();
             }
 
-            obj = var as ELicenciaPiloto;
+            obj = entidad as ELicenciaPiloto;
             if (obj == null)
                 throw new InvalidCastException("La entidad de este formulario debe ser de tipo ELicenciaPiloto.");
 
@@ -494,12 +494,12 @@ namespace Forms
                 // Items are joined in the order Participante, Pilotos, Otros into one flat list
                 // for the combo.
                 Collection<Collection<KeyValuePair<ELicencia, string>>> l1 = new Collection<Collection<KeyValuePair<ELicencia, string>>>();
-                Collection<KeyValuePair<ELicencia, string>> cc3 = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
-                Collection<KeyValuePair<ELicencia, string>> cc1 = ELicencia.GetCollectionCombo(TipoDirigido.Pilotos);
-                Collection<KeyValuePair<ELicencia, string>> cc2 = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
-                l1.Add(cc3);
-                l1.Add(cc1);
-                l1.Add(cc2);
+                Collection<KeyValuePair<ELicencia, string>> participante = ELicencia.GetCollectionCombo(TipoDirigido.Participante);
+                Collection<KeyValuePair<ELicencia, string>> pilotos = ELicencia.GetCollectionCombo(TipoDirigido.Pilotos);
+                Collection<KeyValuePair<ELicencia, string>> otros = ELicencia.GetCollectionCombo(TipoDirigido.Otros);
+                l1.Add(participante);
+                l1.Add(pilotos);
+                l1.Add(otros);
                 Collection<KeyValuePair<ELicencia, string>> cc = new Collection<KeyValuePair<ELicencia, string>>();
                 foreach (Collection<KeyValuePair<ELicencia, string>> item in l1)
                 {

@@ -446,12 +446,15 @@ namespace Negocio
                     // Level 2 holds the rows with points, other levels the plain rows.
                     for(ECampeonato c = Campeonato; c !=null;c=c.Campeonato)
                     {
-                        if (c.Nivel == 2)
+                        if (c.Nivel == NivelCampeonato.Piloto)
                         {
                             EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(c, rally);
                             EClasificacionCarreraCampeonatoConPuntos clasif = GetClasificacionConPuntos(PilotoCarrera, col);
-                            col.Remove(clasif);
-                            clasif.Eliminar();
+                            if (clasif != null)
+                            {
+                                col.Remove(clasif);
+                                clasif.Eliminar();
+                            }
                             EClasificacionCarreraCampeonatoConPuntos.ActualizarClasificacion(col);
                             col.Guardar();
                         }
@@ -459,8 +462,11 @@ namespace Negocio
                         {
                             EColeccion<EClasificacionCarreraCampeonato> col = EClasificacionCarreraCampeonato.GetCollection(c, rally);
                             EClasificacionCarreraCampeonato clasif = GetClasificacion(PilotoCarrera, col);
-                            col.Remove(clasif);
-                            clasif.Eliminar();
+                            if (clasif != null)
+                            {
+                                col.Remove(clasif);
+                                clasif.Eliminar();
+                            }
                             EClasificacionCarreraCampeonato.ActualizarClasificacion(col);
                             col.Guardar();
                         }
@@ -477,15 +483,18 @@ namespace Negocio
                     for (ECampeonato campeon = Campeonato; campeon != null; campeon = campeon.Campeonato)
                     {
                         bool guardado = false;
-                        if (c.Tipo == TipoCronometrable.Manga && campeon.Nivel == 2)
+                        if (c.Tipo == TipoCronometrable.Manga && campeon.Nivel == NivelCampeonato.Piloto)
                         {
                             EManga manga = new EManga(c.Id);
                             if (manga.TipoManga == TipoManga.MOfcial)
                             {
                                 EColeccion<EClasificacionCarreraCampeonatoConPuntos> col = EClasificacionCarreraCampeonatoConPuntos.GetCollection(campeon, manga);
                                 EClasificacionCarreraCampeonatoConPuntos clasif = GetClasificacionConPuntos(PilotoCarrera, col);
-                                col.Remove(clasif);
-                                clasif.Eliminar();                                
+                                if (clasif != null)
+                                {
+                                    col.Remove(clasif);
+                                    clasif.Eliminar();
+                                }
                                 EClasificacionCarreraCampeonatoConPuntos.ActualizarClasificacion(col);
                                 col.Guardar();
                                 guardado = true;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 using Aldatix.Negocio;
@@ -253,7 +254,7 @@ namespace Aldatix.Dal
                 throw new DalException(string.Format(Aldatix.Negocio.Properties.Cadenas.ErrFiltroPropSinCampo, 
                     oFiltro.NombrePropiedad, claseActual.Name));
 
-            // Only these four operators apply to text; any other returns null.
+            // Only these five operators apply to text; any other returns null.
             switch (oFiltro.Operador)
             {
                 case FiltroSimple.TipoOperador.Igual:
@@ -267,6 +268,9 @@ namespace Aldatix.Dal
 
                 case FiltroSimple.TipoOperador.NoComo:
                     return strCampo + " NOT LIKE '%" + EscaparLiteral(oFiltro.Valor) + "%'";
+
+                case FiltroSimple.TipoOperador.Entre:
+                    return strCampo + " BETWEEN '" + EscaparLiteral(oFiltro.Valor) + "' AND '" + EscaparLiteral(oFiltro.Valor2) + "'";
 
                 default:
                     return null;
@@ -320,13 +324,13 @@ namespace Aldatix.Dal
                 case FiltroSimple.TipoOperador.Entre:
                     // Entre is the only operator that reads Valor2; both bounds are inclusive
                     // under BETWEEN.
-                    return strCampo + " BETWEEN " + oFiltro.Valor.ToString() + " AND " +
-                        oFiltro.Valor2.ToString();
+                    return strCampo + " BETWEEN " + Convert.ToString(oFiltro.Valor, CultureInfo.InvariantCulture) + " AND " +
+                        Convert.ToString(oFiltro.Valor2, CultureInfo.InvariantCulture);
             }
 
             // Any operator not listed leaves strOp null, so the result is the field followed
             // directly by the value with no operator between them.
-            return strCampo + strOp + oFiltro.Valor.ToString();
+            return strCampo + strOp + Convert.ToString(oFiltro.Valor, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

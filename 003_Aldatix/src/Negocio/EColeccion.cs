@@ -267,9 +267,9 @@ namespace Aldatix.Negocio
 		}
 		void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// A cancelled load is reported through CargaFallida, and buffered items are not moved
+			// A cancelled or failed load is reported through CargaFallida, and buffered items are not moved
 			// into the list. Only a completed load fires CargaCompletada.
-			if (e.Cancelled)
+			if (e.Error != null || e.Cancelled)
 				OnCargaFallida(e.Error);
 			else
 			{
@@ -547,7 +547,7 @@ namespace Aldatix.Negocio
 					{
 						// El componente emisario de la actual propiedad seguro que es "this", porque todavía
 						// no ha fallado ninguno por el camino.
-						if (!valProps.ContainsKey(((PropertyDescriptorInterior)pdiColumna).Puntero.Name))
+						if (!valProps.ContainsKey(pdiColumna.Puntero.Name))
 						{
 							// El problema: el tipo generado en interior puede contrastarse también con el usado en una FK.
 							ESinClaveBase creado = AgregarNuevaHija(reader, pdiColumna, asignaciones, null, nuevo);
@@ -645,7 +645,7 @@ namespace Aldatix.Negocio
 				}
 			}
 			#endregion
-			return (ESinClaveBase)nuevo;
+			return nuevo;
 		}
 		/// <summary>
 		/// Usado para la propiedad pd que es una entidad de negocio formando parte de la fila actual de un reader, que ha de devolverse
@@ -825,19 +825,17 @@ namespace Aldatix.Negocio
 		/// </summary>
 		public void Guardar()
 		{
-			ESinClaveBase it;
 			// Saving stops with EntidadNoValidaException at the first dirty entity that is not
 			// valid. Entities before it are already saved, and no queued deletion runs in that
 			// case.
-			foreach (ESinClaveBase i in this)
+			foreach (ESinClaveBase entidad in this)
 			{
-				it = i;
-				if (it.EstaSucio)
+				if (entidad.EstaSucio)
 				{
-					if (it.EsValido)
-						it.Guardar();
+					if (entidad.EsValido)
+						entidad.Guardar();
 					else
-						throw new EntidadNoValidaException(it, it.AlgunError);
+						throw new EntidadNoValidaException(entidad, entidad.AlgunError);
 				}
 			}
 

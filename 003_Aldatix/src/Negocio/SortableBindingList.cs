@@ -62,6 +62,7 @@ namespace Aldatix.Negocio
             {
                 list.Sort(new Comparison<T>(PropertyComparison));
                 mIsSorted = true;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
             else mIsSorted = false;
         }
@@ -74,7 +75,6 @@ namespace Aldatix.Negocio
         protected override PropertyDescriptor SortPropertyCore { get { return mSortPropertyCore; } }
         protected override ListSortDirection SortDirectionCore { get { return mSortDirectionCore;} }
         #endregion
-        #region DodoSortoso
         #region Para ordenar en la grilla agregando un item de a poco
         /// <summary>
         /// Inserts an item at its sorted position so the grid stays ordered without a full re-sort.
@@ -105,7 +105,6 @@ namespace Aldatix.Negocio
             }
             else Add(item);
         }
-        #endregion
         #endregion
 
         #endregion

@@ -223,7 +223,7 @@ namespace Aldatix.Negocio.Vistas
 
             foreach (IFiltro f in Filtros)
             {
-                ((Collection<IFiltro>)v.Filtros).Add(f);
+                v.Filtros.Add(f);
             }
 
             foreach (ListSortDescription desc in Agrupaciones)
@@ -291,6 +291,8 @@ namespace Aldatix.Negocio.Vistas
                 }
 
                 mBindingListView = value as IBindingListView;
+
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
         }
 
@@ -1199,7 +1201,7 @@ namespace Aldatix.Negocio.Vistas
         {
             foreach (ListSortDescription desc in lsdc)
             {
-                if (desc.PropertyDescriptor == pd)
+                if (desc.PropertyDescriptor.Name == pd.Name)
                 {
                     return desc;
                 }
