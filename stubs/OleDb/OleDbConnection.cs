@@ -75,8 +75,8 @@ namespace System.Data.OleDb
             return CreateCommand();
         }
 
-        // The tables the database holds, one row each (TABLE_NAME, TABLE_TYPE), narrowed by the
-        // restrictions catalog, schema, name and type as Jet takes them; only Tables is asked for.
+        // The tables the database holds, one row each (TABLE_NAME, TABLE_TYPE "TABLE"), narrowed by
+        // the restrictions catalog, schema, name and type as Jet takes them; only Tables is asked for.
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             DataTable tablas = new DataTable("Tables");
@@ -84,11 +84,11 @@ namespace System.Data.OleDb
             tablas.Columns.Add("TABLE_TYPE", typeof(string));
             using (SqliteCommand cmd = cn.CreateCommand())
             {
-                cmd.CommandText = "SELECT name, CASE type WHEN 'view' THEN 'VIEW' ELSE 'TABLE' END FROM sqlite_master WHERE type IN ('table', 'view')";
+                cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table'";
                 using (SqliteDataReader dr = cmd.ExecuteReader())
                     while (dr.Read())
-                        if (Cumple(restrictions, 2, dr.GetString(0)) && Cumple(restrictions, 3, dr.GetString(1)))
-                            tablas.Rows.Add(dr.GetString(0), dr.GetString(1));
+                        if (Cumple(restrictions, 2, dr.GetString(0)) && Cumple(restrictions, 3, "TABLE"))
+                            tablas.Rows.Add(dr.GetString(0), "TABLE");
             }
             return tablas;
         }
