@@ -473,6 +473,20 @@ namespace Tests
 			Assert.Equal(3, r.ClasificacionesManga.Count);
 			r.Guardar();
 			Assert.Equal(new[] { 20, 10, 5 }, Puntos(clase, m));
+
+			// A registration saved again, now in another class of the group, adds no second row to the group.
+			ECampeonato otra = clase.Campeonato.GetClases().AddNew();
+			otra.Nombre = "Clase 2";
+			otra.CilindradaMaxima = 5000;
+			clase.Campeonato.Guardar();
+			ECampeonatoInscrito ci = new EPilotoCarrera(inscritos[0].Id).CampeonatosInscrito[0];
+			ci.Campeonato = otra;
+			ci.Guardar();
+			int filas = 0;
+			foreach (EClasificacionCarreraCampeonato f in new EManga(m.Id).GetClasificacion(inscritos[0]).ClasificacionesCarreraCampeonatos)
+				if (f.Campeonato.Equals(clase.Campeonato))
+					filas++;
+			Assert.Equal(1, filas);
 		}
 
 		[Fact]
@@ -547,6 +561,19 @@ namespace Tests
 			Assert.Equal(t.Id, ETramo.DevolverTramo(c.Sectores[1]).Id);
 			Assert.Null(ETramo.DevolverTramo(c.Sectores[0]));
 			Assert.NotNull(new ETramo(t.Id).GetClasificacion(inscritos[1]));
+
+			// A stage given only its sector takes the race from it.
+			ETramo t0 = new ETramo();
+			t0.Sector = c.Sectores[0];
+			t0.Nombre = "Tramo 0";
+			t0.Guardar();
+			Assert.NotNull(new ETramo(t0.Id).GetClasificacion(inscritos[0]));
+
+			// With every sector removed, a new one is numbered as the first of an empty list.
+			c = new ERally(r.Id);
+			while (c.Sectores.Count > 0)
+				c.Sectores.RemoveAt(0);
+			Assert.Equal(0, c.Sectores.AddNew().NumeroSeccion);
 		}
 
 		[Fact]
@@ -576,6 +603,11 @@ namespace Tests
 			// Sector times belong to sectors only.
 			Assert.NotNull(r.Sectores[1].GetTiempoSector(ins[0]));
 			Assert.Throws<Exception>(() => t.GetTiempoSector(ins[0]));
+			// A sector time not stored yet flags an arrival before the departure.
+			ETiempoPilotoSector tps = new ETiempoPilotoSector();
+			tps.HoraSalida = "10";
+			tps.HoraLLegada = "09";
+			Assert.NotNull(tps.ErrorDePropiedad(ETiempoPilotoSector.NPTiempoLLegada));
 		}
 
 		[Fact]

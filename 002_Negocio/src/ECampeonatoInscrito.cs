@@ -52,11 +52,12 @@ namespace Negocio
             AmbitoTransa amb = CrearAmbitoTransa("Guardar Campeonato Inscrito");
             try
             {
+                bool eraNuevo = EsNuevo;
                 base.GuardarCore();
 
                 // Must run after base.GuardarCore so the new standings rows refer to a saved
-                // registration.
-                Collection<IEColeccion> cols = CrearClasificacionesCampeonatos();
+                // registration. They are made once, when the registration is first saved.
+                Collection<IEColeccion> cols = eraNuevo ? CrearClasificacionesCampeonatos() : null;
 
                 // ahora podemos guardar
                 if (cols != null)

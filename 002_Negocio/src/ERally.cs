@@ -190,11 +190,12 @@ namespace Negocio
             else
                 RemoveError(NPSectores);
             // A count below the recorded maximum means a sector was removed; the numbering is then
-            // closed up again.
-            if (mSectores.Count > 0 && mNumeroSectores > mSectores.Count)
+            // closed up again, when any sector is left.
+            if (mNumeroSectores > mSectores.Count)
             {
                 mNumeroSectores = mSectores.Count;
-                ActualizarSectores();
+                if (mSectores.Count > 0)
+                    ActualizarSectores();
             }
             // The rally is notified after validation and renumbering, so listeners see the
             // corrected sectors.

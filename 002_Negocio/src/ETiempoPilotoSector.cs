@@ -162,10 +162,10 @@ namespace Negocio
             {
                 TimeSpan valorAnterior = mTiempoSalida;
                 mTiempoSalida = value;
-                if (mTiempoSalidaCargado && this.EstaCargado)
+                if (mTiempoSalidaCargado && (this.EstaCargado || this.EsNuevo))
                 {
-                    // Departure is checked against arrival only once departure has been parsed and
-                    // the entity is loaded. New objects skip this check.
+                    // Departure is checked against arrival once departure has been parsed, for a
+                    // loaded entity and for a new one.
                     if (mTiempoSalida.CompareTo(TiempoLLegada) > 0)
                     {
                         this.AddError(new PropertyException(NPTiempoSalida, this,
@@ -211,7 +211,7 @@ namespace Negocio
                 mTiempoLLegada = value;
                 // Mirrors the departure check. Arrival earlier than departure is an error, and
                 // equal times are allowed.
-                if (mTiempoLLegadaCargado && this.EstaCargado)
+                if (mTiempoLLegadaCargado && (this.EstaCargado || this.EsNuevo))
                 {
                     if (mTiempoLLegada.CompareTo(TiempoSalida) < 0)
                     {

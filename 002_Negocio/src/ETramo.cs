@@ -110,12 +110,13 @@ namespace Negocio
             // transaction scope. Nothing is committed unless every step reaches Commit.
             using (AmbitoTransa ambT = CrearAmbitoTransa("Guardar Tramo"))
             {
+                // Re-syncs the race with the sector's rally in case Sector was changed after
+                // construction, before the standings are built from it. Sector must be set at
+                // this point.
+                this.Carrera = this.Sector.Rally;
                 // Must run before base.GuardarCore, because it only acts while the stage is still
                 // new. Called later, it would create no standings.
                 this.CrearClasificaciones();
-                // Re-syncs the race with the sector's rally in case Sector was changed after
-                // construction. Sector must be set at this point.
-                this.Carrera = this.Sector.Rally;
                 base.GuardarCore();
 
                 // The sector can be dirty because the Nombre and Localizacion setters copy values
