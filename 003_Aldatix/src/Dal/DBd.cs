@@ -107,9 +107,9 @@ namespace Aldatix.Dal
                 string nombCampo = mInspector.NombreCampoDeProp(propC);
                 sql.Append(andInsert).Append(nombCampo);
                 sqlVals.Append(andInsert).Append(ParameterEnConsulta(nombCampo));
-                // Concurrency parameters are always declared as DateTime on insert, even for int
-                // version fields.
-                AddParameter(cmd, ParameterEnCommand(nombCampo), typeof (DateTime));
+                // Concurrency parameters are declared with the property's type: a DateTime stamp
+                // or an int version.
+                AddParameter(cmd, ParameterEnCommand(nombCampo), propC.PropertyType);
                 andInsert = ", ";
             }
 
@@ -237,9 +237,12 @@ namespace Aldatix.Dal
                 }
             }
 
-            // A level with no columns of its own has nothing to write after its parent is saved.
+            // A level with no columns of its own has nothing to write after its parent is saved;
+            // a transaction created here still commits that save.
             if (mInspector.CamposEstaTabla.Count + mInspector.PropiedadesControlConcurrencia.Count == 0)
             {
+                if (trPrg != null)
+                    trPrg.Commit();
                 return;
             }
 
@@ -284,8 +287,11 @@ namespace Aldatix.Dal
                         else if (propC.PropertyType == typeof (int))
                         {
                             // Int version fields are incremented by one, for example 7 is saved as
-                            // 8.
-                            cmd.Parameters[ParameterEnCommand(nombCampo)].Value = (int) propC.GetValue(obj, null) + 1;
+                            // 8, and an UPDATE requires the stored 7.
+                            int versionVieja = (int) propC.GetValue(obj, null);
+                            cmd.Parameters[ParameterEnCommand(nombCampo)].Value = versionVieja + 1;
+                            if (!obj.EsNuevo)
+                                cmd.Parameters[ParameterEnCommand(nombCampo + SUFIJOORIGINAL)].Value = versionVieja;
                         }
                         else
                         {
@@ -398,6 +404,9 @@ namespace Aldatix.Dal
             {
                 if (!cerrarConnect && cn != null)
                     cn.Close();
+                // A transaction created here and not committed is rolled back.
+                if (trPrg != null)
+                    trPrg.Dispose();
             }
             #endregion Captura excepciones
                 
