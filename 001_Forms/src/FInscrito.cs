@@ -411,7 +411,7 @@ namespace Forms
             // This combo is filled once per form instance, from the race of the first entrant
             // loaded. It is never cleared here, so refilling on every load would duplicate its
             // items.
-            if (!estaCampeonatosCargados)
+            if (!estaCampeonatosCargados && this.obj.Carrera != null)
             {
                 col3 = this.obj.Carrera.CampeonatosPuntuables;
                 foreach (ECampeonatoPuntuable item in col3)
@@ -431,9 +431,8 @@ namespace Forms
             // A closed race disables editing by unhooking the click handlers rather than disabling
             // the buttons, so the buttons still look active and the tooltips below explain why
             // nothing happens. Removing a handler that is not attached does nothing, so repeated
-            // loads are harmless, but nothing shown here reattaches them for a later entrant in
-            // the same form.
-            if (this.obj.Carrera.EstaCerrada)
+            // loads are harmless; an entrant of an open race hooks them again, once.
+            if (this.obj.Carrera != null && this.obj.Carrera.EstaCerrada)
             {
                 this.btGuardar.Click -= btGuardar_Click;
                 this.btCopiloto.Click -= btCopiloto_Click;
@@ -455,6 +454,24 @@ namespace Forms
             }
             else
             {
+                this.btGuardar.Click -= btGuardar_Click;
+                this.btGuardar.Click += btGuardar_Click;
+                this.btCopiloto.Click -= btCopiloto_Click;
+                this.btCopiloto.Click += btCopiloto_Click;
+                this.btPiloto.Click -= btPiloto_Click;
+                this.btPiloto.Click += btPiloto_Click;
+                this.btVehiculo.Click -= btVehiculo_Click;
+                this.btVehiculo.Click += btVehiculo_Click;
+                this.btQuitar.Click -= btQuitar_Click;
+                this.btQuitar.Click += btQuitar_Click;
+                this.btAgregar.Click -= btAgregar_Click;
+                this.btAgregar.Click += btAgregar_Click;
+                this.btCancelar.Click -= btCancelar_Click;
+                this.btCancelar.Click += btCancelar_Click;
+                this.toolTip.SetToolTip(this.btGuardar, "");
+                this.toolTip.SetToolTip(this.btPiloto, "");
+                this.toolTip.SetToolTip(this.btVehiculo, "");
+                this.toolTip.SetToolTip(this.btCopiloto, "");
                 this.toolTip.SetToolTip(this.btAgregar, "Agrega un campeonato, con su grupo y clase elegido al inscrito.");
                 this.toolTip.SetToolTip(this.btQuitar, "Quita de la lista el campeonato seleccionado.");
             }
@@ -465,7 +482,7 @@ namespace Forms
             this.obj_PropertyChanged(null, new PropertyChangedEventArgs("Vehiculo"));
             // The co-driver is only checked when the race needs one, so a hidden co-driver button
             // never shows an error icon.
-            if (this.obj.Carrera.NecesitaCopiloto())
+            if (this.obj.Carrera != null && this.obj.Carrera.NecesitaCopiloto())
             {
                 this.obj_PropertyChanged(null, new PropertyChangedEventArgs("Copiloto"));
             }
