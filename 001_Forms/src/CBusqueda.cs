@@ -133,9 +133,9 @@ namespace Forms
                 }
                 else if (dtpFechaBuscar.Visible)
                 {
-                    // Only the date part is compared, so with the time format the hour picked is
-                    // dropped and the filter becomes midnight of that day.
-                    DateTime valor = dtpFechaBuscar.Value.Date;
+                    // A date is compared from midnight of that day; with the time format the hour
+                    // picked is kept.
+                    DateTime valor = dtpFechaBuscar.Format == DateTimePickerFormat.Time ? dtpFechaBuscar.Value : dtpFechaBuscar.Value.Date;
                     mColeccion.Filtros.Add(pd, FiltroSimple.TipoOperador.MayorIgual, valor);
                 }
                 else

@@ -37,13 +37,12 @@ namespace Aldatix.Dal
         /// Retorna el valor suministrado traducido al valor literal correspondiente a una fecha y hora.
         /// </summary>
         /// <param name="fecha">Fecha y hora a traducir</param>
-        /// <returns>Valor literal, por ejemplo "'28-06-2007'".</returns>
+        /// <returns>Valor literal, por ejemplo "'2007-06-28T00:00:00.000'".</returns>
         public virtual string ToSql(DateTime fecha)
         {
-            // The text comes from DateTime.ToString() under the current culture, so the literal's
-            // layout follows the thread culture and must match what the database parses; the
-            // filter's FechaDesde and FechaHasta both go through here.
-            return String.Format("'{0}'", fecha.ToString ());
+            // ISO 8601 in the invariant culture, which the database parses whatever the thread
+            // culture; the filter's FechaDesde and FechaHasta both go through here.
+            return String.Format("'{0}'", fecha.ToString ("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -320,9 +320,22 @@ namespace Aldatix.Negocio
 		/// <returns>Indica si el valor es mayor o igual o menor o igual del valor fecha.</returns>
 		public override bool EvaluarValor( object valor )
 		{
-			// The value must be a boxed DateTime; null throws. Both ends of the range are
-			// inclusive.
+			// The value must be a boxed DateTime; null throws. A single date is compared with its
+			// operator; otherwise both ends of the range are inclusive.
 			System.DateTime fecha = (System.DateTime)valor;
+			switch ( Operador )
+			{
+				case TipoOperador.Distinto:
+					return( fecha != FechaDesde );
+				case TipoOperador.Mayor:
+					return( fecha > FechaDesde );
+				case TipoOperador.MayorIgual:
+					return( fecha >= FechaDesde );
+				case TipoOperador.Menor:
+					return( fecha < FechaDesde );
+				case TipoOperador.MenorIgual:
+					return( fecha <= FechaDesde );
+			}
 			return( fecha >= FechaDesde && fecha <= FechaHasta );
 		}
 		/// <summary>

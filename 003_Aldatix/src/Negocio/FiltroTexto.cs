@@ -151,9 +151,9 @@ namespace Aldatix.Negocio
 				if (mRegexDeLike == null && Valor != null)
 				{
 					// Only % becomes .*, and the pattern is anchored at both ends; for example
-					// "AB%" matches "ABC" but not "XABC". Other regex characters in Valor keep
-					// their regex meaning, and the match is case sensitive.
-					mRegexDeLike = new Regex("^" + Valor.Replace("%", ".*") + @"\z");
+					// "AB%" matches "ABC" but not "XABC". Other characters in Valor match
+					// themselves, and the match is case sensitive.
+					mRegexDeLike = new Regex("^" + Regex.Escape(Valor).Replace("%", ".*") + @"\z");
 				}
 
 				return mRegexDeLike;
