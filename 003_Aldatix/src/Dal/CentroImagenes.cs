@@ -92,9 +92,8 @@ namespace Aldatix.Dal {
             }
             else {
                 string ruta = ComponerRutaImagen(tipo, clave, extension);
-                // File.Copy is called without overwrite, so it throws if an image for this tipo
-                // and clave already exists.
-                File.Copy(rutaImagen, ruta);
+                // An image already stored for this tipo and clave is replaced.
+                File.Copy(rutaImagen, ruta, true);
                 Bitacora.Anotar("CentroImagenes: Copiada imagen de {0} en {1}.", rutaImagen, ruta);
             }
         }

@@ -312,7 +312,7 @@ namespace Aldatix.Negocio
                                 "EXISTS (SELECT * FROM {0} mismat WHERE {1} = {2} {3})",
                                 FabrDBase.Actual.ComponerNombreTabla(dependencia.TablaAttribute.NombreTabla,
                                     dependencia.TablaAttribute.Esquema),
-                                    InspectorDeAtributos.NombreCampoDeProp(dependencia.Propiedad, tipo),
+                                    InspectorDeAtributos.NombreCampoDeProp(dependencia.Propiedad, dependencia.TipoPersistente),
                                 e1.ValorClave(),
                                 strClavesAlt);
                         col.Cargar();
