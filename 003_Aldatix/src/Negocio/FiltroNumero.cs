@@ -137,7 +137,8 @@ namespace Aldatix.Negocio
 
         public override string FormatearValor()
         {
-            return Valor.ToString();
+            // A range gives both values, joined by ';'.
+            return Operador == TipoOperador.Entre ? Valor + ";" + Valor2 : Valor.ToString();
         }
 
         #endregion

@@ -44,8 +44,8 @@ namespace Aldatix.Negocio.Vistas
 		}
 		public override ICollection CargarColeccion( Type t, FiltrosColeccion filtros, ListSortDescriptionCollection listaOrdenaciones )
 		{
-			// The filters and sort list are not used; Cargar is called with no arguments on a new
-			// EColeccion<T>.
+			// The filters go into the query of a new EColeccion<T>, and the first sort of the list
+			// orders it.
 			Type tipoColGenerica = typeof( EColeccion<> );
 			Type tipoCol;
 			IEColeccion coleccion;
@@ -53,7 +53,11 @@ namespace Aldatix.Negocio.Vistas
 			// EColeccion<T> needs a public parameterless constructor, and T must satisfy its
 			// constraints, or CreateInstance throws.
 			coleccion = (IEColeccion)Activator.CreateInstance( tipoCol );
+			if ( filtros != null && filtros.Count > 0 )
+				coleccion.Filtros.Add( filtros );
 			coleccion.Cargar();
+			if ( listaOrdenaciones != null && listaOrdenaciones.Count > 0 )
+				coleccion.ApplySort( listaOrdenaciones[0].PropertyDescriptor, listaOrdenaciones[0].SortDirection );
 			return coleccion;
 		}
 		public override ICollection FiltrarColeccionEnMemoria( ICollection col, FiltrosColeccion filtros )

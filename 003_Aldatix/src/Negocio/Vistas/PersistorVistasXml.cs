@@ -96,6 +96,7 @@ namespace Aldatix.Negocio.Vistas {
                     if (filtroSimple != null) {
                         escritor.WriteStartElement("FiltroSimple");
                         escritor.WriteElementString("ColumnaFiltrada", filtroSimple.NombrePropiedad);
+                        escritor.WriteElementString("Operador", filtroSimple.Operador.ToString());
                         // The value is stored as text from FormatearValor. On load it is parsed
                         // back with the parser that matches the property type, so the two formats
                         // must stay compatible.
@@ -392,11 +393,15 @@ namespace Aldatix.Negocio.Vistas {
         private void LeerBloqueFiltro(Vista vistaAux, XmlTextReader lector) {
             string columna = null;
             string valor = null;
+            FiltroSimple.TipoOperador? operador = null;
             do {
                 lector.Read();
                 switch (lector.LocalName) {
                     case "ColumnaFiltrada":
                         columna = lector.ReadString();
+                        break;
+                    case "Operador":
+                        operador = (FiltroSimple.TipoOperador)Enum.Parse(typeof(FiltroSimple.TipoOperador), lector.ReadString());
                         break;
                     case "Valor":
                         valor = lector.ReadString();
@@ -404,31 +409,35 @@ namespace Aldatix.Negocio.Vistas {
                 }
                 if ((columna != null) && (valor != null)) {
                     // The filter path is resolved through the view's type, and the filter class is
-                    // chosen from the property's CLR type. Text filters are rebuilt with the Como
-                    // operator and dates with Igual, whatever operator was used originally.
+                    // chosen from the property's CLR type. The saved operator is used again; a
+                    // file without one gives Como for text and Igual for the rest. A range keeps
+                    // both of its values (dates joined by ',', numbers by ';').
                     PropertyDescriptor des = vistaAux.ObtenerPropiedadDeRuta(columna);
                     IFiltro filtro = null;
+                    string[] valores = valor.Split(';');
+                    string[] fechas = valor.Split(',');
                     if (des.PropertyType == typeof(string)) {
                         filtro =
-                        new FiltroTexto(des, FiltroSimple.TipoOperador.Como, valor);
+                        new FiltroTexto(des, operador ?? FiltroSimple.TipoOperador.Como, valor);
                     }
                     else if (des.PropertyType == typeof(int)) {
                         filtro =
-                            new FiltroNumero(des, int.Parse(valor));
+                            new FiltroNumero(des, operador ?? FiltroSimple.TipoOperador.Igual, int.Parse(valores[0]), int.Parse(valores[valores.Length - 1]));
                     }
                     else if (des.PropertyType == typeof(DateTime)) {
-                        filtro =
-                            new FiltroFecha(des, FiltroSimple.TipoOperador.Igual, DateTime.Parse(valor));
+                        filtro = operador > FiltroSimple.TipoOperador.MenorIgual
+                            ? new FiltroFecha(des, operador.Value, DateTime.Parse(fechas[0]), DateTime.Parse(fechas[fechas.Length - 1]))
+                            : new FiltroFecha(des, operador ?? FiltroSimple.TipoOperador.Igual, DateTime.Parse(fechas[0]));
                     }
                     else if (des.PropertyType == typeof(decimal)) {
                         // A decimal property is parsed as a double before the FiltroNumero is
                         // built.
                         filtro =
-                            new FiltroNumero(des, double.Parse(valor));
+                            new FiltroNumero(des, operador ?? FiltroSimple.TipoOperador.Igual, double.Parse(valores[0]), double.Parse(valores[valores.Length - 1]));
                     }
                     else if (des.PropertyType == typeof(float)) {
                         filtro =
-                            new FiltroNumero(des, float.Parse(valor));
+                            new FiltroNumero(des, operador ?? FiltroSimple.TipoOperador.Igual, float.Parse(valores[0]), float.Parse(valores[valores.Length - 1]));
                     }
                     else if (des.PropertyType == typeof(bool)) {
                         filtro =
@@ -438,6 +447,7 @@ namespace Aldatix.Negocio.Vistas {
                         vistaAux.Filtros.Add(filtro);
                     columna = null;
                     valor = null;
+                    operador = null;
                 }
             }while(lector.LocalName != "FiltroSimple");
         }
