@@ -255,9 +255,12 @@ namespace Aldatix.Dal
                 cn = (DbConnection) FabricaD.ObtenerConexion(out cerrarConnect);
 
                 // An object that is new is still updated when its base instance was already saved
-                // into this table and is not new.
-                if (obj.EsNuevo
-                    && (!guardarInstanciaBase || obj.InstanciaBase.EsNuevo))
+                // into this table and is not new; the row's stored concurrency values are then the
+                // base instance's.
+                bool esInsert = obj.EsNuevo
+                    && (!guardarInstanciaBase || obj.InstanciaBase.EsNuevo);
+                ESinClaveBase objFila = obj.EsNuevo && !esInsert ? obj.InstanciaBase : obj;
+                if (esInsert)
                     cmd = CommandInsert(cn);
                 else
                     cmd = CommandUpdate(cn);
@@ -275,22 +278,22 @@ namespace Aldatix.Dal
                             // new value always differs from the old one and the check still
                             // detects a concurrent write.
                             DateTime timeNuevo = DateTime.Now;
-                            DateTime timeViejo = (DateTime) propC.GetValue(obj, null);
+                            DateTime timeViejo = (DateTime) propC.GetValue(objFila, null);
                             if (timeNuevo == timeViejo)
                                 timeNuevo = timeNuevo.AddMilliseconds(1.0);
                             cmd.Parameters[ParameterEnCommand(nombCampo)].Value = timeNuevo;
                             // Only UPDATE has the original-value parameter; INSERT has no WHERE
                             // clause.
-                            if (!obj.EsNuevo)
+                            if (!esInsert)
                                 cmd.Parameters[ParameterEnCommand(nombCampo + SUFIJOORIGINAL)].Value = timeViejo;
                         }
                         else if (propC.PropertyType == typeof (int))
                         {
                             // Int version fields are incremented by one, for example 7 is saved as
                             // 8, and an UPDATE requires the stored 7.
-                            int versionVieja = (int) propC.GetValue(obj, null);
+                            int versionVieja = (int) propC.GetValue(objFila, null);
                             cmd.Parameters[ParameterEnCommand(nombCampo)].Value = versionVieja + 1;
-                            if (!obj.EsNuevo)
+                            if (!esInsert)
                                 cmd.Parameters[ParameterEnCommand(nombCampo + SUFIJOORIGINAL)].Value = versionVieja;
                         }
                         else
